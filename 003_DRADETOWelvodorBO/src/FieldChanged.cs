@@ -1,0 +1,7 @@
+namespace DRADETO.Welvodor.BO
+{
+	//----------------------------------------------------------------------
+	// FieldChangedEventHandler
+	//----------------------------------------------------------------------
+	public delegate void FieldChangedEventHandler(object sender, FieldChangedEventArgs e);
+}

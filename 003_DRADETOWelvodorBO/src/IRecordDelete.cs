@@ -1,0 +1,13 @@
+namespace DRADETO.Welvodor.BO
+{
+	//----------------------------------------------------------------------
+	// IRecordDelete
+	//----------------------------------------------------------------------
+	public interface IRecordDelete
+	{
+		/// <summary>
+		/// Deletes this record through its owner.
+		/// </summary>
+		void Delete();
+	}
+}

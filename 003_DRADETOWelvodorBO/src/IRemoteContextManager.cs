@@ -1,0 +1,10 @@
+namespace DRADETO.Welvodor.BO
+{
+    public interface IRemoteContextManager : IContextManager
+    {
+        /// <summary>
+        /// Also releases the remote connection.
+        /// </summary>
+        void Close();
+    }
+}

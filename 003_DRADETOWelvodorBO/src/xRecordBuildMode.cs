@@ -1,0 +1,5 @@
+namespace DRADETO.Welvodor.BO
+{
+	// record build
+    public enum xRecordBuildMode {None, Edit, Load}
+}

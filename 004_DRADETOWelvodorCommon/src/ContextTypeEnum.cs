@@ -1,0 +1,9 @@
+namespace DRADETO.Welvodor.Common
+{
+	public enum ContextTypeEnum
+	{
+		Desktop,
+		Client,
+		Server
+	}
+}

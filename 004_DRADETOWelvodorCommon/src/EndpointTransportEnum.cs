@@ -1,0 +1,11 @@
+using System.Windows.Forms;
+
+namespace DRADETO.Welvodor.Common
+{
+	public enum EndpointTransportEnum
+	{
+		Local,
+		Tcp,
+		Http
+	}
+}

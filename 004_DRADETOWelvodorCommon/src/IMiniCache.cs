@@ -1,0 +1,9 @@
+namespace DRADETO.Welvodor.Common
+{
+	public interface IMiniCache
+	{
+		void Add(string key, object value);
+		void Remove(string key);
+		object Get(string key);
+	}
+}

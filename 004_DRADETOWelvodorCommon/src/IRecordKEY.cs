@@ -1,0 +1,7 @@
+namespace DRADETO.Welvodor.Common
+{
+	public interface IRecordKEY : IRecord
+	{
+		string KEY { get; }
+	}
+}

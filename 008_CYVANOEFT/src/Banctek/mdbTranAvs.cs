@@ -1,0 +1,44 @@
+namespace CYVANO.Eft.Banctek
+{
+    class mdbTranAvs : MessageDataBlock
+    {
+        private string _Address;
+        private string _Zip;
+        private string _CvvData;
+        private bool _IsPack = false;
+
+        public string Address
+        {
+            get { return _Address; }
+            set { _Address = value; }
+        }
+
+        public string Zip
+        {
+            get { return _Zip; }
+            set { _Zip = value; }
+        }
+
+        public string CvvData
+        {
+            get { return _CvvData; }
+            set { _CvvData = value; }
+        }
+
+        public bool IsPack
+        {
+            get { return _IsPack; }
+            set { _IsPack = value; }
+        }
+
+
+        public override string Pack()
+        {
+            // CVVData follows the closing AVS tag, as its sibling rather than its child. A null
+            // property gives an empty element, because string concatenation treats null as empty.
+            string strRet = "<AVS>\n" + "<Address>" + Address + "</Address>\n" + "<Zip>" + Zip + "</Zip>\n" + "</AVS>\n" + "<CVVData>" + CvvData + "</CVVData>\n";
+
+            return strRet;
+        }
+    }
+}

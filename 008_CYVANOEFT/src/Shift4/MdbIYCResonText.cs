@@ -1,0 +1,73 @@
+namespace CYVANO.Eft.Shift4
+{
+    using System;
+    using System.Text;
+    using CYVANO.Eft.Contracts;
+
+    /// <summary>
+    /// Gift card reason text. Everything after the three-character code is text.
+    /// </summary>
+    internal class MdbIYCResonText : MessageDataBlock
+    {
+        #region Structure Code
+
+        private bool isPack;
+        public bool IsPack
+        {
+            get
+            {
+                return this.isPack;
+            }
+            set
+            {
+                this.isPack = value;
+            }
+        }
+
+        private string iycReasonText;
+        public string IYCReasonText
+        {
+            get
+            {
+                return this.iycReasonText;
+            }
+            set
+            {
+                this.iycReasonText = value;
+            }
+        }
+
+        #endregion Structure Code
+
+        /// <summary>
+        /// A null reason is written as the code alone.
+        /// </summary>
+        public override String Pack()
+        {
+            StringBuilder sb = new StringBuilder();
+            sb.Append('\u001C');
+            sb.Append("026");
+            sb.Append(this.IYCReasonText ?? string.Empty);
+            return sb.ToString();
+        }
+
+        /// <summary>
+        /// Data shorter than 3 throws and becomes a warning. Exactly 3 gives an empty reason.
+        /// </summary>
+        public static MdbIYCResonText UnPack(string data, EftResponce responce, string source)
+        {
+            MdbIYCResonText mdbIYCResonText = new MdbIYCResonText();
+
+            try
+            {
+                mdbIYCResonText.IYCReasonText = data.Substring(3).Replace("\r\n", "");
+            }
+            catch (Exception e)
+            {
+                responce.Errors.AddWarning(e.Message, data, source, "IYC ReasonText");
+            }
+
+            return mdbIYCResonText;
+        }
+    }
+}

@@ -1,0 +1,98 @@
+using System;
+using System.Linq;
+using System.Xml.Linq;
+
+namespace CYVANO.Eft.Synergy
+{
+    class MdbSynergyVoidToSynergyServerTransaction
+    {
+        public string status { get; set; }
+
+        public string Approved { get; set; }
+
+        public decimal RewardCashBalance { get; set; }
+
+        public string CardNumber { get; set; }
+
+        public decimal GiftCardBalance { get; set; }
+
+        public decimal TotalPoints { get; set; }
+
+        public decimal TotalVisits { get; set; }
+
+        public decimal VoidedPoints { get; set; }
+
+        public decimal VoidedAmount { get; set; }
+
+        public decimal Void { get; set; }
+
+        public string Transaction { get; set; }
+
+        /// <summary>
+        /// Same contract as the add-points reply: null only for empty data, otherwise a record even
+        /// when an error is added to eftResponse.
+        /// </summary>
+        public static MdbSynergyVoidToSynergyServerTransaction UnPack(string data, CYVANO.Eft.Contracts.EftResponce eftResponse)
+        {
+            if (string.IsNullOrEmpty(data))
+                return null;
+
+            var result = new MdbSynergyVoidToSynergyServerTransaction();
+            var xdocument = XDocument.Parse(data);
+
+            if (xdocument.Root.Value != "")
+            {
+                if (xdocument.Root.Element("error") == null)
+                {
+                    // The element name is lowercase "void", so a "Void" element does not match and
+                    // this reads 0.
+                    result.Void = Convert.ToDecimal(Parse("void", xdocument));
+                    result.status = Parse("status", xdocument);
+                    result.Approved = Parse("Approved", xdocument);
+                    // Kept as sent with dashes included, unlike the add-points reply.
+                    result.CardNumber = Parse("CardNumber", xdocument);
+                    result.Transaction = Parse("Transaction", xdocument);
+                    result.VoidedPoints = Convert.ToDecimal(Parse("VoidedPoints", xdocument));
+                    result.GiftCardBalance = Convert.ToDecimal(Parse("GiftCardBalance", xdocument));
+                    result.TotalPoints = Convert.ToDecimal(Parse("TotalPoints", xdocument));
+                    result.RewardCashBalance = Convert.ToDecimal(Parse("RewardCashBalance", xdocument));
+                    result.TotalVisits = Convert.ToDecimal(Parse("TotalVisits", xdocument));
+                    result.VoidedAmount = Convert.ToDecimal(Parse("VoidedAmount", xdocument));
+                }
+                else
+                {
+                    eftResponse.Errors.Add(CYVANO.Eft.Contracts.EftErrorSeverity.Error, xdocument.Root.Element("error").Value, xdocument.Root.Element("status").Value);
+                }
+            }
+            else
+            {
+                // Response must be a descendant of the root, not the root itself, and must carry
+                // both attributes.
+                eftResponse.Errors.Add(CYVANO.Eft.Contracts.EftErrorSeverity.Error, xdocument.Root.Descendants("Response").Attributes("Error").FirstOrDefault().Value, xdocument.Root.Descendants("Response").Attributes("Status").FirstOrDefault().Value);
+            }
+            return result;
+        }
+
+        /// <summary>
+        /// Missing or empty elements read as "0". The first match anywhere in the document wins,
+        /// whatever its depth.
+        /// </summary>
+        public static string Parse(string Data, XDocument xdocument)
+        {
+            bool Node = false;
+            string outstring = "0";
+
+            Node = xdocument.Descendants(Data).Any();
+            if (Node)
+            {
+                outstring = xdocument.Descendants(Data).FirstOrDefault().Value;
+            }
+            if (outstring == "")
+            {
+                outstring = "0";
+            }
+
+            return outstring;
+        }
+    }
+}

@@ -1,0 +1,17 @@
+using System;
+using System.Xml.Serialization;
+
+namespace CYVANO.Eft.Synergy.ServiceProxy
+{
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.34234")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlType(Namespace = "http://tempuri.org/")]
+    public enum AccountType
+    {
+        CardNumber,
+
+        PhoneNumber,
+
+        ReferralNumber,
+    }
+}

@@ -1,0 +1,7 @@
+namespace CYVANO.User.Rules
+{
+    public class BO 
+    {
+        public string strHelpFile = "";
+    }
+}
