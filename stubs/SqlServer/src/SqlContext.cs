@@ -1,0 +1,116 @@
+// Stand-in for SQL Server (stubs/SqlServer): the state of one client connection (its SQLite connection, variables,
+// SET options and transaction), with the views and functions that stand for the server's catalog and built-ins.
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using Microsoft.Data.Sqlite;
+
+namespace SqlServerStandIn
+{
+    internal sealed class SqlContext : IDisposable
+    {
+        public string Database;
+        public SqliteConnection Conn;
+        public readonly Dictionary<string, object> Vars = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
+        public readonly HashSet<string> Used = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+        public long LastCount;
+        public bool InTransaction;
+        public long Descriptor;
+        public int RowCount;
+        public bool NoCount;
+        private static long _descriptors;
+
+        public const string ProductVersion = "10.50.1600.1";
+
+        public SqlContext(string database, string path)
+        {
+            Database = database;
+            Conn = new SqliteConnection(new SqliteConnectionStringBuilder { DataSource = path, DefaultTimeout = 60, Pooling = false }.ToString());
+            Conn.Open();
+            Run("PRAGMA journal_mode=WAL");
+            Run("CREATE TEMP VIEW sysobjects AS SELECT rowid AS id, name AS name, "
+                + "CASE type WHEN 'table' THEN 'U' WHEN 'view' THEN 'V' WHEN 'trigger' THEN 'TR' ELSE 'K' END AS type, "
+                + "CASE type WHEN 'table' THEN 'U' WHEN 'view' THEN 'V' WHEN 'trigger' THEN 'TR' ELSE 'K' END AS xtype, "
+                + "0 AS parent_obj, 1 AS uid, NULL AS crdate FROM main.sqlite_master WHERE name NOT LIKE 'sqlite%'");
+            Run("CREATE TEMP VIEW syscolumns AS SELECT m.rowid AS id, p.name AS name, p.cid + 1 AS colid "
+                + "FROM main.sqlite_master m, pragma_table_info(m.name) p WHERE m.type = 'table'");
+            Run("CREATE TEMP VIEW information_schema_columns AS SELECT m.name AS TABLE_NAME, p.name AS COLUMN_NAME, p.type AS DATA_TYPE, "
+                + "p.cid + 1 AS ORDINAL_POSITION FROM main.sqlite_master m, pragma_table_info(m.name) p WHERE m.type = 'table'");
+            Run("CREATE TEMP VIEW sys_databases AS SELECT '" + database.Replace("'", "''") + "' AS name, 1 AS database_id, 100 AS compatibility_level");
+            Conn.CreateFunction("serverproperty", (string p) => ServerProperty(p));
+            Conn.CreateFunction("tsql_convert", (string type, object v) => SqlValues.ConvertTo(type, v, null));
+            Conn.CreateFunction("tsql_convert", (string type, object v, object style) => SqlValues.ConvertTo(type, v, style));
+            Conn.CreateFunction("tsql_datediff", (string part, object a, object b) => SqlValues.DateDiff(part, a, b));
+            Conn.CreateFunction("tsql_dateadd", (string part, object n, object d) => SqlValues.DateAdd(part, n, d));
+        }
+
+        private static object ServerProperty(string p)
+        {
+            switch ((p ?? "").ToLowerInvariant())
+            {
+                case "productversion": return ProductVersion;
+                case "productlevel": return "RTM";
+                case "edition": return "Express Edition";
+                case "servername": case "machinename": return Environment.MachineName;
+                default: return null;
+            }
+        }
+
+        public void Run(string sql)
+        {
+            using (var cmd = Conn.CreateCommand()) { cmd.CommandText = sql; cmd.ExecuteNonQuery(); }
+        }
+
+        public void Begin()
+        {
+            if (InTransaction) return;
+            Run("BEGIN");
+            InTransaction = true;
+            Descriptor = System.Threading.Interlocked.Increment(ref _descriptors);
+        }
+
+        public void Commit()
+        {
+            if (!InTransaction) throw new SqlError(3902, "The COMMIT TRANSACTION request has no corresponding BEGIN TRANSACTION.");
+            Run("COMMIT");
+            InTransaction = false;
+        }
+
+        public void Rollback()
+        {
+            if (!InTransaction) throw new SqlError(3903, "The ROLLBACK TRANSACTION request has no corresponding BEGIN TRANSACTION.");
+            InTransaction = false;
+            Run("ROLLBACK");
+        }
+
+        /// <summary>What sp_reset_connection does: ends an open transaction, forgets options and drops #temp tables.</summary>
+        public void Reset()
+        {
+            if (InTransaction) Rollback();
+            Vars.Clear();
+            RowCount = 0;
+            NoCount = false;
+            var names = new List<string>();
+            using (var cmd = Conn.CreateCommand())
+            {
+                cmd.CommandText = "SELECT name FROM sqlite_temp_master WHERE type = 'table' AND name LIKE '#%'";
+                using (var r = cmd.ExecuteReader()) while (r.Read()) names.Add(r.GetString(0));
+            }
+            foreach (var n in names) Run("DROP TABLE \"" + n.Replace("\"", "\"\"") + "\"");
+        }
+
+        public void Dispose()
+        {
+            try { if (InTransaction) Run("ROLLBACK"); } catch { }
+            Conn.Dispose();
+        }
+    }
+
+    /// <summary>A server error sent to the client as an ERROR token (SqlException on its side).</summary>
+    internal sealed class SqlError : Exception
+    {
+        public readonly int Number;
+        public readonly byte Class;
+        public SqlError(int number, string message, byte cls = 16) : base(message) { Number = number; Class = cls; }
+    }
+}

@@ -1,0 +1,242 @@
+// Stand-in for SQL Server (stubs/SqlServer): rewrites the T-SQL the project sends into SQLite SQL.
+// Each rule is here because a statement of the project needs it (see shared/gaps/SqlDialect.md).
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace SqlServerStandIn
+{
+    internal static class SqlTranslator
+    {
+        /// <summary>SQLite text of GETDATE(): the stored datetime form 'yyyy-MM-dd HH:mm:ss.fff'.</summary>
+        public const string Now = "strftime('%Y-%m-%d %H:%M:%f','now','localtime')";
+
+        private static readonly HashSet<string> Hints = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
+        {
+            "NOLOCK", "INDEX", "SERIALIZABLE", "UPDLOCK", "HOLDLOCK", "ROWLOCK", "READPAST", "TABLOCK", "TABLOCKX", "PAGLOCK",
+            "XLOCK", "NOWAIT", "READCOMMITTED", "READUNCOMMITTED", "REPEATABLEREAD", "NOEXPAND", "FORCESEEK",
+            "PAD_INDEX", "STATISTICS_NORECOMPUTE", "IGNORE_DUP_KEY", "ALLOW_ROW_LOCKS", "ALLOW_PAGE_LOCKS", "FILLFACTOR", "DATA_COMPRESSION"
+        };
+
+        private static SqlToken Raw(string sql) => new SqlToken(Tk.Op, sql);
+
+        /// <summary>Index of the ')' matching the '(' at <paramref name="open"/>.</summary>
+        public static int Close(List<SqlToken> t, int open)
+        {
+            int depth = 0;
+            for (int i = open; i < t.Count; i++)
+            {
+                if (t[i].IsOp("(")) depth++;
+                else if (t[i].IsOp(")") && --depth == 0) return i;
+            }
+            return t.Count - 1;
+        }
+
+        /// <summary>Splits tokens at commas of depth 0.</summary>
+        public static List<List<SqlToken>> SplitCommas(List<SqlToken> t)
+        {
+            var r = new List<List<SqlToken>> { new List<SqlToken>() };
+            int depth = 0;
+            foreach (var k in t)
+            {
+                if (k.IsOp("(")) depth++;
+                else if (k.IsOp(")")) depth--;
+                if (depth == 0 && k.IsOp(",")) { r.Add(new List<SqlToken>()); continue; }
+                r[r.Count - 1].Add(k);
+            }
+            return r;
+        }
+
+        private static string Name(SqlToken t) => t.Text;
+
+        /// <summary>A table name as written in a string ('[dbo].[X]', 'tempdb..#x'): the bare name.</summary>
+        public static string BareName(string s, out bool temp)
+        {
+            temp = s.StartsWith("tempdb.", StringComparison.OrdinalIgnoreCase);
+            int dot = s.LastIndexOf('.');
+            if (dot >= 0) s = s.Substring(dot + 1);
+            return s.Trim('[', ']', '"');
+        }
+
+        public static string Translate(List<SqlToken> input, SqlContext ctx)
+        {
+            var t = new List<SqlToken>(input);
+            StripPrefixes(t);
+            StripHints(t);
+            Top(t);
+            Functions(t, ctx);
+            return SqlToken.Join(t);
+        }
+
+        public static void StripPrefixes(List<SqlToken> t)
+        {
+            for (int k = 0; k + 2 < t.Count; k++)
+            {
+                if (!t[k].IsName || !t[k + 1].IsOp(".")) continue;
+                if (t[k + 2].IsOp(".") && k + 3 < t.Count) { t.RemoveRange(k, 3); k--; continue; }   // db..table
+                string n = t[k].Text.ToLowerInvariant();
+                if (n == "dbo") { t.RemoveRange(k, 2); k--; }
+                else if ((n == "sys" || n == "information_schema") && t[k + 2].IsName)
+                {
+                    t[k] = new SqlToken(Tk.Word, n + "_" + t[k + 2].Text.ToLowerInvariant());
+                    t.RemoveRange(k + 1, 2);
+                }
+            }
+        }
+
+        private static void StripHints(List<SqlToken> t)
+        {
+            for (int k = 0; k + 2 < t.Count; k++)
+            {
+                if (t[k].Is("WITH") && t[k + 1].IsOp("(") && t[k + 2].Kind == Tk.Word && Hints.Contains(t[k + 2].Text))
+                {
+                    t.RemoveRange(k, Close(t, k + 1) - k + 1); k--;
+                }
+                else if (k > 0 && t[k - 1].IsName && t[k].IsOp("(") && t[k + 1].Is("NOLOCK") && t[k + 2].IsOp(")"))
+                {
+                    t.RemoveRange(k, 3); k--;
+                }
+            }
+        }
+
+        /// <summary>SELECT [DISTINCT] TOP n ... becomes SELECT [DISTINCT] ... LIMIT n at the end of that query.</summary>
+        private static void Top(List<SqlToken> t)
+        {
+            for (int k = 0; k < t.Count; k++)
+            {
+                if (!t[k].Is("SELECT")) continue;
+                int j = k + 1;
+                if (j < t.Count && (t[j].Is("DISTINCT") || t[j].Is("ALL"))) j++;
+                if (j >= t.Count || !t[j].Is("TOP")) continue;
+                List<SqlToken> n;
+                int end;
+                if (t[j + 1].IsOp("(")) { end = Close(t, j + 1); n = t.GetRange(j + 1, end - j); }
+                else { end = j + 1; n = new List<SqlToken> { t[j + 1] }; }
+                if (end + 1 < t.Count && t[end + 1].Is("PERCENT")) end++;
+                t.RemoveRange(j, end - j + 1);
+                int depth = 0, p = j;
+                for (; p < t.Count; p++)
+                {
+                    if (t[p].IsOp("(")) depth++;
+                    else if (t[p].IsOp(")") && --depth < 0) break;
+                }
+                t.Insert(p, Raw("LIMIT " + SqlToken.Join(n)));
+            }
+        }
+
+        private static void Functions(List<SqlToken> t, SqlContext ctx)
+        {
+            for (int k = 0; k < t.Count; k++)
+            {
+                var x = t[k];
+                bool call = k + 1 < t.Count && t[k + 1].IsOp("(");
+                if (x.Kind == Tk.Variable)
+                {
+                    switch (x.Upper)
+                    {
+                        case "@@IDENTITY": t[k] = Raw("last_insert_rowid()"); break;
+                        case "@@ROWCOUNT": t[k] = Raw(ctx.LastCount.ToString()); break;
+                        case "@@TRANCOUNT": t[k] = Raw(ctx.InTransaction ? "1" : "0"); break;
+                        case "@@ERROR": t[k] = Raw("0"); break;
+                        case "@@SERVERNAME": t[k] = new SqlToken(Tk.String, Environment.MachineName); break;
+                        case "@@VERSION": t[k] = new SqlToken(Tk.String, "Microsoft SQL Server 2008 R2 (stand-in on SQLite)"); break;
+                        default: t[k] = new SqlToken(Tk.Variable, x.Text.ToLowerInvariant()); ctx.Used.Add(t[k].Text); break;
+                    }
+                    continue;
+                }
+                if (x.IsOp("+") && ((k > 0 && t[k - 1].Kind == Tk.String) || (k + 1 < t.Count && t[k + 1].Kind == Tk.String)))
+                {
+                    t[k] = Raw("||");
+                    continue;
+                }
+                if (x.Kind != Tk.Word) continue;
+                switch (x.Upper)
+                {
+                    case "CURRENT_TIMESTAMP": t[k] = Raw(Now); break;
+                    case "TRUNCATE":
+                        if (k + 1 < t.Count && t[k + 1].Is("TABLE")) { t[k] = Raw("DELETE"); t[k + 1] = Raw("FROM"); }
+                        break;
+                    case "GETDATE":
+                        if (call) { t.RemoveRange(k, Close(t, k + 1) - k + 1); t.Insert(k, Raw(Now)); }
+                        break;
+                    case "ISNULL": if (call) t[k] = Raw("IFNULL"); break;
+                    case "LEN": if (call) t[k] = Raw("LENGTH"); break;
+                    case "SCOPE_IDENTITY":
+                        if (call) { t.RemoveRange(k, Close(t, k + 1) - k + 1); t.Insert(k, Raw("last_insert_rowid()")); }
+                        break;
+                    case "DB_NAME":
+                        if (call) { t.RemoveRange(k, Close(t, k + 1) - k + 1); t.Insert(k, new SqlToken(Tk.String, ctx.Database)); }
+                        break;
+                    case "IDENT_CURRENT":
+                    case "OBJECT_ID":
+                        if (call && k + 2 < t.Count && t[k + 2].Kind == Tk.String)
+                        {
+                            string name = BareName(t[k + 2].Text, out bool temp);
+                            string sql = x.Upper == "IDENT_CURRENT"
+                                ? "(SELECT seq FROM sqlite_sequence WHERE name = '" + name.Replace("'", "''") + "' COLLATE NOCASE)"
+                                : "(SELECT rowid FROM " + (temp || name.StartsWith("#") ? "sqlite_temp_master" : "main.sqlite_master")
+                                  + " WHERE type IN ('table','view') AND name = '" + name.Replace("'", "''") + "' COLLATE NOCASE)";
+                            t.RemoveRange(k, Close(t, k + 1) - k + 1);
+                            t.Insert(k, Raw(sql));
+                        }
+                        break;
+                    case "OBJECTPROPERTY":
+                        if (call)
+                        {
+                            int close = Close(t, k + 1);
+                            var args = SplitCommas(t.GetRange(k + 2, close - k - 2));
+                            string prop = args.Count > 1 && args[1].Count == 1 ? args[1][0].Text : "";
+                            var repl = new List<SqlToken> { Raw("(SELECT COUNT(*) FROM main.sqlite_master WHERE rowid = (") };
+                            repl.AddRange(args[0]);
+                            repl.Add(Raw(string.Equals(prop, "IsUserTable", StringComparison.OrdinalIgnoreCase) ? ") AND type = 'table')" : ") AND type = 'view')"));
+                            t.RemoveRange(k, close - k + 1);
+                            t.InsertRange(k, repl);
+                        }
+                        break;
+                    case "CONVERT":
+                        if (call)
+                        {
+                            int close = Close(t, k + 1), comma = k + 2, depth = 0;
+                            for (; comma < close; comma++)
+                            {
+                                if (t[comma].IsOp("(")) depth++;
+                                else if (t[comma].IsOp(")")) depth--;
+                                else if (depth == 0 && t[comma].IsOp(",")) break;
+                            }
+                            string type = string.Concat(t.GetRange(k + 2, comma - k - 2).Select(y => y.Text)).ToLowerInvariant();
+                            t.RemoveRange(k + 2, comma - k - 2);
+                            t.Insert(k + 2, new SqlToken(Tk.String, type));
+                            t[k] = Raw("tsql_convert");
+                        }
+                        break;
+                    case "CAST":
+                        if (call)
+                        {
+                            int close = Close(t, k + 1), depth = 0, asAt = -1;
+                            for (int p = k + 2; p < close; p++)
+                            {
+                                if (t[p].IsOp("(")) depth++;
+                                else if (t[p].IsOp(")")) depth--;
+                                else if (depth == 0 && t[p].Is("AS")) asAt = p;
+                            }
+                            if (asAt < 0) break;
+                            string type = string.Concat(t.GetRange(asAt + 1, close - asAt - 1).Select(y => y.Text)).ToLowerInvariant();
+                            t.RemoveRange(asAt, close - asAt);
+                            t.Insert(k + 2, new SqlToken(Tk.String, type));
+                            t.Insert(k + 3, Raw(","));
+                            t[k] = Raw("tsql_convert");
+                        }
+                        break;
+                    case "DATEDIFF":
+                    case "DATEADD":
+                        if (call && t[k + 2].Kind == Tk.Word)
+                        {
+                            t[k + 2] = new SqlToken(Tk.String, t[k + 2].Text.ToLowerInvariant());
+                            t[k] = Raw("tsql_" + x.Text.ToLowerInvariant());
+                        }
+                        break;
+                }
+            }
+        }
+    }
+}
