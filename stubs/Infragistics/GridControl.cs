@@ -1,0 +1,590 @@
+// Stand-in for the Infragistics library: the UltraGrid control itself (binding, events, actions) over a DataGridView.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Linq;
+using System.Runtime.CompilerServices;
+using System.Windows.Forms;
+
+namespace Infragistics.Win.UltraWinGrid
+{
+    /// <summary>A grid of the bound list's rows: band 0 shown by a DataGridView filling the control.</summary>
+    public class UltraGrid : Control, ISupportInitialize
+    {
+        internal readonly DataGridView View = new DataGridView
+        {
+            Dock = DockStyle.Fill, AutoGenerateColumns = false, AllowUserToAddRows = false, AllowUserToResizeRows = false,
+            BackgroundColor = SystemColors.Window, BorderStyle = BorderStyle.FixedSingle,
+        };
+        readonly RowsCollection rows = new RowsCollection();
+        object dataSource; string dataMember = ""; IList list; bool initializing, binding, applying, externalSort;
+        int lastRow = -1; UltraGridRow pendingUpdate; Control editor;
+
+        public UltraGrid()
+        {
+            DisplayLayout = new UltraGridLayout(this);
+            Selected = new Selected(this);
+            Controls.Add(View);
+            View.CellFormatting += View_CellFormatting;
+            View.CellParsing += View_CellParsing;
+            View.CellValidating += View_CellValidating;
+            View.CellValueChanged += (s, e) => { var c = CellAt(e.RowIndex, e.ColumnIndex); if (c != null) AfterCellUpdate?.Invoke(this, new CellEventArgs(c)); };
+            View.EditingControlShowing += (s, e) =>
+            {
+                if (editor != null) editor.TextChanged -= Editor_TextChanged;
+                editor = e.Control; editor.TextChanged += Editor_TextChanged;
+            };
+            View.CurrentCellDirtyStateChanged += (s, e) => { if (View.CurrentCell is DataGridViewCheckBoxCell) Editor_TextChanged(s, e); };
+            View.RowValidating += View_RowValidating;
+            View.RowValidated += (s, e) => { var r = pendingUpdate; pendingUpdate = null; if (r != null) AfterRowUpdate?.Invoke(this, new RowEventArgs(r)); };
+            View.CurrentCellChanged += (s, e) =>
+            {
+                AfterCellActivate?.Invoke(this, EventArgs.Empty);
+                int r = View.CurrentCell?.RowIndex ?? -1;
+                if (r != lastRow) { lastRow = r; AfterRowActivate?.Invoke(this, EventArgs.Empty); }
+            };
+            View.SelectionChanged += (s, e) => AfterSelectChange?.Invoke(this, new AfterSelectChangeEventArgs(typeof(UltraGridRow)));
+            View.CellClick += (s, e) =>
+            {
+                var c = CellAt(e.RowIndex, e.ColumnIndex); if (c == null) return;
+                ClickCell?.Invoke(this, new ClickCellEventArgs(c));
+                if (c.Column.Style == ColumnStyle.EditButton || c.Column.Style == ColumnStyle.Button) ClickCellButton?.Invoke(this, new CellEventArgs(c));
+            };
+            View.CellDoubleClick += (s, e) => { if (e.RowIndex >= 0 && e.RowIndex < rows.Count) DoubleClickRow?.Invoke(this, new DoubleClickRowEventArgs(rows[e.RowIndex])); };
+            View.ColumnHeaderMouseClick += (s, e) => { if (e.Button == MouseButtons.Left) HeaderClicked(ColumnOf(e.ColumnIndex), (ModifierKeys & Keys.Control) != 0); };
+            View.DataError += View_DataError;
+            View.KeyDown += (s, e) => OnKeyDown(e);
+            View.KeyPress += (s, e) => OnKeyPress(e);
+            View.KeyUp += (s, e) => OnKeyUp(e);
+            View.Click += (s, e) => OnClick(e);
+            View.DoubleClick += (s, e) => OnDoubleClick(e);
+            View.MouseDown += (s, e) => OnMouseDown(e);
+            View.MouseUp += (s, e) => OnMouseUp(e);
+            View.Enter += (s, e) => OnEnter(e);
+            View.Leave += (s, e) => { if (UpdateMode == UpdateMode.OnRowChangeOrLostFocus || UpdateMode == UpdateMode.OnCellChangeOrLostFocus) UpdateData(); };
+        }
+
+        public UltraGridLayout DisplayLayout { get; }
+        public RowsCollection Rows => rows;
+        public Selected Selected { get; }
+        public IUIElementDrawFilter DrawFilter { get; set; }
+        public UpdateMode UpdateMode { get; set; }
+        public RowUpdateCancelAction RowUpdateCancelAction { get; set; }
+        public bool UseAppStyling { get; set; }
+        public bool UseOsThemes { get; set; }
+
+        public event InitializeLayoutEventHandler InitializeLayout;
+        public event InitializeRowEventHandler InitializeRow;
+        public event DoubleClickRowEventHandler DoubleClickRow;
+        public event AfterSelectChangeEventHandler AfterSelectChange;
+        public event EventHandler AfterCellActivate, AfterRowActivate;
+        public event CellEventHandler AfterCellUpdate, CellChange, CellListSelect, ClickCellButton;
+        public event ClickCellEventHandler ClickCell;
+        public event CancelEventHandler BeforeCellDeactivate, BeforeRowDeactivate;
+        public event RowEventHandler AfterRowUpdate;
+        public event CancelableRowEventHandler BeforeRowUpdate;
+        public event BeforeCellUpdateEventHandler BeforeCellUpdate;
+        public event BeforeExitEditModeEventHandler BeforeExitEditMode;
+        public event BeforeSortChangeEventHandler BeforeSortChange;
+        public event BandEventHandler AfterSortChange;
+        public event BeforeRowFilterDropDownPopulateEventHandler BeforeRowFilterDropDownPopulate;
+        public event ErrorEventHandler Error;
+
+        public object DataSource { get => dataSource; set { dataSource = value; Bind(); } }
+        public string DataMember { get => dataMember; set { dataMember = value ?? ""; Bind(); } }
+        public void SetDataBinding(object dataSource, string dataMember) { this.dataSource = dataSource; this.dataMember = dataMember ?? ""; Bind(); }
+
+        public void BeginInit() { initializing = true; }
+        public void EndInit() { initializing = false; Bind(); }
+
+        /// <summary>The bound list, as the form's binding context serves it (so positions stay in step with other controls).</summary>
+        internal IList List => list;
+        IList CurrentList()
+        {
+            if (dataSource == null) return null;
+            if (BindingContext != null)
+                try { if (BindingContext[dataSource, dataMember] is CurrencyManager cm) return cm.List; } catch (ArgumentException) { }
+            return ListBindingHelper.GetList(dataSource, dataMember) as IList;
+        }
+
+        /// <summary>Builds the bands from the list's properties, shows them and raises InitializeLayout, then InitializeRow per row.</summary>
+        void Bind()
+        {
+            if (initializing) return;
+            binding = true;
+            try
+            {
+                Hook(null);
+                View.DataSource = null;
+                View.Columns.Clear();
+                rows.List.Clear();
+                lastRow = -1;
+                var bands = new List<UltraGridBand>();
+                if (dataSource != null)
+                {
+                    var props = ListBindingHelper.GetListItemProperties(dataSource, dataMember, null);
+                    var own = props.Cast<PropertyDescriptor>().Where(p => !IsChildList(p)).ToArray();
+                    bands.Add(new UltraGridBand(DisplayLayout, 0, dataMember, new PropertyDescriptorCollection(own)));
+                    var child = props.Cast<PropertyDescriptor>().FirstOrDefault(IsChildList);
+                    if (child != null)
+                    {
+                        var cprops = ListBindingHelper.GetListItemProperties(ListBindingHelper.GetList(dataSource, dataMember), new[] { child });
+                        bands.Add(new UltraGridBand(DisplayLayout, 1, child.Name, new PropertyDescriptorCollection(cprops.Cast<PropertyDescriptor>().Where(p => !IsChildList(p)).ToArray())));
+                    }
+                }
+                DisplayLayout.Bands.Set(bands);
+                if (dataSource == null) return;
+                foreach (var c in bands[0].Columns)
+                {
+                    DataGridViewColumn vc = c.DataType == typeof(bool) ? (DataGridViewColumn)new DataGridViewCheckBoxColumn() : new DataGridViewTextBoxColumn();
+                    vc.Name = c.Key; vc.DataPropertyName = c.Key; vc.HeaderText = c.Key; vc.SortMode = DataGridViewColumnSortMode.Programmatic; vc.ValueType = c.DataType;
+                    View.Columns.Add(vc);
+                }
+                View.DataMember = dataMember;
+                View.DataSource = dataSource;
+                Hook(CurrentList());
+                RebuildRows();
+                InitializeLayout?.Invoke(this, new InitializeLayoutEventArgs(DisplayLayout));
+                Apply();
+            }
+            finally { binding = false; }
+            foreach (var r in rows) InitializeRow?.Invoke(this, new InitializeRowEventArgs(r, false));
+        }
+        static bool IsChildList(PropertyDescriptor p) => typeof(IList).IsAssignableFrom(p.PropertyType) || typeof(IListSource).IsAssignableFrom(p.PropertyType);
+
+        void Hook(IList l)
+        {
+            if (list is IBindingList old) old.ListChanged -= List_ListChanged;
+            list = l;
+            if (list is IBindingList b) b.ListChanged += List_ListChanged;
+        }
+
+        protected override void OnBindingContextChanged(EventArgs e)
+        {
+            base.OnBindingContextChanged(e);
+            if (dataSource == null || initializing) return;
+            var l = CurrentList();
+            if (!ReferenceEquals(l, list)) { Hook(l); RebuildRows(); }
+        }
+
+        void List_ListChanged(object sender, ListChangedEventArgs e)
+        {
+            switch (e.ListChangedType)
+            {
+                case ListChangedType.PropertyDescriptorAdded:
+                case ListChangedType.PropertyDescriptorDeleted:
+                case ListChangedType.PropertyDescriptorChanged:
+                    if (!binding) BeginInvokeOrRun(Bind);
+                    break;
+                case ListChangedType.ItemChanged:
+                    if (e.NewIndex >= 0 && e.NewIndex < rows.Count && !binding)
+                        InitializeRow?.Invoke(this, new InitializeRowEventArgs(rows[e.NewIndex], true));
+                    break;
+                default:
+                    if (e.ListChangedType == ListChangedType.Reset && !binding && SchemaChanged()) { Bind(); return; }
+                    RebuildRows();
+                    break;
+            }
+        }
+        void BeginInvokeOrRun(Action a) { if (IsHandleCreated) BeginInvoke(a); else a(); }
+        bool SchemaChanged()
+        {
+            var names = ListBindingHelper.GetListItemProperties(dataSource, dataMember, null).Cast<PropertyDescriptor>().Where(p => !IsChildList(p)).Select(p => p.Name);
+            return DisplayLayout.Bands.Count == 0 || !names.SequenceEqual(DisplayLayout.Bands[0].Columns.Select(c => c.Key));
+        }
+
+        /// <summary>Rows follow the list's order; a row keeps its identity while its item stays, new ones get InitializeRow.</summary>
+        void RebuildRows()
+        {
+            var old = new Dictionary<object, UltraGridRow>(RefEq.Instance);
+            foreach (var r in rows.List) if (r.ListObject != null) old[r.ListObject] = r;
+            rows.List.Clear();
+            var fresh = new List<UltraGridRow>();
+            if (list != null)
+                foreach (var o in list)
+                {
+                    if (!old.TryGetValue(o, out var r)) { r = new UltraGridRow(this, o); fresh.Add(r); }
+                    rows.List.Add(r);
+                }
+            if (!binding) foreach (var r in fresh) InitializeRow?.Invoke(this, new InitializeRowEventArgs(r, false));
+        }
+        sealed class RefEq : IEqualityComparer<object>
+        {
+            public static readonly RefEq Instance = new RefEq();
+            public new bool Equals(object a, object b) => ReferenceEquals(a, b);
+            public int GetHashCode(object o) => RuntimeHelpers.GetHashCode(o);
+        }
+
+        internal bool CanEdit(UltraGridBand band, UltraGridColumn col) =>
+            band.Setting(o => o.AllowUpdate, DefaultableBoolean.Default) != DefaultableBoolean.False
+            && col.CellActivation == Activation.AllowEdit && !col.IsReadOnly;
+
+        /// <summary>Applies the layout's settings to the standard grid (called whenever one is set).</summary>
+        internal void Apply()
+        {
+            if (applying || binding && DisplayLayout.Bands.Count == 0) return;
+            applying = true;
+            try
+            {
+                var o = DisplayLayout.Override;
+                var band = DisplayLayout.Bands.Count > 0 ? DisplayLayout.Bands[0] : null;
+                T S<T>(Func<UltraGridOverride, T> get, T unset) where T : struct => band != null ? band.Setting(get, unset) : get(o);
+                var click = S(x => x.CellClickAction, CellClickAction.Default);
+                View.SelectionMode = click == CellClickAction.RowSelect ? DataGridViewSelectionMode.FullRowSelect : DataGridViewSelectionMode.RowHeaderSelect;
+                View.EditMode = click == CellClickAction.RowSelect ? DataGridViewEditMode.EditProgrammatically
+                    : click == CellClickAction.EditAndSelectText || click == CellClickAction.Edit ? DataGridViewEditMode.EditOnEnter : DataGridViewEditMode.EditOnKeystrokeOrF2;
+                var sel = S(x => x.SelectTypeRow, SelectType.Default);
+                View.MultiSelect = sel == SelectType.Default || sel == SelectType.Extended || sel == SelectType.ExtendedAutoDrag;
+                View.RowHeadersVisible = S(x => x.RowSelectors, DefaultableBoolean.Default) != DefaultableBoolean.False;
+                var add = S(x => x.AllowAddNew, AllowAddNew.Default);
+                View.AllowUserToAddRows = add != AllowAddNew.Default && add != AllowAddNew.No && list is IBindingList bl && bl.AllowNew;
+                View.AllowUserToDeleteRows = S(x => x.AllowDelete, DefaultableBoolean.Default) != DefaultableBoolean.False;
+                View.AllowUserToResizeColumns = S(x => x.AllowColSizing, AllowColSizing.Default) != AllowColSizing.None;
+                View.ColumnHeadersDefaultCellStyle.WrapMode = S(x => x.WrapHeaderText, DefaultableBoolean.Default) == DefaultableBoolean.True ? DataGridViewTriState.True : DataGridViewTriState.False;
+                View.StandardTab = DisplayLayout.TabNavigation == TabNavigation.NextControl;
+                var bg = DisplayLayout.Appearance.BackColor;
+                if (bg != Color.Empty) View.BackgroundColor = bg;
+                if (band == null || View.Columns.Count == 0) return;
+                View.ColumnHeadersVisible = band.ColHeadersVisible;
+                var ordered = band.Columns.OrderBy(c => c.Header.VisiblePosition).ThenBy(c => c.Index).ToList();
+                for (int i = 0; i < ordered.Count; i++)
+                {
+                    var c = ordered[i]; var vc = ViewColumn(c);
+                    if (vc == null) continue;
+                    vc.HeaderText = c.Header.Caption;
+                    vc.Visible = !c.Hidden;
+                    vc.DisplayIndex = i;
+                    if (c.Has(nameof(c.Width))) vc.Width = Math.Max(c.Width, vc.MinimumWidth);
+                    vc.MinimumWidth = Math.Max(2, c.MinWidth);
+                    vc.Frozen = c.Header.Fixed;
+                    vc.ReadOnly = !CanEdit(band, c);
+                    vc.DefaultCellStyle.Format = c.Format ?? (c.Style == ColumnStyle.Currency ? "c" : "");
+                    vc.HeaderCell.SortGlyphDirection = c.Sort == SortIndicator.Ascending ? SortOrder.Ascending : c.Sort == SortIndicator.Descending ? SortOrder.Descending : SortOrder.None;
+                    vc.AutoSizeMode = DataGridViewAutoSizeColumnMode.NotSet;
+                }
+                var fit = DisplayLayout.AutoFitStyle;
+                View.AutoSizeColumnsMode = fit == AutoFitStyle.ResizeAllColumns ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
+                if (fit == AutoFitStyle.ExtendLastColumn)
+                {
+                    var last = View.Columns.GetLastColumn(DataGridViewElementStates.Visible, DataGridViewElementStates.None);
+                    if (last != null) last.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
+                }
+                View.Invalidate();
+            }
+            finally { applying = false; }
+        }
+
+        internal DataGridViewColumn ViewColumn(UltraGridColumn c) => c.Band.Index == 0 && View.Columns.Contains(c.Key) ? View.Columns[c.Key] : null;
+        internal DataGridViewRow ViewRow(UltraGridRow r) { int i = r.Index; return i >= 0 && i < View.Rows.Count ? View.Rows[i] : null; }
+        internal DataGridViewCell ViewCell(UltraGridRow r, UltraGridColumn c) { var vr = ViewRow(r); var vc = ViewColumn(c); return vr == null || vc == null ? null : vr.Cells[vc.Index]; }
+        UltraGridColumn ColumnOf(int index) => index < 0 || index >= View.Columns.Count || DisplayLayout.Bands.Count == 0 ? null : DisplayLayout.Bands[0].Columns[View.Columns[index].Name];
+        UltraGridCell CellAt(int row, int col) { var c = ColumnOf(col); return c == null || row < 0 || row >= rows.Count ? null : rows[row].Cells[c]; }
+        internal void AutoResize(UltraGridColumn c) { var vc = ViewColumn(c); if (vc != null) View.AutoResizeColumn(vc.Index, DataGridViewAutoSizeColumnMode.AllCells); }
+        internal IEnumerable<UltraGridColumn> VisibleColumns() =>
+            DisplayLayout.Bands.Count == 0 ? Enumerable.Empty<UltraGridColumn>() : DisplayLayout.Bands[0].Columns.Where(c => !c.Hidden).OrderBy(c => ViewColumn(c)?.DisplayIndex ?? c.Index);
+
+        public UltraGridRow ActiveRow
+        {
+            get { int r = View.CurrentCell?.RowIndex ?? -1; return r >= 0 && r < rows.Count ? rows[r] : null; }
+            set => Activate(value, null);
+        }
+        public UltraGridCell ActiveCell
+        {
+            get { var c = View.CurrentCell; return c == null ? null : CellAt(c.RowIndex, c.ColumnIndex); }
+            set => Activate(value?.Row, value?.Column);
+        }
+        /// <summary>Makes the row (and column, else its first shown cell) current; false when validation kept the old one.</summary>
+        internal bool Activate(UltraGridRow row, UltraGridColumn col)
+        {
+            try
+            {
+                if (row == null) { View.CurrentCell = null; return true; }
+                var vr = ViewRow(row); if (vr == null) return false;
+                var vc = col != null ? ViewColumn(col) : null;
+                if (vc == null || !vc.Visible) vc = View.Columns.GetFirstColumn(DataGridViewElementStates.Visible);
+                if (vc == null) return false;
+                View.CurrentCell = vr.Cells[vc.Index];
+                return View.CurrentCell == vr.Cells[vc.Index];
+            }
+            catch (InvalidOperationException) { return false; }
+        }
+        public UltraGridRow GetRow(ChildRow which) => rows.Count == 0 ? null : which == ChildRow.First ? rows[0] : rows[rows.Count - 1];
+
+        /// <summary>Ends the edit in progress and writes the current row to the data.</summary>
+        public void UpdateData()
+        {
+            View.EndEdit();
+            if (dataSource != null && BindingContext != null)
+                try { BindingContext[dataSource, dataMember].EndCurrentEdit(); } catch (ArgumentException) { }
+        }
+        public override void Refresh() { View.Refresh(); base.Refresh(); }
+
+        public bool PerformAction(UltraGridAction action) => PerformAction(action, false, false);
+        public bool PerformAction(UltraGridAction action, bool shift, bool ctrl)
+        {
+            var cur = View.CurrentCell;
+            int r = cur?.RowIndex ?? -1, c = cur?.ColumnIndex ?? -1;
+            switch (action)
+            {
+                case UltraGridAction.CommitRow: case UltraGridAction.SaveRow: UpdateData(); return true;
+                case UltraGridAction.ExitEditMode: return View.EndEdit();
+                case UltraGridAction.EnterEditMode: return cur != null && View.BeginEdit(true);
+                case UltraGridAction.UndoCell: return View.CancelEdit();
+                case UltraGridAction.UndoRow: View.CancelEdit(); ActiveRow?.CancelUpdate(); return true;
+                case UltraGridAction.ToggleCheckbox:
+                    if (cur is DataGridViewCheckBoxCell cb) { cb.Value = !(cb.Value is bool b && b); return true; }
+                    return false;
+                case UltraGridAction.DeleteRows:
+                    foreach (var row in Selected.Rows.Reverse()) { var vr = ViewRow(row); if (vr != null && !vr.IsNewRow) View.Rows.Remove(vr); }
+                    return true;
+                case UltraGridAction.AboveRow: case UltraGridAction.AboveCell: case UltraGridAction.PrevRow: return r > 0 && MoveTo(r - 1, c);
+                case UltraGridAction.BelowRow: case UltraGridAction.BelowCell: case UltraGridAction.NextRow: return r + 1 < View.Rows.Count && MoveTo(r + 1, c);
+                case UltraGridAction.FirstRowInGrid: return View.Rows.Count > 0 && MoveTo(0, c);
+                case UltraGridAction.LastRowInGrid: return View.Rows.Count > 0 && MoveTo(rows.Count - 1, c);
+                case UltraGridAction.NextCell: case UltraGridAction.NextCellByTab: return Step(r, c, +1);
+                case UltraGridAction.PrevCell: case UltraGridAction.PrevCellByTab: return Step(r, c, -1);
+            }
+            return false;
+        }
+        bool MoveTo(int r, int c)
+        {
+            if (c < 0 || !View.Columns[c].Visible) c = View.Columns.GetFirstColumn(DataGridViewElementStates.Visible)?.Index ?? -1;
+            if (r < 0 || c < 0) return false;
+            try { View.CurrentCell = View.Rows[r].Cells[c]; return true; } catch (InvalidOperationException) { return false; }
+        }
+        bool Step(int r, int c, int dir)
+        {
+            var cols = View.Columns.Cast<DataGridViewColumn>().Where(x => x.Visible && !x.ReadOnly).OrderBy(x => x.DisplayIndex).ToList();
+            if (cols.Count == 0 || r < 0) return false;
+            int i = cols.FindIndex(x => x.Index == c) + dir;
+            if (i >= cols.Count) { if (r + 1 >= View.Rows.Count) return false; r++; i = 0; }
+            else if (i < 0) { if (r == 0) return false; r--; i = cols.Count - 1; }
+            return MoveTo(r, cols[i].Index);
+        }
+
+        void HeaderClicked(UltraGridColumn col, bool ctrl)
+        {
+            if (col == null) return;
+            var band = col.Band;
+            var action = band.Setting(o => o.HeaderClickAction, HeaderClickAction.Default);
+            if (action == HeaderClickAction.Default || action == HeaderClickAction.Select) return;
+            bool multi = (action == HeaderClickAction.SortMulti || action == HeaderClickAction.ExternalSortMulti) && ctrl;
+            var next = col.Sort == SortIndicator.Ascending ? SortIndicator.Descending : SortIndicator.Ascending;
+            var proposed = new SortedColumnsCollection(band);
+            band.SuspendSort = true;
+            var before = band.SortedColumns.List.Select(c => (c, c.Sort)).ToList();
+            try
+            {
+                if (multi) foreach (var (c, s) in before) if (c != col) { proposed.List.Add(c); }
+                proposed.List.Add(col);
+            }
+            finally { band.SuspendSort = false; }
+            var args = new BeforeSortChangeEventArgs(band, proposed);
+            BeforeSortChange?.Invoke(this, args);
+            if (args.Cancel) return;
+            action = band.Setting(o => o.HeaderClickAction, HeaderClickAction.Default);
+            externalSort = action == HeaderClickAction.ExternalSortSingle || action == HeaderClickAction.ExternalSortMulti;
+            try
+            {
+                band.SuspendSort = true;
+                foreach (var (c, s) in before) if (!proposed.List.Contains(c)) band.SortedColumns.Put(c, SortIndicator.None);
+                foreach (var c in proposed.List) if (c == col) band.SortedColumns.Put(c, next);
+                band.SuspendSort = false;
+                ApplySort();
+            }
+            finally { band.SuspendSort = false; externalSort = false; }
+            AfterSortChange?.Invoke(this, new BandEventArgs(band));
+        }
+
+        /// <summary>Sorts the bound list by band 0's sorted columns (unless the sort is left to the form).</summary>
+        internal void ApplySort()
+        {
+            Apply();
+            if (externalSort || list == null || DisplayLayout.Bands.Count == 0) return;
+            var descs = DisplayLayout.Bands[0].SortedColumns.List
+                .Select(c => new ListSortDescription(c.Property, c.Sort == SortIndicator.Descending ? ListSortDirection.Descending : ListSortDirection.Ascending)).ToArray();
+            if (list is IBindingListView v && v.SupportsAdvancedSorting)
+            {
+                if (descs.Length == 0) v.RemoveSort(); else v.ApplySort(new ListSortDescriptionCollection(descs));
+            }
+            else if (list is IBindingList b && b.SupportsSorting)
+            {
+                if (descs.Length == 0) b.RemoveSort(); else b.ApplySort(descs[0].PropertyDescriptor, descs[0].SortDirection);
+            }
+        }
+
+        void Editor_TextChanged(object sender, EventArgs e)
+        {
+            var c = ActiveCell; if (c != null) CellChange?.Invoke(this, new CellEventArgs(c));
+        }
+
+        void View_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        {
+            var cell = CellAt(e.RowIndex, e.ColumnIndex); if (cell == null) return;
+            var vl = cell.ValueList ?? cell.Column.ValueList;
+            if (vl != null && !(View.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn))
+            {
+                e.Value = vl.GetText(e.Value is DBNull ? null : e.Value); e.FormattingApplied = true;
+            }
+            Paint(e.CellStyle, cell.Column.CellAppearance); Paint(e.CellStyle, cell.Row.Appearance); Paint(e.CellStyle, cell.Appearance);
+        }
+        void Paint(DataGridViewCellStyle style, Infragistics.Win.Appearance a)
+        {
+            if (a == null) return;
+            if (a.BackColor != Color.Empty) style.BackColor = a.BackColor;
+            if (a.ForeColor != Color.Empty) style.ForeColor = a.ForeColor;
+            if (a.FontData.Bold == DefaultableBoolean.True) style.Font = new Font(style.Font ?? Font, FontStyle.Bold);
+            if (a.TextHAlign == HAlign.Right) style.Alignment = DataGridViewContentAlignment.MiddleRight;
+            else if (a.TextHAlign == HAlign.Center) style.Alignment = DataGridViewContentAlignment.MiddleCenter;
+            else if (a.TextHAlign == HAlign.Left) style.Alignment = DataGridViewContentAlignment.MiddleLeft;
+        }
+        void View_CellParsing(object sender, DataGridViewCellParsingEventArgs e)
+        {
+            var cell = CellAt(e.RowIndex, e.ColumnIndex); if (cell == null) return;
+            var vl = cell.ValueList ?? cell.Column.ValueList;
+            if (vl != null && e.Value is string s && vl.TryGetValue(s, out var v)) { e.Value = v ?? DBNull.Value; e.ParsingApplied = true; }
+            else if (e.Value is string t && t.Length == 0 && cell.Column.Nullable == Nullable.EmptyString && cell.Column.DataType == typeof(string)) { e.Value = ""; e.ParsingApplied = true; }
+        }
+        void View_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)
+        {
+            var cell = CellAt(e.RowIndex, e.ColumnIndex); if (cell == null) return;
+            if (View.IsCurrentCellInEditMode)
+            {
+                var exit = new BeforeExitEditModeEventArgs(false, false);
+                BeforeExitEditMode?.Invoke(this, exit);
+                if (exit.Cancel) { e.Cancel = true; return; }
+            }
+            if (View.IsCurrentCellDirty)
+            {
+                var upd = new BeforeCellUpdateEventArgs(cell, NewValue(cell, e.FormattedValue));
+                BeforeCellUpdate?.Invoke(this, upd);
+                if (upd.Cancel) View.CancelEdit();
+            }
+            var deact = new CancelEventArgs();
+            BeforeCellDeactivate?.Invoke(this, deact);
+            if (deact.Cancel) e.Cancel = true;
+        }
+        /// <summary>The typed text as the value it will store (through the value list, or converted to the column's type).</summary>
+        static object NewValue(UltraGridCell cell, object formatted)
+        {
+            if (!(formatted is string s)) return formatted;
+            var vl = cell.ValueList ?? cell.Column.ValueList;
+            if (vl != null && vl.TryGetValue(s, out var v)) return v;
+            if (s.Length == 0) return cell.Column.Nullable == Nullable.EmptyString ? (object)"" : DBNull.Value;
+            try { return TypeDescriptor.GetConverter(cell.Column.DataType).ConvertFromString(s); } catch (Exception) { return s; }
+        }
+        void View_RowValidating(object sender, DataGridViewCellCancelEventArgs e)
+        {
+            if (e.RowIndex < 0 || e.RowIndex >= rows.Count) return;
+            var deact = new CancelEventArgs();
+            BeforeRowDeactivate?.Invoke(this, deact);
+            if (deact.Cancel) { e.Cancel = true; return; }
+            var row = rows[e.RowIndex];
+            if (View.IsCurrentRowDirty || row.DataChanged)
+            {
+                var upd = new CancelableRowEventArgs(row);
+                BeforeRowUpdate?.Invoke(this, upd);
+                if (upd.Cancel)
+                {
+                    if (RowUpdateCancelAction == RowUpdateCancelAction.RetainDataAndActivation) e.Cancel = true;
+                    else row.CancelUpdate();
+                    return;
+                }
+                pendingUpdate = row;
+            }
+        }
+        void View_DataError(object sender, DataGridViewDataErrorEventArgs e)
+        {
+            e.ThrowException = false;
+            var cell = CellAt(e.RowIndex, e.ColumnIndex);
+            var source = (e.Context & DataGridViewDataErrorContexts.Commit) != 0 || (e.Context & DataGridViewDataErrorContexts.Parsing) != 0 ? DataErrorSource.CellUpdate : DataErrorSource.Unspecified;
+            var args = new ErrorEventArgs(new DataErrorInfo(e.Exception, source, cell?.Row, cell), ErrorType.Data);
+            Error?.Invoke(this, args);
+            if (!args.Cancel) MessageBox.Show(this, args.ErrorText, "Data Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            e.Cancel = source == DataErrorSource.CellUpdate;
+        }
+
+        protected override void OnContextMenuStripChanged(EventArgs e) { base.OnContextMenuStripChanged(e); View.ContextMenuStrip = ContextMenuStrip; }
+        protected override void OnGotFocus(EventArgs e) { base.OnGotFocus(e); View.Focus(); }
+        public override bool Focused => View.Focused || View.ContainsFocus;
+
+        /// <summary>The grid's surface: hit tests give an element whose context is the row (and cell or column) under the point.</summary>
+        internal UIElement Element()
+        {
+            return new UIElement
+            {
+                Rect = ClientRectangle,
+                HitTest = p =>
+                {
+                    var pt = View.PointToClient(PointToScreen(p));
+                    var h = View.HitTest(pt.X, pt.Y);
+                    if (h.Type == DataGridViewHitTestType.None) return null;
+                    var col = ColumnOf(h.ColumnIndex);
+                    var row = h.RowIndex >= 0 && h.RowIndex < rows.Count ? rows[h.RowIndex] : null;
+                    var cell = row != null && col != null ? row.Cells[col] : null;
+                    return new UIElement(row, cell, row == null ? (object)col : null) { Rect = ClientRectangle };
+                },
+            };
+        }
+    }
+
+    /// <summary>A list shown to pick a cell's value: keeps its bound rows and maps ValueMember to DisplayMember.</summary>
+    public class UltraDropDown : UltraGrid, IValueList
+    {
+        public UltraDropDown() { Visible = false; }
+        public string DisplayMember { get; set; }
+        public string ValueMember { get; set; }
+        object Read(UltraGridRow r, string member) => string.IsNullOrEmpty(member) ? r.ListObject : r.GetCellValue(member);
+        public string GetText(object dataValue)
+        {
+            var row = Rows.FirstOrDefault(r => Equals(Read(r, ValueMember), dataValue) || Convert.ToString(Read(r, ValueMember)) == Convert.ToString(dataValue));
+            return row == null ? Convert.ToString(dataValue) : Convert.ToString(Read(row, DisplayMember));
+        }
+        public bool TryGetValue(string text, out object dataValue)
+        {
+            var row = Rows.FirstOrDefault(r => Convert.ToString(Read(r, DisplayMember)) == text);
+            dataValue = row == null ? null : Read(row, ValueMember);
+            return row != null;
+        }
+    }
+
+    /// <summary>A combo of a bound list; here only its read-only flag is looked at.</summary>
+    public class UltraCombo : UltraDropDown
+    {
+        public bool ReadOnly { get; set; }
+    }
+
+    /// <summary>Prints the grid's shown columns and rows as a table, as many pages as they need.</summary>
+    public class UltraGridPrintDocument : System.Drawing.Printing.PrintDocument
+    {
+        int next;
+        public UltraGridPrintDocument() { }
+        public UltraGridPrintDocument(IContainer container) { container?.Add(this); }
+        public UltraGrid Grid { get; set; }
+        public int FitWidthToPages { get; set; }
+        protected override void OnBeginPrint(System.Drawing.Printing.PrintEventArgs e) { next = 0; base.OnBeginPrint(e); }
+        protected override void OnPrintPage(System.Drawing.Printing.PrintPageEventArgs e)
+        {
+            base.OnPrintPage(e);
+            if (Grid == null) return;
+            var cols = Grid.VisibleColumns().ToList();
+            var m = e.MarginBounds;
+            using (var font = new Font(FontFamily.GenericSansSerif, 8))
+            using (var bold = new Font(font, FontStyle.Bold))
+            {
+                float lh = font.GetHeight(e.Graphics) + 2, w = cols.Count == 0 ? 0 : (float)m.Width / cols.Count, y = m.Top;
+                for (int i = 0; i < cols.Count; i++) e.Graphics.DrawString(cols[i].Header.Caption, bold, Brushes.Black, new RectangleF(m.Left + i * w, y, w, lh));
+                y += lh;
+                while (next < Grid.Rows.Count && y + lh <= m.Bottom)
+                {
+                    var row = Grid.Rows[next++];
+                    for (int i = 0; i < cols.Count; i++) e.Graphics.DrawString(row.Cells[cols[i]].Text, font, Brushes.Black, new RectangleF(m.Left + i * w, y, w, lh));
+                    y += lh;
+                }
+            }
+            e.HasMorePages = next < Grid.Rows.Count;
+        }
+    }
+}
