@@ -19,7 +19,7 @@ namespace AlbeRel {
     //Constructor
     protected AccountReceivableClass() {
       //Set the type of class
-      _AccountReceivableType = Type.GetTypeFromProgID(PrileRexClassNames.AccountReceivableClass);
+      _AccountReceivableType = PrileRexClassNames.GetTypeFromProgID(PrileRexClassNames.AccountReceivableClass);
     } // Constructor
 
     //Constructor - takes rules server COM object as parameter

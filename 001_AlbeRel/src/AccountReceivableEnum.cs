@@ -18,7 +18,7 @@ namespace AlbeRel
 		{
 			// GetTypeFromProgID returns null when the ProgID is not registered, and then every
 			// InvokeMember call on this field fails.
-			_AccountReceivablesType = System.Type.GetTypeFromProgID(PrileRexClassNames.AccountReceivablesClass);
+			_AccountReceivablesType = PrileRexClassNames.GetTypeFromProgID(PrileRexClassNames.AccountReceivablesClass);
 		}
 		public AccountReceivablesClass(object AccountReceivables)
 			: this()

@@ -11,7 +11,7 @@ namespace AlbeRel
 	{
 		protected AccountReceivablesClass()
 		{
-			_AccountReceivablestype = Type.GetTypeFromProgID(PrileRexClassNames.AccountReceivablesClass);
+			_AccountReceivablestype = PrileRexClassNames.GetTypeFromProgID(PrileRexClassNames.AccountReceivablesClass);
 		}
 		public AccountReceivablesClass(object accountreceivables) : this()
 		{

@@ -13,7 +13,7 @@ namespace AlbeRel
 
 		protected AddressInfoClass()
 		{
-			_addressType = System.Type.GetTypeFromProgID(PrileRexClassNames.AddressInfoClass);
+			_addressType = PrileRexClassNames.GetTypeFromProgID(PrileRexClassNames.AddressInfoClass);
 		}
 		public AddressInfoClass(object address) : this()
 		{

@@ -15,7 +15,7 @@ namespace AlbeRel
 
 		protected BatchClass()
 		{
-			_BatchType = System.Type.GetTypeFromProgID(PrileRexClassNames.BatchClass);
+			_BatchType = PrileRexClassNames.GetTypeFromProgID(PrileRexClassNames.BatchClass);
 		}
 		public BatchClass(object Batch) : this()
 		{

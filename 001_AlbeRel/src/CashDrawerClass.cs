@@ -17,7 +17,7 @@ namespace AlbeRel
         /// </summary>
         protected CashDrawerClass()
         {
-            _cashDrawerType = System.Type.GetTypeFromProgID(PrileRexClassNames.CashDrawerClass);
+            _cashDrawerType = PrileRexClassNames.GetTypeFromProgID(PrileRexClassNames.CashDrawerClass);
         }
 
         /// <summary>

@@ -26,7 +26,7 @@ namespace AlbeRel
 		}
 		protected CashierClass()
 		{
-			_cashierType = System.Type.GetTypeFromProgID(PrileRexClassNames.CashierClass);
+			_cashierType = PrileRexClassNames.GetTypeFromProgID(PrileRexClassNames.CashierClass);
 		}
 		public CashierClass(object cashier) : this ()
 		{

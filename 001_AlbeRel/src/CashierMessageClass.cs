@@ -18,7 +18,7 @@ namespace AlbeRel
         /// </summary>
         protected CashierMessageClass()
         {
-            _cashierMessageType = System.Type.GetTypeFromProgID(PrileRexClassNames.CashierMessageClass);
+            _cashierMessageType = PrileRexClassNames.GetTypeFromProgID(PrileRexClassNames.CashierMessageClass);
         }
         /// <summary>
         /// A null message is stored without complaint. The first property read then throws

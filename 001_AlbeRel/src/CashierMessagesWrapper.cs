@@ -64,7 +64,7 @@ namespace AlbeRel
 
         protected CashierMessagesClass()
         {
-            _cashierMessagesType = System.Type.GetTypeFromProgID(
+            _cashierMessagesType = PrileRexClassNames.GetTypeFromProgID(
                 PrileRexClassNames.CashierMessagesClass
             );
         }

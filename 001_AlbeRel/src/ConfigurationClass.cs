@@ -22,7 +22,7 @@ namespace AlbeRel
 			// GetTypeFromProgID returns null rather than throwing when the ProgID is not
 			// registered. Every later InvokeMember call goes through this type, so the ProgID must
 			// be registered before any getter is read.
-			_configurationType = System.Type.GetTypeFromProgID(PrileRexClassNames.ConfigurationClass);
+			_configurationType = PrileRexClassNames.GetTypeFromProgID(PrileRexClassNames.ConfigurationClass);
 		}
 		
 		/// <summary>

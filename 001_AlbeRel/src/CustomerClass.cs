@@ -33,7 +33,7 @@ namespace AlbeRel
 		/// </summary>
 		protected CustomerClass()
 		{
-			_customerType = Type.GetTypeFromProgID(PrileRexClassNames.CustomerClass);
+			_customerType = PrileRexClassNames.GetTypeFromProgID(PrileRexClassNames.CustomerClass);
 		}
 
 		/// <summary>

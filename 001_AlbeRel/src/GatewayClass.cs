@@ -24,7 +24,7 @@ namespace AlbeRel
         protected GatewayClass()
         {
             _databaseType =
-                         Type.GetTypeFromProgID(PrileRexClassNames.GatewayClass);
+                         PrileRexClassNames.GetTypeFromProgID(PrileRexClassNames.GatewayClass);
         }
         public GatewayClass(Object database)
             : this()

@@ -24,7 +24,7 @@ namespace AlbeRel
         {            
             // The type is resolved once from the ProgID and reused for every property read on this
             // instance.
-            _itemTaxType = Type.GetTypeFromProgID(PrileRexClassNames.ItemTaxClass);
+            _itemTaxType = PrileRexClassNames.GetTypeFromProgID(PrileRexClassNames.ItemTaxClass);
         }
         
         public ItemTaxClass(object itemTax)

@@ -13,7 +13,7 @@ namespace AlbeRel
 
         protected KeyboardClass()
         {
-            _keyboardType = Type.GetTypeFromProgID(PrileRexClassNames.KeyboardClass);
+            _keyboardType = PrileRexClassNames.GetTypeFromProgID(PrileRexClassNames.KeyboardClass);
         }
 
         public KeyboardClass(object keyboard)

@@ -22,7 +22,7 @@ namespace AlbeRel
         protected KitComponentClass()
         {
             _KitComponentClassType =
-                         Type.GetTypeFromProgID(PrileRexClassNames.KitComponentClass);
+                         PrileRexClassNames.GetTypeFromProgID(PrileRexClassNames.KitComponentClass);
         }
         public KitComponentClass(Object KitComponent)
             : this()

@@ -23,7 +23,7 @@ namespace AlbeRel
         protected KitItemsClass()
         {
             _KitItemsType =
-                         Type.GetTypeFromProgID(PrileRexClassNames.KitItemsClass);
+                         PrileRexClassNames.GetTypeFromProgID(PrileRexClassNames.KitItemsClass);
         }
         public KitItemsClass(Object KitItems)
             : this()

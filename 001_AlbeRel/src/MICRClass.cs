@@ -15,7 +15,7 @@ namespace AlbeRel
 
         protected MICRClass()
         {
-            _micrType = Type.GetTypeFromProgID(PrileRexClassNames.MICRClass);
+            _micrType = PrileRexClassNames.GetTypeFromProgID(PrileRexClassNames.MICRClass);
         }
 
         public MICRClass(object micr)

@@ -13,7 +13,7 @@ namespace AlbeRel
 
         protected MSRClass()
         {
-            _msrType = Type.GetTypeFromProgID(PrileRexClassNames.MSRClass);
+            _msrType = PrileRexClassNames.GetTypeFromProgID(PrileRexClassNames.MSRClass);
         }
 
         public MSRClass(object msr)

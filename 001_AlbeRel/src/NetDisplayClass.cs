@@ -19,7 +19,7 @@ namespace AlbeRel
 
         protected NetDisplayClass()
         {
-            _netDisplayType = Type.GetTypeFromProgID(PrileRexClassNames.NetDisplayClass);
+            _netDisplayType = PrileRexClassNames.GetTypeFromProgID(PrileRexClassNames.NetDisplayClass);
         }
 
         public NetDisplayClass(object netDisplay)

@@ -14,7 +14,7 @@ namespace AlbeRel
 
         protected NetDisplayUrlClass()
         {
-            _netDisplayUrlType = Type.GetTypeFromProgID(PrileRexClassNames.NetDisplayUrlClass);
+            _netDisplayUrlType = PrileRexClassNames.GetTypeFromProgID(PrileRexClassNames.NetDisplayUrlClass);
         }
 
         public NetDisplayUrlClass(object netDisplayUrl)

@@ -14,7 +14,7 @@ namespace AlbeRel
 
         protected PINPadClass()
         {
-            _pinPadType = Type.GetTypeFromProgID(PrileRexClassNames.PINPadClass);
+            _pinPadType = PrileRexClassNames.GetTypeFromProgID(PrileRexClassNames.PINPadClass);
         }
 
         public PINPadClass(object pinPad)

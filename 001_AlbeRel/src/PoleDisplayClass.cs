@@ -14,7 +14,7 @@ namespace AlbeRel
 
         protected PoleDisplayClass()
         {
-            _poleDisplayType = Type.GetTypeFromProgID(PrileRexClassNames.PoleDisplayClass);
+            _poleDisplayType = PrileRexClassNames.GetTypeFromProgID(PrileRexClassNames.PoleDisplayClass);
         }
 
         public PoleDisplayClass(object poleDisplay)

@@ -69,6 +69,31 @@ namespace AlbeRel
 
         #region Helper Methods
         /// <summary>
+        /// Resolves a ProgID through COM; where COM is absent (Mono) it gives the loaded class that
+        /// carries the ProgID, or null as COM does for an unregistered one.
+        /// </summary>
+        public static Type GetTypeFromProgID(string progID)
+        {
+            try
+            {
+                return Type.GetTypeFromProgID(progID);
+            }
+            catch (NotImplementedException)
+            {
+                foreach (System.Reflection.Assembly assembly in AppDomain.CurrentDomain.GetAssemblies())
+                {
+                    Type[] types;
+                    try { types = assembly.GetTypes(); }
+                    catch (System.Reflection.ReflectionTypeLoadException e) { types = e.Types.Where(t => t != null).ToArray(); }
+                    foreach (Type type in types)
+                        if (type.GetCustomAttributes(typeof(System.Runtime.InteropServices.ProgIdAttribute), false).Cast<System.Runtime.InteropServices.ProgIdAttribute>().Any(a => a.Value == progID))
+                            return type;
+                }
+                return null;
+            }
+        }
+
+        /// <summary>
         /// Probes a member by reading it through VB late binding. A member that exists but returns
         /// null reports false, so callers treat null values like missing ones.
         /// </summary>

@@ -20,7 +20,7 @@ namespace AlbeRel
         public QSBridge()
         {
             _qsBridgeType =
-                         Type.GetTypeFromProgID(PrileRexClassNames.QSBridgeClass);
+                         PrileRexClassNames.GetTypeFromProgID(PrileRexClassNames.QSBridgeClass);
             // Activator.CreateInstance throws if the ProgID was not registered, since the resolved
             // type is then null.
             _qsBridgeObject = Activator.CreateInstance(_qsBridgeType); 

@@ -41,7 +41,7 @@ namespace AlbeRel
         /// </summary>
         public ReasonCodeClass()
         {
-            _ReasonCodeClassType = Type.GetTypeFromProgID(PrileRexClassNames.ReasonCodeClass);
+            _ReasonCodeClassType = PrileRexClassNames.GetTypeFromProgID(PrileRexClassNames.ReasonCodeClass);
         }
 
         public ReasonCodeClass(Object ReasonCode)

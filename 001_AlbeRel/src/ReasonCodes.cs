@@ -16,7 +16,7 @@ namespace AlbeRel
 
         protected ReasonCodes()
         {
-            _ReasonCodesType = System.Type.GetTypeFromProgID(
+            _ReasonCodesType = PrileRexClassNames.GetTypeFromProgID(
                 PrileRexClassNames.ReasonCodes
             );
         }

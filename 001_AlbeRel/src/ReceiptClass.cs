@@ -17,7 +17,7 @@ namespace AlbeRel
         /// </summary>
         protected ReceiptClass()
         {
-            _receiptType = System.Type.GetTypeFromProgID(PrileRexClassNames.ReceiptClass);
+            _receiptType = PrileRexClassNames.GetTypeFromProgID(PrileRexClassNames.ReceiptClass);
         }
         /// <summary>
         /// A null receipt is accepted here. Property reads then throw NullReferenceException.

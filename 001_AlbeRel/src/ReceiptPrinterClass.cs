@@ -22,7 +22,7 @@ namespace AlbeRel
 
         public ReceiptPrinterClass()
         {
-            _receiptPrinterType = Type.GetTypeFromProgID(PrileRexClassNames.ReceiptPrinterClass);
+            _receiptPrinterType = PrileRexClassNames.GetTypeFromProgID(PrileRexClassNames.ReceiptPrinterClass);
         }
         public ReceiptPrinterClass(Object receiptPrinter)
             : this()

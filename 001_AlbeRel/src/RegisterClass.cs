@@ -41,7 +41,7 @@ namespace AlbeRel
     /// </summary>
     protected RegisterClass()
     {
-      _registerType = Type.GetTypeFromProgID(PrileRexClassNames.RegisterClass);
+      _registerType = PrileRexClassNames.GetTypeFromProgID(PrileRexClassNames.RegisterClass);
     }
 
     public RegisterClass(Object register) : this()

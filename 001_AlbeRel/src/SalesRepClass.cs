@@ -12,7 +12,7 @@ namespace AlbeRel
 
     protected SalesRepClass()
     {
-      _salesRepType = Type.GetTypeFromProgID(PrileRexClassNames.SalesRepClass);
+      _salesRepType = PrileRexClassNames.GetTypeFromProgID(PrileRexClassNames.SalesRepClass);
     }
 
     /// <summary>

@@ -14,7 +14,7 @@ namespace AlbeRel
 
         protected ScannerClass()
         {
-            _scannerType = Type.GetTypeFromProgID(PrileRexClassNames.ScannerClass);
+            _scannerType = PrileRexClassNames.GetTypeFromProgID(PrileRexClassNames.ScannerClass);
         }
 
         public ScannerClass(object scanner)

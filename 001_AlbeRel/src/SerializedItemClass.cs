@@ -12,7 +12,7 @@ namespace AlbeRel
 
     protected SerializedItemClass()
     {
-      _SerializedItemType = Type.GetTypeFromProgID(PrileRexClassNames.SerializedItemClass);
+      _SerializedItemType = PrileRexClassNames.GetTypeFromProgID(PrileRexClassNames.SerializedItemClass);
     }
 
     public SerializedItemClass(Object SerializedItem)

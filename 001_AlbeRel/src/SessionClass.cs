@@ -23,7 +23,7 @@ namespace AlbeRel
     /// </summary>
     public SessionClass()
     {
-      _sessionType = Type.GetTypeFromProgID(PrileRexClassNames.SessionClass);
+      _sessionType = PrileRexClassNames.GetTypeFromProgID(PrileRexClassNames.SessionClass);
     }
 
     public SessionClass(Object session)

@@ -13,7 +13,7 @@ namespace AlbeRel
 
         protected ShippingClass()
         {
-            _shippingType = System.Type.GetTypeFromProgID(PrileRexClassNames.ShippingClass);
+            _shippingType = PrileRexClassNames.GetTypeFromProgID(PrileRexClassNames.ShippingClass);
         }
         public ShippingClass(object shipping)
             : this()

@@ -14,7 +14,7 @@ namespace AlbeRel
 
         protected SigCapClass()
         {
-            _sigCapType = Type.GetTypeFromProgID(PrileRexClassNames.SigCapClass);
+            _sigCapType = PrileRexClassNames.GetTypeFromProgID(PrileRexClassNames.SigCapClass);
         }
 
         /// <summary>

@@ -38,7 +38,7 @@ namespace AlbeRel
             // Type.GetTypeFromProgID returns null, not an exception, when the ProgID is not
             // registered on the machine. Any getter that gets past the member check then throws
             // NullReferenceException at InvokeMember.
-            _tenderType = Type.GetTypeFromProgID(PrileRexClassNames.TenderClass);
+            _tenderType = PrileRexClassNames.GetTypeFromProgID(PrileRexClassNames.TenderClass);
         }
 
         /// <summary>

@@ -15,7 +15,7 @@ namespace AlbeRel {
         /// property read fails.
         /// </summary>
         protected TenderDescriptorClass() {
-            this._tenderDescriptorType = System.Type.GetTypeFromProgID(PrileRexClassNames.TenderDescriptorClass);
+            this._tenderDescriptorType = PrileRexClassNames.GetTypeFromProgID(PrileRexClassNames.TenderDescriptorClass);
         }
         /// <summary>
         /// The wrapped object may be null; construction still succeeds and the failure is deferred

@@ -20,7 +20,7 @@ namespace AlbeRel
         {
             // The type is resolved from the ProgID once per wrapper; every later InvokeMember call
             // dispatches through it against the wrapped object.
-            _tenderDescriptorsType = Type.GetTypeFromProgID(PrileRexClassNames.TenderDescriptorsClass);
+            _tenderDescriptorsType = PrileRexClassNames.GetTypeFromProgID(PrileRexClassNames.TenderDescriptorsClass);
         }
 
         public TenderDescriptorsClass(object TenderDescriptors)

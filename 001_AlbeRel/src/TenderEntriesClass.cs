@@ -63,7 +63,7 @@ namespace AlbeRel {
     /// </summary>
     public class TenderEntriesClass : IEnumerable<TenderEntryClass> {
         protected TenderEntriesClass() {
-            this._tenderEntriesType = System.Type.GetTypeFromProgID(PrileRexClassNames.TenderEntriesClass);
+            this._tenderEntriesType = PrileRexClassNames.GetTypeFromProgID(PrileRexClassNames.TenderEntriesClass);
         }
         public TenderEntriesClass(object TenderEntries) : this() {
             this._tenderEntriesObject = TenderEntries;

@@ -8,7 +8,7 @@ namespace AlbeRel {
     /// </summary>
     public class TenderEntryClass {
         protected TenderEntryClass() {
-            this._tenderEntryType = Type.GetTypeFromProgID(PrileRexClassNames.TenderEntryClass);
+            this._tenderEntryType = PrileRexClassNames.GetTypeFromProgID(PrileRexClassNames.TenderEntryClass);
         }
         public TenderEntryClass(object TenderEntry) : this() {
             this._tenderEntryObject = TenderEntry;

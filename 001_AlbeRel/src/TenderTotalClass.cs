@@ -20,7 +20,7 @@ namespace AlbeRel
         /// </summary>
         protected TenderTotalClass()
         {
-            _tenderTotalType = System.Type.GetTypeFromProgID(PrileRexClassNames.TenderTotalClass);
+            _tenderTotalType = PrileRexClassNames.GetTypeFromProgID(PrileRexClassNames.TenderTotalClass);
         }
 
         public TenderTotalClass(object TenderTotal) : this()

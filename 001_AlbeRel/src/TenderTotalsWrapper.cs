@@ -58,7 +58,7 @@ namespace AlbeRel
 
         protected TenderTotalsClass()
         {
-            _tenderTotalsType = System.Type.GetTypeFromProgID(
+            _tenderTotalsType = PrileRexClassNames.GetTypeFromProgID(
                 PrileRexClassNames.TenderTotalsClass
             );
         }

@@ -32,7 +32,7 @@ namespace AlbeRel
         /// </summary>
         protected TransactionClass()
         {
-            _transactionType = Type.GetTypeFromProgID(PrileRexClassNames.TransactionClass);
+            _transactionType = PrileRexClassNames.GetTypeFromProgID(PrileRexClassNames.TransactionClass);
         }
 
         /// <summary>
@@ -352,7 +352,22 @@ namespace AlbeRel
             TransactionZZ = 18,
             TransactionBlindCloseout = 19,
             TransactionAccountAdjustment = 20,
-            TransactionFinanceCharge = 21
+            TransactionFinanceCharge = 21,
+            Sale = TransactionSales,
+            DropMoney = TransactionDrop,
+            Payment = TransactionAccountPayment,
+            IssueCredit = 22,
+            AddOnAccount = 23,
+            Bleeding = 24,
+            ReconcileCancel = 25,
+            EODReconcile = 26,
+            EODReport = 27,
+            SAR = 28,
+            OpenShift = 29,
+            CloseShift = 30,
+            Receiving = 31,
+            Adjustment = 32,
+            PreSale = 33
         }
         public EnumTransactionType TransactionType
         {

@@ -78,7 +78,7 @@ namespace AlbeRel
         {
             // The COM type is resolved from its ProgID so that every member below can be invoked
             // late-bound on the wrapped object.
-            _transactionEntriesType = System.Type.GetTypeFromProgID(PrileRexClassNames.TransactionEntriesClass);
+            _transactionEntriesType = PrileRexClassNames.GetTypeFromProgID(PrileRexClassNames.TransactionEntriesClass);
         }
         /// <summary>
         /// Callers pass the engine's own collection object. Every member throws while it is null,

@@ -32,7 +32,7 @@ namespace AlbeRel
 			// The COM type is resolved from its ProgID once, in the protected constructor. All
 			// InvokeMember calls go through this type, so the public constructor must chain to
 			// this one.
-			_transactionEntryType = System.Type.GetTypeFromProgID(PrileRexClassNames.TransactionEntryClass);
+			_transactionEntryType = PrileRexClassNames.GetTypeFromProgID(PrileRexClassNames.TransactionEntryClass);
 		}
 		public TransactionEntryClass(Object transactionEntry): this()
 		{

@@ -21,7 +21,7 @@ namespace AlbeRel
     /// </summary>
     protected TransactionItemClass()
     {
-      _transactionItemType = System.Type.GetTypeFromProgID(PrileRexClassNames.TransactionItemClass);
+      _transactionItemType = PrileRexClassNames.GetTypeFromProgID(PrileRexClassNames.TransactionItemClass);
     }
 
     /// <summary>

@@ -1,0 +1,71 @@
+namespace AlbeRel
+{
+    /// <summary>
+    /// Host member names of the transaction entry COM object, used through ToString().
+    /// </summary>
+    public static class Enums
+    {
+        public enum RulesMembers
+        {
+            ClearSalesRep,
+            Comment,
+            CostOfGoods,
+            CreateAtLocal,
+            Description,
+            DetailID,
+            Discount,
+            DiscountOccurred,
+            DiscountPercentage,
+            DiscountReasonCode,
+            ExtendedBasePrice,
+            ExtendedDiscount,
+            ExtendedDiscountOnOrder,
+            ExtendedDiscountPurchased,
+            ExtendedFullPrice,
+            ExtendedFullPriceOnOrder,
+            ExtendedFullPricePurchased,
+            ExtendedPrice,
+            ExtendedPriceOnOrder,
+            ExtendedPricePurchased,
+            FullPrice,
+            GlobalErrorCode,
+            IsAddMoney,
+            IsDirty,
+            IsPriceOverride,
+            Item,
+            Key,
+            KitItems,
+            LoadSalesRep,
+            LoadSerial,
+            NewBalance,
+            PostID,
+            Price,
+            PriceSetByCashier,
+            PriceSource,
+            Quantity,
+            QuantityOnOrder,
+            QuantityPurchased,
+            QuantityPurchasedLastRequested,
+            QuantityRTD,
+            QuantityReserved,
+            RequiresRandomWeightPriceEntry,
+            RequiresSerialNumber,
+            ResponseID,
+            ReturnReasonCode,
+            SalesRep,
+            Serialized,
+            SetDiscount,
+            SetPrice,
+            TagAlongKey,
+            Tax,
+            TaxChangeOccurred,
+            TaxChangeReasonCode,
+            TaxFixedAmount,
+            TaxRate,
+            Taxable,
+            TransactionEntryTime,
+            VoucherOnlineID,
+            WeightFromScale
+        }
+    }
+}
