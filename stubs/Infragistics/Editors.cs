@@ -266,8 +266,9 @@ namespace Infragistics.Win.UltraWinEditors
         void FillFromSource()
         {
             if (dataSource == null) return;
-            var rows = ListBindingHelper.GetList(dataSource, DataMember) as IEnumerable;
-            var props = ListBindingHelper.GetListItemProperties(dataSource, DataMember, null);
+            var cm = Infragistics.Win.UltraWinGrid.UltraGrid.Manager(dataSource, DataMember);
+            var rows = cm?.List;
+            var props = cm?.GetItemProperties() ?? new PropertyDescriptorCollection(null);
             PropertyDescriptor pd = string.IsNullOrEmpty(displayMember) ? null : props.Find(displayMember, true);
             PropertyDescriptor pv = string.IsNullOrEmpty(valueMember) ? null : props.Find(valueMember, true);
             var items = rows == null ? new ValueListItem[0] : rows.Cast<object>()

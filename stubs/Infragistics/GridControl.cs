@@ -106,8 +106,15 @@ namespace Infragistics.Win.UltraWinGrid
             if (dataSource == null) return null;
             if (BindingContext != null)
                 try { if (BindingContext[dataSource, dataMember] is CurrencyManager cm) return cm.List; } catch (ArgumentException) { }
-            return ListBindingHelper.GetList(dataSource, dataMember) as IList;
+            return Manager(dataSource, dataMember)?.List;
         }
+        /// <summary>The list manager of a source and member (a private binding context when the grid has none yet).</summary>
+        internal static CurrencyManager Manager(object source, string member, BindingContext context = null)
+        {
+            try { return (context ?? new BindingContext())[source, member ?? ""] as CurrencyManager; }
+            catch (ArgumentException) { return null; }
+        }
+        PropertyDescriptorCollection ItemProperties(string member) => Manager(dataSource, member)?.GetItemProperties() ?? new PropertyDescriptorCollection(null);
 
         /// <summary>Builds the bands from the list's properties, shows them and raises InitializeLayout, then InitializeRow per row.</summary>
         void Bind()
@@ -124,13 +131,13 @@ namespace Infragistics.Win.UltraWinGrid
                 var bands = new List<UltraGridBand>();
                 if (dataSource != null)
                 {
-                    var props = ListBindingHelper.GetListItemProperties(dataSource, dataMember, null);
+                    var props = ItemProperties(dataMember);
                     var own = props.Cast<PropertyDescriptor>().Where(p => !IsChildList(p)).ToArray();
                     bands.Add(new UltraGridBand(DisplayLayout, 0, dataMember, new PropertyDescriptorCollection(own)));
                     var child = props.Cast<PropertyDescriptor>().FirstOrDefault(IsChildList);
                     if (child != null)
                     {
-                        var cprops = ListBindingHelper.GetListItemProperties(ListBindingHelper.GetList(dataSource, dataMember), new[] { child });
+                        var cprops = ItemProperties(string.IsNullOrEmpty(dataMember) ? child.Name : dataMember + "." + child.Name);
                         bands.Add(new UltraGridBand(DisplayLayout, 1, child.Name, new PropertyDescriptorCollection(cprops.Cast<PropertyDescriptor>().Where(p => !IsChildList(p)).ToArray())));
                     }
                 }
@@ -191,7 +198,7 @@ namespace Infragistics.Win.UltraWinGrid
         void BeginInvokeOrRun(Action a) { if (IsHandleCreated) BeginInvoke(a); else a(); }
         bool SchemaChanged()
         {
-            var names = ListBindingHelper.GetListItemProperties(dataSource, dataMember, null).Cast<PropertyDescriptor>().Where(p => !IsChildList(p)).Select(p => p.Name);
+            var names = ItemProperties(dataMember).Cast<PropertyDescriptor>().Where(p => !IsChildList(p)).Select(p => p.Name);
             return DisplayLayout.Bands.Count == 0 || !names.SequenceEqual(DisplayLayout.Bands[0].Columns.Select(c => c.Key));
         }
 
@@ -268,7 +275,7 @@ namespace Infragistics.Win.UltraWinGrid
                 View.AutoSizeColumnsMode = fit == AutoFitStyle.ResizeAllColumns ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
                 if (fit == AutoFitStyle.ExtendLastColumn)
                 {
-                    var last = View.Columns.GetLastColumn(DataGridViewElementStates.Visible, DataGridViewElementStates.None);
+                    var last = Shown().LastOrDefault();
                     if (last != null) last.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
                 }
                 View.Invalidate();
@@ -276,6 +283,8 @@ namespace Infragistics.Win.UltraWinGrid
             finally { applying = false; }
         }
 
+        /// <summary>The shown columns in display order (Mono's GetFirstColumn finds none).</summary>
+        IEnumerable<DataGridViewColumn> Shown() => View.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex);
         internal DataGridViewColumn ViewColumn(UltraGridColumn c) => c.Band.Index == 0 && View.Columns.Contains(c.Key) ? View.Columns[c.Key] : null;
         internal DataGridViewRow ViewRow(UltraGridRow r) { int i = r.Index; return i >= 0 && i < View.Rows.Count ? View.Rows[i] : null; }
         internal DataGridViewCell ViewCell(UltraGridRow r, UltraGridColumn c) { var vr = ViewRow(r); var vc = ViewColumn(c); return vr == null || vc == null ? null : vr.Cells[vc.Index]; }
@@ -303,7 +312,7 @@ namespace Infragistics.Win.UltraWinGrid
                 if (row == null) { View.CurrentCell = null; return true; }
                 var vr = ViewRow(row); if (vr == null) return false;
                 var vc = col != null ? ViewColumn(col) : null;
-                if (vc == null || !vc.Visible) vc = View.Columns.GetFirstColumn(DataGridViewElementStates.Visible);
+                if (vc == null || !vc.Visible) vc = Shown().FirstOrDefault();
                 if (vc == null) return false;
                 View.CurrentCell = vr.Cells[vc.Index];
                 return View.CurrentCell == vr.Cells[vc.Index];
@@ -350,7 +359,7 @@ namespace Infragistics.Win.UltraWinGrid
         }
         bool MoveTo(int r, int c)
         {
-            if (c < 0 || !View.Columns[c].Visible) c = View.Columns.GetFirstColumn(DataGridViewElementStates.Visible)?.Index ?? -1;
+            if (c < 0 || !View.Columns[c].Visible) c = Shown().FirstOrDefault()?.Index ?? -1;
             if (r < 0 || c < 0) return false;
             try { View.CurrentCell = View.Rows[r].Cells[c]; return true; } catch (InvalidOperationException) { return false; }
         }
