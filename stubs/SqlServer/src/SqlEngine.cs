@@ -136,7 +136,7 @@ namespace SqlServerStandIn
                         var declared = new ColType?[n];
                         for (int i = 0; i < n; i++)
                         {
-                            rs.Names[i] = r.GetName(i);
+                            rs.Names[i] = UnnamedExpression(r.GetName(i)) ? "" : r.GetName(i);
                             string decl = null;
                             try { decl = r.GetDataTypeName(i); } catch (InvalidOperationException) { }
                             declared[i] = SqlValues.Declared(decl);
@@ -168,6 +168,10 @@ namespace SqlServerStandIn
                 });
             }
         }
+
+        /// <summary>SQLite names an expression column by its text; the server leaves it without a name.</summary>
+        private static bool UnnamedExpression(string name) =>
+            name.Length == 0 || name[0] == '@' || char.IsDigit(name[0]) || name.Equals("NULL", StringComparison.OrdinalIgnoreCase) || name.IndexOfAny(new[] { '(', '\'', ' ', '+', '-', '*', '/' }) >= 0;
 
         /// <summary>SELECT @a = expr, @b = expr FROM ...: the variables take the values of the last row.</summary>
         private void Assign(List<SqlToken> t)
