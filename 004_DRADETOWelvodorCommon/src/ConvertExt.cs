@@ -14,7 +14,7 @@ namespace DRADETO.Welvodor.Common
         /// <param name="val">Reference value.</param>
         /// <returns>Converted reference value.</returns>
         /// <exception cref="ArgumentNullException" />
-        public static T ObjectToClass<T>(object val) where T : class
+        public static T ObjectToClass<T>(this object val) where T : class
         {
             T t = val as T;
             // A value of the wrong type is reported like null, with an ArgumentNullException.
@@ -30,7 +30,7 @@ namespace DRADETO.Welvodor.Common
         /// <returns>Converted enumerator.</returns>
         /// <exception cref="ArgumentNullException" />
         /// <exception cref="ArgumentOutOfRangeException" />
-        public static T ObjectToEnum<T>(object val) where T : struct
+        public static T ObjectToEnum<T>(this object val) where T : struct
         {
             Type t = typeof(T);
             CheckEnumType(t);
@@ -53,7 +53,7 @@ namespace DRADETO.Welvodor.Common
         /// <param name="defval">Value as default.</param>
         /// <returns>Converted enumerator.</returns>
         /// <exception cref="ArgumentException" />
-        public static T ObjectToEnum<T>(object val, T defval) where T : struct
+        public static T ObjectToEnum<T>(this object val, T defval) where T : struct
         {
             Type t = typeof(T);
             CheckEnumType(t);
@@ -75,7 +75,7 @@ namespace DRADETO.Welvodor.Common
         /// <returns>Converted enumerator.</returns>
         /// <exception cref="ArgumentNullException" />
         /// <exception cref="ArgumentOutOfRangeException" />
-        public static object ObjectToEnum(object val, Type type)
+        public static object ObjectToEnum(this object val, Type type)
         {
             CheckEnumType(type);
             if (val == null) { throw new ArgumentNullException("value"); }
@@ -96,7 +96,7 @@ namespace DRADETO.Welvodor.Common
         /// <returns>Converted enumerator.</returns>
         /// <exception cref="ArgumentNullException" />
         /// <exception cref="ArgumentException" />
-        public static object ObjectToEnum(object val, Type type, object defval)
+        public static object ObjectToEnum(this object val, Type type, object defval)
         {
             CheckEnumType(type);
             // Default is returned as given and not checked against the type.
@@ -116,7 +116,7 @@ namespace DRADETO.Welvodor.Common
         /// <returns>Converted enumerator.</returns>
         /// <exception cref="ArgumentNullException" />
         /// <exception cref="ArgumentOutOfRangeException" />
-        public static T TextToEnum<T>(string val) where T : struct
+        public static T TextToEnum<T>(this string val) where T : struct
         {
             Type t = typeof(T);
             CheckEnumType(t);
@@ -137,7 +137,7 @@ namespace DRADETO.Welvodor.Common
         /// <param name="defval">Value as default.</param>
         /// <returns>Converted enumerator.</returns>
         /// <exception cref="ArgumentException" />
-        public static T TextToEnum<T>(string val, T defval) where T : struct
+        public static T TextToEnum<T>(this string val, T defval) where T : struct
         {
             Type t = typeof(T);
             CheckEnumType(t);
@@ -155,7 +155,7 @@ namespace DRADETO.Welvodor.Common
         /// <param name="val">Enumerator value.</param>
         /// <returns>Converted value in numeric type.</returns>
         /// <exception cref="ArgumentNullException" />
-        public static object EnumToObject(object val)
+        public static object EnumToObject(this object val)
         {
             if (val == null) { throw new ArgumentNullException("value"); }
 
@@ -172,7 +172,7 @@ namespace DRADETO.Welvodor.Common
         /// <param name="val">Enumerator value.</param>
         /// <returns>Converted enumerator.</returns>
         /// <exception cref="ArgumentNullException" />
-        public static string EnumToText(object val)
+        public static string EnumToText(this object val)
         {
             if (val == null) { throw new ArgumentNullException("value"); }
 

@@ -18,6 +18,11 @@ namespace DRADETO.Welvodor.Common
 		/// <summary>
 		/// Write the exception to event log.
 		/// </summary>
-		Log = 1
+		Log = 1,
+		EventLog = Log,
+		/// <summary>
+		/// Write the exception to the file and to the event log.
+		/// </summary>
+		Full = 2
 	}
 }

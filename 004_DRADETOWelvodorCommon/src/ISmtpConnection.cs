@@ -6,7 +6,12 @@ namespace DRADETO.Welvodor.Common
 	{
 		Anonymous,
 		Default,
-		Custom
+		Custom,
+		// Other names callers use: no sign-in, the current Windows account, the connection's credential.
+		SmtpDefult = Anonymous,
+		NTLM = Default,
+		Basic = Custom,
+		Plain = Custom
 	}
 
 	public interface ISmtpConnection
