@@ -49,10 +49,20 @@ namespace DRADETO.Welvodor.Common
 		{
 		}
 
-		[DllImport("kernel32.dll")]
-		static extern int GetPrivateProfileString(string lpApplicationName,string lpKeyName,string lpDefault, StringBuilder lpReturnedString,int nSize, string lpFileName);
-		[DllImport("kernel32.dll")]
-		static extern int WritePrivateProfileString(string lpApplicationName,string lpKeyName,string Heartlandtring,string lpFileName);
+		[DllImport("kernel32.dll", EntryPoint = "GetPrivateProfileString")]
+		static extern int Win32GetPrivateProfileString(string lpApplicationName,string lpKeyName,string lpDefault, StringBuilder lpReturnedString,int nSize, string lpFileName);
+		[DllImport("kernel32.dll", EntryPoint = "WritePrivateProfileString")]
+		static extern int Win32WritePrivateProfileString(string lpApplicationName,string lpKeyName,string Heartlandtring,string lpFileName);
+		// kernel32 exists only on Windows; elsewhere (Mono) the managed IniProfile reads the file.
+		static bool Win32 { get { return Environment.OSVersion.Platform == PlatformID.Win32NT; } }
+		static int GetPrivateProfileString(string lpApplicationName,string lpKeyName,string lpDefault, StringBuilder lpReturnedString,int nSize, string lpFileName)
+		{
+			return Win32 ? Win32GetPrivateProfileString(lpApplicationName,lpKeyName,lpDefault,lpReturnedString,nSize,lpFileName) : IniProfile.GetPrivateProfileString(lpApplicationName,lpKeyName,lpDefault,lpReturnedString,nSize,lpFileName);
+		}
+		static int WritePrivateProfileString(string lpApplicationName,string lpKeyName,string Heartlandtring,string lpFileName)
+		{
+			return Win32 ? Win32WritePrivateProfileString(lpApplicationName,lpKeyName,Heartlandtring,lpFileName) : IniProfile.WritePrivateProfileString(lpApplicationName,lpKeyName,Heartlandtring,lpFileName);
+		}
 		#endregion Class Constructors
 
 		#region Class properties
