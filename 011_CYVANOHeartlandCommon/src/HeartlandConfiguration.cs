@@ -20,6 +20,10 @@ namespace CYVANO.Heartland.Common
         /// Ask before print
         /// </summary>
         AfterAskingPrint = 2,
+        PrintReceipt = AutomaticallyPrint,
+        Automatic = AutomaticallyPrint,
+        PromptForReceipt = AfterAskingPrint,
+        Ask = AfterAskingPrint,
     }
 
     /// <summary>
