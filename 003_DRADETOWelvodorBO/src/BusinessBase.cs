@@ -285,14 +285,14 @@ namespace DRADETO.Welvodor.BO
             DB.SqlDatabaseScope scope = _ctx.Database.CreateScope(shared);
 
 
-            // Only the outermost scope (level 1) on a connection-type scope marks this object as
-            // transaction owner. Nested or shared scopes leave ownership to whoever opened the
-            // outer one.
+            // Only the outermost scope (level 1) of a shared scope marks this object as
+            // transaction owner, so Close releases the thread's shared scope it opened. Joined
+            // scopes leave ownership to whoever opened the outer one.
             if (scope.TransactionLevel == 1)
             {
 
 
-                if (scope.Type == DB.SqlDatabaseScopeType.Connection)
+                if (scope.Type == DB.SqlDatabaseScopeType.Shared)
                     _trn_owner = true;
 
 
@@ -469,7 +469,7 @@ namespace DRADETO.Welvodor.BO
                     doSysAppRole.GetTableName(scope),
                         "Code",
                         rhSysLookup.Field.Code, dor.Code, dor.ID,
-                        new SqlParamValue("AppID", dor.AppID));
+                        new SqlParamValue[] { new SqlParamValue("AppID", dor.AppID) });
                 
 
 
@@ -739,7 +739,7 @@ namespace DRADETO.Welvodor.BO
 
 
 
-            if (bor.RecordState != DataRecState.Inserted)
+            if (bor.RecordState != DataRecState.Detached)
                 return false;
 
 
@@ -774,7 +774,7 @@ namespace DRADETO.Welvodor.BO
 
 
 
-            if (bor.RecordState != DataRecState.Inserted)
+            if (bor.RecordState != DataRecState.Detached)
                 return false;
 
 

@@ -3,7 +3,7 @@ namespace DRADETO.Welvodor.BO
     /// <summary>
     /// Complete, Partial or Page loading of a list.
     /// </summary>
-    public enum ListLoadState { Complete, Partial, Page }
+    public enum ListLoadState { Complete, Partial, Page, Record = Complete }
     public delegate void RecordChangedEventHandler(object sender, RecordChangedEventArgs e);
     public enum RecordChangedType { RecordChanged, RecordAdded, RecordDeleted }
     /// <summary>

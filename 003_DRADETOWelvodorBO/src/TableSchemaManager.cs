@@ -1,0 +1,48 @@
+using System;
+using System.Collections.Generic;
+using DRADETO.Welvodor.DB;
+
+namespace DRADETO.Welvodor.BO
+{
+    /// <summary>
+    /// Table schemas of a context by name; the schema builders (ts*) add them on first use.
+    /// </summary>
+    public class TableSchemaManager : IContextManager
+    {
+        private readonly IBusinessContextBase _ctx;
+        private readonly Dictionary<string, rrTable> _tables;
+
+        public TableSchemaManager(IBusinessContextBase ctx)
+        {
+            _ctx = ctx;
+            _tables = new Dictionary<string, rrTable>(StringComparer.OrdinalIgnoreCase);
+        }
+
+        /// <summary>
+        /// The schema added under the name, or null.
+        /// </summary>
+        public rrTable Get(string name)
+        {
+            rrTable table;
+            lock (_tables)
+                _tables.TryGetValue(name, out table);
+            return table;
+        }
+
+        public void Add(string name, rrTable table)
+        {
+            if (string.IsNullOrEmpty(name))
+                throw new ArgumentNullException("name");
+            if (table == null)
+                throw new ArgumentNullException("table");
+            lock (_tables)
+                _tables[name] = table;
+        }
+
+        public void Clear()
+        {
+            lock (_tables)
+                _tables.Clear();
+        }
+    }
+}
