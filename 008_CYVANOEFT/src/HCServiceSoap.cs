@@ -1,3 +1,4 @@
+namespace CYVANO.Eft.Mercury.MercuryServic {
 [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
 [System.ServiceModel.ServiceContractAttribute(Namespace="http://www.mercurypay.com/", ConfigurationName="HCServiceSoap")]
 public interface HCServiceSoap {
@@ -64,4 +65,6 @@ public interface HCServiceSoap {
     
     [System.ServiceModel.OperationContractAttribute(Action="http://www.mercurypay.com/RemoveCSS", ReplyAction="*")]
     System.Threading.Tasks.Task<RemoveCSSResponse> RemoveCSSAsync(RemoveCSSRequest request);
+}
+
 }

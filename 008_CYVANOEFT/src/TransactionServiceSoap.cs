@@ -1,3 +1,4 @@
+namespace CYVANO.Eft.Mercury.MercuryServic {
 [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
 [System.ServiceModel.ServiceContractAttribute(Namespace="http://www.mercurypay.com/", ConfigurationName="TransactionServiceSoap")]
 public interface TransactionServiceSoap {
@@ -100,4 +101,6 @@ public interface TransactionServiceSoap {
     
     [System.ServiceModel.OperationContractAttribute(Action="http://www.mercurypay.com/BatchSummary", ReplyAction="*")]
     System.Threading.Tasks.Task<BatchSummaryResponse> BatchSummaryAsync(BatchSummary request, string password);
+}
+
 }

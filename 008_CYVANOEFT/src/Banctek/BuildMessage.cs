@@ -34,7 +34,7 @@ namespace CYVANO.Eft.Banctek
             // Requests other than gift cards that need no secure device use port 0.
             if (request.Source != EftRequestSource.GiftCard
                 && (request.Operation == EftOperationType.BatchClear || request.Operation == EftOperationType.BatchSummary
-                    || request.Operation == EftOperationType.BatchClose || request.DeviceMode == EftDeviceMode.Network
+                    || request.Operation == EftOperationType.BatchClose || request.DeviceMode == EftGatewayControl.Network
                     || request.Source == EftRequestSource.Check))
             {
                 // Only the port is zeroed here. The secure device name "NONE" goes out as the

@@ -11,7 +11,9 @@ namespace CYVANO.Eft.Contracts {
         AccountHolderName,
         BillingAddress,
         BillingPostalCode,
-        BillingAndPostalCode
+        BillingAndPostalCode,
+        ZipMatches,
+        AddressAndZipMatch
     }
     public enum EftAvsResultCheck {
         None,
@@ -32,7 +34,9 @@ namespace CYVANO.Eft.Contracts {
         IncompleteFormat,
         InformationUnavailable,
         NoDataFromIssuer,
-        Unknown
+        Unknown,
+        StreetAndZipMatch,
+        ZipMatch
     }
     public enum EftCardEntryMode {
         System,
@@ -61,7 +65,8 @@ namespace CYVANO.Eft.Contracts {
         IssuerNotRegistered,
         NotProcessed,
         Unknown,
-        None
+        None,
+        Match
     }
     /// <summary>
     /// To specify the severity of an error message.
@@ -91,6 +96,8 @@ namespace CYVANO.Eft.Contracts {
         /// numbers fixed.
         /// </summary>
         MSRPinpad = 1,
+        DataCaptureMsr = 2,
+        Network = 3,
         Application = 5
     }
     public enum EftOperationStatus {
@@ -181,7 +188,8 @@ namespace CYVANO.Eft.Contracts {
         Check,
         Loyalty,
         FSA,
-        LineDisplay
+        LineDisplay,
+        Manual
     }
     public enum EftSecurityMode {
         None,

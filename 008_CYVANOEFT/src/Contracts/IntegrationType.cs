@@ -27,7 +27,15 @@ namespace CYVANO.Eft.Contracts {
 		/// <summary>
 		/// RMH
 		/// </summary>
-		RMH = 4
+		RMH = 4,
+		/// <summary>
+		/// No outside integration
+		/// </summary>
+		None = 6,
+		/// <summary>
+		/// Windows service (VeriFone EFT++ service)
+		/// </summary>
+		Service = 7
 	}
 
 }

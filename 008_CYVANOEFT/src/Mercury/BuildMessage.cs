@@ -22,7 +22,7 @@ namespace CYVANO.Eft.Mercury
                 (request.Operation == EftOperationType.BatchClear ||
                 request.Operation == EftOperationType.BatchSummary ||
                 request.Operation == EftOperationType.BatchClose ||
-                request.DeviceMode == EftDeviceMode.DataCaptureMsr ||
+                request.DeviceMode == EftGatewayControl.DataCaptureMsr ||
                 request.Source == EftRequestSource.Check))
             {
                 header.ComPort = "0";

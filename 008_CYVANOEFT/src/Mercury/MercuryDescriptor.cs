@@ -2,7 +2,6 @@ using System;
 
 
 using CYVANO.Eft.Contracts;
-using CYVANO.Eft.Emv;
 
 namespace CYVANO.Eft.Mercury
 {

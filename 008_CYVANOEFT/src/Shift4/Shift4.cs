@@ -97,6 +97,16 @@ namespace CYVANO.Eft.Shift4
         /// This builds the trailer that ends a message: ETX followed by the LRC placeholder, which
         /// is a single space.
         /// </summary>
+        /// <summary>
+        /// Separates the data blocks of a message; each block after the header starts with it.
+        /// </summary>
+        public const int BLOCK_SEPERATOR = FS;
+
+        internal static string GetStartText()
+        {
+            return Common.STX.ToString();
+        }
+
         internal static string GetEndText()
         {
             StringBuilder sb = new StringBuilder();

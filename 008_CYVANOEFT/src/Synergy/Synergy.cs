@@ -4,7 +4,7 @@ using System.IdentityModel.Selectors;
 using System.IdentityModel.Tokens;
 using System.Xml.Serialization;
 
-namespace CYVANO.Eft.Synergy
+namespace CYVANO.Eft.VeriFone
 {
 	/// <summary>
 	/// Values are explicit and not sequential: negatives are failure codes, Completed is 0, and

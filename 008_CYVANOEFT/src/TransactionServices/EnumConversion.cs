@@ -1,4 +1,4 @@
-namespace CYVANO.Eft.TransactionServices
+namespace CYVANO.Eft.VeriFone
 {
     /// <summary>
     /// Fixed set of transaction types keyed by two-digit codes; the private constructor keeps the

@@ -1,4 +1,3 @@
-using CYVANO.Eft.Base;
 
 namespace CYVANO.Eft.VeriFone
 {

@@ -1,5 +1,4 @@
 using System;
-using CYVANO.Eft.Base;
 
 namespace CYVANO.Eft.VeriFone
 {

@@ -182,9 +182,10 @@ namespace CYVANO.Eft.WorldPay
         /// </summary>
         private EftResponce ProcessRequest(String requestToProcess,EftRequest request,EftResponce eftResponse, WPTransactionType tranType)
         {
+            var url = EftSettings.Address("Eft.WorldPay.Url", "https://trans.worldpay.us/Web/services/TransactionService");
             var client = new WorldPayService.TransactionSOAPBindingImplClient(
-                new BasicHttpBinding() { Name = "TransactionServiceSoapBinding", Security = { Mode = BasicHttpSecurityMode.Transport } },
-                               new EndpointAddress("https://trans.worldpay.us/Web/services/TransactionService"));
+                new BasicHttpBinding() { Name = "TransactionServiceSoapBinding", Security = { Mode = url.StartsWith("https") ? BasicHttpSecurityMode.Transport : BasicHttpSecurityMode.None } },
+                               new EndpointAddress(url));
             // If no branch below runs, for example a Stored type on Sale or an unsupported
             // operation, this empty result is what HandleResponse sees.
             WorldPayService.ProcessResult procResult = new WorldPayService.ProcessResult();

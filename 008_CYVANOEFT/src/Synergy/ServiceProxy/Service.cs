@@ -2,7 +2,6 @@ namespace CYVANO.Eft.Synergy.ServiceProxy {
     using System.Diagnostics;
     using System.ComponentModel;
     using System.Xml.Serialization;
-    using CYVANO.Eft.Framework;
     
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
@@ -24,7 +23,7 @@ namespace CYVANO.Eft.Synergy.ServiceProxy {
         public decimal NumPoints;
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=3)]
-        public CYVANO.Eft.Framework.CardAction CardAction;
+        public CYVANO.Eft.Synergy.ServiceProxy.CardAction CardAction;
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=4)]
         public string ClerkID;
@@ -33,7 +32,7 @@ namespace CYVANO.Eft.Synergy.ServiceProxy {
         public string CheckNumber;
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=6)]
-        public CYVANO.Eft.Framework.AccountType AccountType;
+        public CYVANO.Eft.Synergy.ServiceProxy.AccountType AccountType;
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=7)]
         public CYVANO.Eft.Synergy.ServiceProxy.ResponseFormat ResponseFormat;
@@ -41,7 +40,7 @@ namespace CYVANO.Eft.Synergy.ServiceProxy {
         public LoadRewardCardMoneyBatchRequest() {
         }
         
-        public LoadRewardCardMoneyBatchRequest(CYVANO.Eft.Synergy.ServiceProxy.UserCredentials UserCredentials, string MerchantLorsaVexID, string CustomerCardNumber, decimal NumPoints, CYVANO.Eft.Framework.CardAction CardAction, string ClerkID, string CheckNumber, CYVANO.Eft.Framework.AccountType AccountType, CYVANO.Eft.Synergy.ServiceProxy.ResponseFormat ResponseFormat) {
+        public LoadRewardCardMoneyBatchRequest(CYVANO.Eft.Synergy.ServiceProxy.UserCredentials UserCredentials, string MerchantLorsaVexID, string CustomerCardNumber, decimal NumPoints, CYVANO.Eft.Synergy.ServiceProxy.CardAction CardAction, string ClerkID, string CheckNumber, CYVANO.Eft.Synergy.ServiceProxy.AccountType AccountType, CYVANO.Eft.Synergy.ServiceProxy.ResponseFormat ResponseFormat) {
             this.UserCredentials = UserCredentials;
             this.MerchantLorsaVexID = MerchantLorsaVexID;
             this.CustomerCardNumber = CustomerCardNumber;
@@ -126,7 +125,7 @@ namespace CYVANO.Eft.Synergy.ServiceProxy {
         public string Number;
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=1)]
-        public CYVANO.Eft.Framework.AccountType AccountType;
+        public CYVANO.Eft.Synergy.ServiceProxy.AccountType AccountType;
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=2)]
         public string MerchantID;
@@ -149,7 +148,7 @@ namespace CYVANO.Eft.Synergy.ServiceProxy {
         public AllCardGiftRewardDataRequest() {
         }
         
-        public AllCardGiftRewardDataRequest(CYVANO.Eft.Synergy.ServiceProxy.UserCredentials UserCredentials, string Number, CYVANO.Eft.Framework.AccountType AccountType, string MerchantID, string GroupNumber, string DateFrom, string DateTo, CYVANO.Eft.Synergy.ServiceProxy.ResponseFormat ResponseFormat, string SynergyServerLocation) {
+        public AllCardGiftRewardDataRequest(CYVANO.Eft.Synergy.ServiceProxy.UserCredentials UserCredentials, string Number, CYVANO.Eft.Synergy.ServiceProxy.AccountType AccountType, string MerchantID, string GroupNumber, string DateFrom, string DateTo, CYVANO.Eft.Synergy.ServiceProxy.ResponseFormat ResponseFormat, string SynergyServerLocation) {
             this.UserCredentials = UserCredentials;
             this.Number = Number;
             this.AccountType = AccountType;
@@ -198,7 +197,7 @@ namespace CYVANO.Eft.Synergy.ServiceProxy {
         public decimal NumPoints;
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=3)]
-        public CYVANO.Eft.Framework.CardAction CardAction;
+        public CYVANO.Eft.Synergy.ServiceProxy.CardAction CardAction;
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=4)]
         public string ClerkID;
@@ -207,7 +206,7 @@ namespace CYVANO.Eft.Synergy.ServiceProxy {
         public string CheckNumber;
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=6)]
-        public CYVANO.Eft.Framework.AccountType AccountType;
+        public CYVANO.Eft.Synergy.ServiceProxy.AccountType AccountType;
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=7)]
         public bool SurveyFlag;
@@ -218,7 +217,7 @@ namespace CYVANO.Eft.Synergy.ServiceProxy {
         public AddPointsBatchRequest() {
         }
         
-        public AddPointsBatchRequest(CYVANO.Eft.Synergy.ServiceProxy.UserCredentials UserCredentials, string MerchantLorsaVexID, string CustomerCardNumber, decimal NumPoints, CYVANO.Eft.Framework.CardAction CardAction, string ClerkID, string CheckNumber, CYVANO.Eft.Framework.AccountType AccountType, bool SurveyFlag, CYVANO.Eft.Synergy.ServiceProxy.ResponseFormat ResponseFormat) {
+        public AddPointsBatchRequest(CYVANO.Eft.Synergy.ServiceProxy.UserCredentials UserCredentials, string MerchantLorsaVexID, string CustomerCardNumber, decimal NumPoints, CYVANO.Eft.Synergy.ServiceProxy.CardAction CardAction, string ClerkID, string CheckNumber, CYVANO.Eft.Synergy.ServiceProxy.AccountType AccountType, bool SurveyFlag, CYVANO.Eft.Synergy.ServiceProxy.ResponseFormat ResponseFormat) {
             this.UserCredentials = UserCredentials;
             this.MerchantLorsaVexID = MerchantLorsaVexID;
             this.CustomerCardNumber = CustomerCardNumber;
@@ -268,7 +267,7 @@ namespace CYVANO.Eft.Synergy.ServiceProxy {
         public string AuthNumber;
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=3)]
-        public CYVANO.Eft.Framework.CardAction CardAction;
+        public CYVANO.Eft.Synergy.ServiceProxy.CardAction CardAction;
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=4)]
         public string ClerkID;
@@ -277,7 +276,7 @@ namespace CYVANO.Eft.Synergy.ServiceProxy {
         public string CheckNumber;
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=6)]
-        public CYVANO.Eft.Framework.AccountType AccountType;
+        public CYVANO.Eft.Synergy.ServiceProxy.AccountType AccountType;
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=7)]
         public CYVANO.Eft.Synergy.ServiceProxy.ResponseFormat ResponseFormat;
@@ -285,7 +284,7 @@ namespace CYVANO.Eft.Synergy.ServiceProxy {
         public VoidBatchRequest() {
         }
         
-        public VoidBatchRequest(CYVANO.Eft.Synergy.ServiceProxy.UserCredentials UserCredentials, string MerchantLorsaVexID, string CustomerCardNumber, string AuthNumber, CYVANO.Eft.Framework.CardAction CardAction, string ClerkID, string CheckNumber, CYVANO.Eft.Framework.AccountType AccountType, CYVANO.Eft.Synergy.ServiceProxy.ResponseFormat ResponseFormat) {
+        public VoidBatchRequest(CYVANO.Eft.Synergy.ServiceProxy.UserCredentials UserCredentials, string MerchantLorsaVexID, string CustomerCardNumber, string AuthNumber, CYVANO.Eft.Synergy.ServiceProxy.CardAction CardAction, string ClerkID, string CheckNumber, CYVANO.Eft.Synergy.ServiceProxy.AccountType AccountType, CYVANO.Eft.Synergy.ServiceProxy.ResponseFormat ResponseFormat) {
             this.UserCredentials = UserCredentials;
             this.MerchantLorsaVexID = MerchantLorsaVexID;
             this.CustomerCardNumber = CustomerCardNumber;
@@ -340,10 +339,10 @@ namespace CYVANO.Eft.Synergy.ServiceProxy {
         public string MerchantSpecific;
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=5)]
-        public CYVANO.Eft.Framework.CardAction CardAction;
+        public CYVANO.Eft.Synergy.ServiceProxy.CardAction CardAction;
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=6)]
-        public CYVANO.Eft.Framework.AccountType AccountType;
+        public CYVANO.Eft.Synergy.ServiceProxy.AccountType AccountType;
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=7)]
         public CYVANO.Eft.Synergy.ServiceProxy.ResponseFormat ResponseFormat;
@@ -354,7 +353,7 @@ namespace CYVANO.Eft.Synergy.ServiceProxy {
         public LoadPromoRewardAmountRequest() {
         }
         
-        public LoadPromoRewardAmountRequest(CYVANO.Eft.Synergy.ServiceProxy.UserCredentials UserCredentials, string MerchantLorsaVexID, string CustomerCardNumber, decimal Amount, string ExpirationDate, string MerchantSpecific, CYVANO.Eft.Framework.CardAction CardAction, CYVANO.Eft.Framework.AccountType AccountType, CYVANO.Eft.Synergy.ServiceProxy.ResponseFormat ResponseFormat, string SynergyServerLocation) {
+        public LoadPromoRewardAmountRequest(CYVANO.Eft.Synergy.ServiceProxy.UserCredentials UserCredentials, string MerchantLorsaVexID, string CustomerCardNumber, decimal Amount, string ExpirationDate, string MerchantSpecific, CYVANO.Eft.Synergy.ServiceProxy.CardAction CardAction, CYVANO.Eft.Synergy.ServiceProxy.AccountType AccountType, CYVANO.Eft.Synergy.ServiceProxy.ResponseFormat ResponseFormat, string SynergyServerLocation) {
             this.UserCredentials = UserCredentials;
             this.MerchantLorsaVexID = MerchantLorsaVexID;
             this.CustomerCardNumber = CustomerCardNumber;
@@ -404,7 +403,7 @@ namespace CYVANO.Eft.Synergy.ServiceProxy {
         public decimal NumPoints;
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=3)]
-        public CYVANO.Eft.Framework.CardAction CardAction;
+        public CYVANO.Eft.Synergy.ServiceProxy.CardAction CardAction;
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=4)]
         public string ClerkID;
@@ -413,7 +412,7 @@ namespace CYVANO.Eft.Synergy.ServiceProxy {
         public string CheckNumber;
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=6)]
-        public CYVANO.Eft.Framework.AccountType AccountType;
+        public CYVANO.Eft.Synergy.ServiceProxy.AccountType AccountType;
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=7)]
         public CYVANO.Eft.Synergy.ServiceProxy.ResponseFormat ResponseFormat;
@@ -421,7 +420,7 @@ namespace CYVANO.Eft.Synergy.ServiceProxy {
         public DeductPointsRequest() {
         }
         
-        public DeductPointsRequest(CYVANO.Eft.Synergy.ServiceProxy.UserCredentials UserCredentials, string MerchantLorsaVexID, string CustomerCardNumber, decimal NumPoints, CYVANO.Eft.Framework.CardAction CardAction, string ClerkID, string CheckNumber, CYVANO.Eft.Framework.AccountType AccountType, CYVANO.Eft.Synergy.ServiceProxy.ResponseFormat ResponseFormat) {
+        public DeductPointsRequest(CYVANO.Eft.Synergy.ServiceProxy.UserCredentials UserCredentials, string MerchantLorsaVexID, string CustomerCardNumber, decimal NumPoints, CYVANO.Eft.Synergy.ServiceProxy.CardAction CardAction, string ClerkID, string CheckNumber, CYVANO.Eft.Synergy.ServiceProxy.AccountType AccountType, CYVANO.Eft.Synergy.ServiceProxy.ResponseFormat ResponseFormat) {
             this.UserCredentials = UserCredentials;
             this.MerchantLorsaVexID = MerchantLorsaVexID;
             this.CustomerCardNumber = CustomerCardNumber;
@@ -470,7 +469,7 @@ namespace CYVANO.Eft.Synergy.ServiceProxy {
         public decimal NumPoints;
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=3)]
-        public CYVANO.Eft.Framework.CardAction CardAction;
+        public CYVANO.Eft.Synergy.ServiceProxy.CardAction CardAction;
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=4)]
         public string ClerkID;
@@ -479,7 +478,7 @@ namespace CYVANO.Eft.Synergy.ServiceProxy {
         public string CheckNumber;
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=6)]
-        public CYVANO.Eft.Framework.AccountType AccountType;
+        public CYVANO.Eft.Synergy.ServiceProxy.AccountType AccountType;
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=7)]
         public CYVANO.Eft.Synergy.ServiceProxy.ResponseFormat ResponseFormat;
@@ -487,7 +486,7 @@ namespace CYVANO.Eft.Synergy.ServiceProxy {
         public DeductPointsBatchRequest() {
         }
         
-        public DeductPointsBatchRequest(CYVANO.Eft.Synergy.ServiceProxy.UserCredentials UserCredentials, string MerchantLorsaVexID, string CustomerCardNumber, decimal NumPoints, CYVANO.Eft.Framework.CardAction CardAction, string ClerkID, string CheckNumber, CYVANO.Eft.Framework.AccountType AccountType, CYVANO.Eft.Synergy.ServiceProxy.ResponseFormat ResponseFormat) {
+        public DeductPointsBatchRequest(CYVANO.Eft.Synergy.ServiceProxy.UserCredentials UserCredentials, string MerchantLorsaVexID, string CustomerCardNumber, decimal NumPoints, CYVANO.Eft.Synergy.ServiceProxy.CardAction CardAction, string ClerkID, string CheckNumber, CYVANO.Eft.Synergy.ServiceProxy.AccountType AccountType, CYVANO.Eft.Synergy.ServiceProxy.ResponseFormat ResponseFormat) {
             this.UserCredentials = UserCredentials;
             this.MerchantLorsaVexID = MerchantLorsaVexID;
             this.CustomerCardNumber = CustomerCardNumber;
@@ -536,7 +535,7 @@ namespace CYVANO.Eft.Synergy.ServiceProxy {
         public decimal NumPoints;
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=3)]
-        public CYVANO.Eft.Framework.CardAction CardAction;
+        public CYVANO.Eft.Synergy.ServiceProxy.CardAction CardAction;
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=4)]
         public string ClerkID;
@@ -545,7 +544,7 @@ namespace CYVANO.Eft.Synergy.ServiceProxy {
         public string CheckNumber;
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=6)]
-        public CYVANO.Eft.Framework.AccountType AccountType;
+        public CYVANO.Eft.Synergy.ServiceProxy.AccountType AccountType;
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=7)]
         public bool SurveyFlag;
@@ -556,7 +555,7 @@ namespace CYVANO.Eft.Synergy.ServiceProxy {
         public AddPointsRequest() {
         }
         
-        public AddPointsRequest(CYVANO.Eft.Synergy.ServiceProxy.UserCredentials UserCredentials, string MerchantLorsaVexID, string CustomerCardNumber, decimal NumPoints, CYVANO.Eft.Framework.CardAction CardAction, string ClerkID, string CheckNumber, CYVANO.Eft.Framework.AccountType AccountType, bool SurveyFlag, CYVANO.Eft.Synergy.ServiceProxy.ResponseFormat ResponseFormat) {
+        public AddPointsRequest(CYVANO.Eft.Synergy.ServiceProxy.UserCredentials UserCredentials, string MerchantLorsaVexID, string CustomerCardNumber, decimal NumPoints, CYVANO.Eft.Synergy.ServiceProxy.CardAction CardAction, string ClerkID, string CheckNumber, CYVANO.Eft.Synergy.ServiceProxy.AccountType AccountType, bool SurveyFlag, CYVANO.Eft.Synergy.ServiceProxy.ResponseFormat ResponseFormat) {
             this.UserCredentials = UserCredentials;
             this.MerchantLorsaVexID = MerchantLorsaVexID;
             this.CustomerCardNumber = CustomerCardNumber;
@@ -606,7 +605,7 @@ namespace CYVANO.Eft.Synergy.ServiceProxy {
         public decimal NumPoints;
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=3)]
-        public CYVANO.Eft.Framework.CardAction CardAction;
+        public CYVANO.Eft.Synergy.ServiceProxy.CardAction CardAction;
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=4)]
         public string ClerkID;
@@ -618,7 +617,7 @@ namespace CYVANO.Eft.Synergy.ServiceProxy {
         public string ReferralNumber;
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=7)]
-        public CYVANO.Eft.Framework.AccountType AccountType;
+        public CYVANO.Eft.Synergy.ServiceProxy.AccountType AccountType;
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=8)]
         public bool SurveyFlag;
@@ -629,7 +628,7 @@ namespace CYVANO.Eft.Synergy.ServiceProxy {
         public AddPointsWithReferralRequest() {
         }
         
-        public AddPointsWithReferralRequest(CYVANO.Eft.Synergy.ServiceProxy.UserCredentials UserCredentials, string MerchantLorsaVexID, string CustomerCardNumber, decimal NumPoints, CYVANO.Eft.Framework.CardAction CardAction, string ClerkID, string CheckNumber, string ReferralNumber, CYVANO.Eft.Framework.AccountType AccountType, bool SurveyFlag, CYVANO.Eft.Synergy.ServiceProxy.ResponseFormat ResponseFormat) {
+        public AddPointsWithReferralRequest(CYVANO.Eft.Synergy.ServiceProxy.UserCredentials UserCredentials, string MerchantLorsaVexID, string CustomerCardNumber, decimal NumPoints, CYVANO.Eft.Synergy.ServiceProxy.CardAction CardAction, string ClerkID, string CheckNumber, string ReferralNumber, CYVANO.Eft.Synergy.ServiceProxy.AccountType AccountType, bool SurveyFlag, CYVANO.Eft.Synergy.ServiceProxy.ResponseFormat ResponseFormat) {
             this.UserCredentials = UserCredentials;
             this.MerchantLorsaVexID = MerchantLorsaVexID;
             this.CustomerCardNumber = CustomerCardNumber;

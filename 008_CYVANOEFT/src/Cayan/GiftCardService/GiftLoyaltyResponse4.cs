@@ -1,0 +1,13 @@
+namespace CYVANO.Eft.Cayan.GiftCardService {
+    
+    /// <summary>
+    /// Merchantware v4 result; no caller in this program reads its members.
+    /// </summary>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.34234")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.merchantwarehouse.com/merchantware/40/Giftcard")]
+    public partial class GiftLoyaltyResponse4 {
+    }
+}

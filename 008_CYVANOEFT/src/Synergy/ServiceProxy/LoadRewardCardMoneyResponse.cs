@@ -1,0 +1,19 @@
+namespace CYVANO.Eft.Synergy.ServiceProxy {
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(WrapperName="LoadRewardCardMoneyResponse", WrapperNamespace="http://tempuri.org/", IsWrapped=true)]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    public class LoadRewardCardMoneyResponse {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
+        public string LoadRewardCardMoneyResult;
+        
+        public LoadRewardCardMoneyResponse() {
+        }
+        
+        public LoadRewardCardMoneyResponse(string LoadRewardCardMoneyResult) {
+            this.LoadRewardCardMoneyResult = LoadRewardCardMoneyResult;
+        }
+    }
+}

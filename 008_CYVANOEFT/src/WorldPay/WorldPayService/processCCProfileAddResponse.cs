@@ -1,0 +1,18 @@
+namespace CYVANO.Eft.WorldPay.WorldPayService {
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(WrapperName="processCCProfileAddResponse", WrapperNamespace="https://trans.worldpay.us/Web/services/TransactionService", IsWrapped=true)]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    public partial class processCCProfileAddResponse {
+
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="", Order=0)]
+        public CYVANO.Eft.WorldPay.WorldPayService.ProcessProfileResult processCCProfileAddReturn;
+
+        public processCCProfileAddResponse() {
+        }
+
+        public processCCProfileAddResponse(CYVANO.Eft.WorldPay.WorldPayService.ProcessProfileResult processCCProfileAddReturn) {
+            this.processCCProfileAddReturn = processCCProfileAddReturn;
+        }
+    }
+}

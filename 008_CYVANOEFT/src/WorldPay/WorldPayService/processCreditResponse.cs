@@ -1,0 +1,18 @@
+namespace CYVANO.Eft.WorldPay.WorldPayService {
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(WrapperName="processCreditResponse", WrapperNamespace="https://trans.worldpay.us/Web/services/TransactionService", IsWrapped=true)]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    public partial class processCreditResponse {
+
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="", Order=0)]
+        public CYVANO.Eft.WorldPay.WorldPayService.ProcessResult processCreditReturn;
+
+        public processCreditResponse() {
+        }
+
+        public processCreditResponse(CYVANO.Eft.WorldPay.WorldPayService.ProcessResult processCreditReturn) {
+            this.processCreditReturn = processCreditReturn;
+        }
+    }
+}
