@@ -14,7 +14,7 @@ namespace CYVANO.KeyMgt11
 		public double Data3;
 	}
 
-	internal class crStore
+	public class crStore
 	{
 		public string Name;
 		public string Address1;

@@ -4,6 +4,7 @@ using MisaRen.Data_Access;
 using MisaRen.KeyGenerator;
 using Microsoft.Win32;
 using System.Management;
+using System.Net.NetworkInformation;
 namespace MisaRen
 {
     /// <summary>
@@ -365,7 +366,10 @@ namespace MisaRen
         #region MAC_Address_For_Machinwise_Keys
         private string GetMACAddress()
         {
-            ManagementClass mc = new ManagementClass("Win32_NetworkAdapterConfiguration");
+            ManagementClass mc;
+            // WMI is not implemented under Mono: there the first adapter that is up (not loopback) gives the address.
+            try { mc = new ManagementClass("Win32_NetworkAdapterConfiguration"); }
+            catch (NotImplementedException) { foreach (NetworkInterface ni in NetworkInterface.GetAllNetworkInterfaces()) if (ni.OperationalStatus == OperationalStatus.Up && ni.NetworkInterfaceType != NetworkInterfaceType.Loopback) return ni.GetPhysicalAddress().ToString(); return string.Empty; }
             ManagementObjectCollection moc = mc.GetInstances();
             String MacAddress = string.Empty;
             foreach (ManagementObject mo in moc)

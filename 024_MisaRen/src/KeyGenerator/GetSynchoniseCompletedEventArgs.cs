@@ -1,0 +1,16 @@
+namespace MisaRen.KeyGenerator {
+    
+    
+    /// <summary>
+    ///Completion of an asynchronous GetSynchonise call
+    ///</summary>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.0.30319.1")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public class GetSynchoniseCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        internal GetSynchoniseCompletedEventArgs(System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+        }
+    }
+}
