@@ -84,7 +84,7 @@ namespace DRADETO.Welvodor.Forms
             InitializeComponent();
         }
 
-        public frmBaseCard(Core.IModuleContext ctx) : base(ctx)
+        public frmBaseCard(IModuleContext ctx) : base(ctx)
         {
             InitializeComponent();
 

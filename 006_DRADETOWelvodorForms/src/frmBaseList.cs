@@ -1839,7 +1839,7 @@ namespace DRADETO.Welvodor.Forms
 
             // Record-limited lists are sorted on the client, so headers are neither highlighted
             // nor tagged.
-            if (_gvm.Data.RecLimitType == RecLimitType.Records)
+            if (_gvm.Data.RecLimitType == rrListRecLimitType.MaxRec)
             {
                 // no need to highlight key and index columns
                 return;
@@ -1951,7 +1951,7 @@ namespace DRADETO.Welvodor.Forms
         private bool ValidateSortOrder()
         {
             // In Records limit mode any grid sort is accepted.
-            if (_gvm.Data.RecLimitType == RecLimitType.Records)
+            if (_gvm.Data.RecLimitType == rrListRecLimitType.MaxRec)
             {
                 // no need to check sort order
 
@@ -1983,7 +1983,7 @@ namespace DRADETO.Welvodor.Forms
         {
             // In Records limit mode the view order is never touched. Header Tags are never set in
             // that mode either.
-            if (_gvm.Data.RecLimitType == RecLimitType.Records)
+            if (_gvm.Data.RecLimitType == rrListRecLimitType.MaxRec)
             {
                 // no need to apply sort order!
                 return;

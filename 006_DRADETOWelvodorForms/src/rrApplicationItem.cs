@@ -15,7 +15,7 @@ namespace DRADETO.Welvodor.Forms
     public string Sibling;
     public Image Image;
 
-    public rrApplicationItem(string key, dradeToItemType type, string title, string parent, string sibling)
+    public rrApplicationItem(string key, dradeToItemType type, string title, string parent = null, string sibling = null)
     {
       Key = key;
       Type = type;

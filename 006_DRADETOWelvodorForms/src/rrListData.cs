@@ -27,7 +27,7 @@ namespace DRADETO.Welvodor.Forms
         }
 
         public rrGridColumn(string name,
-            int position, int width, bool visible, bool autoFit, bool isfixed) : this(name)
+            int position, int width, bool visible, bool autoFit, bool isfixed = false) : this(name)
         {
             P = position;
             W = width;

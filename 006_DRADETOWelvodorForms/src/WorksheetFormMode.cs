@@ -1,0 +1,10 @@
+namespace DRADETO.Welvodor.Forms
+{
+    /// <summary>
+    /// Mode of a worksheet form.
+    /// </summary>
+    public enum WorksheetFormMode
+    {
+        Default = 0
+    }
+}
