@@ -54,6 +54,11 @@ namespace DRADETO.Welvodor.Forms
             Save = 64,
             Print = 256,
             Export = 512,
+            View = 1024,
+            Change = 2048,
+            CloseForm = 4096,
+            New = 8192,
+            Select = 16384,
         }
 
 
