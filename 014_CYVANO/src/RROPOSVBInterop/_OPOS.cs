@@ -6,9 +6,10 @@ namespace RROPOSVBInterop
 
     /// <summary>
     /// COM interface for the OPOS print component, matched by its GUID and by the DispId of each
-    /// member.
+    /// member. Declared as a plain COM interface (not an embedded TypeIdentifier copy), so a
+    /// stand-in assembly can implement it where COM is absent.
     /// </summary>
-    [Guid("2389A594-7B98-4953-87E1-350C8C425479"), TypeIdentifier]
+    [Guid("2389A594-7B98-4953-87E1-350C8C425479")]
     [ComImport]
     public interface _OPOS
     {

@@ -439,6 +439,8 @@ namespace CYVANO.OPOS
             CommonHelper.PublicEventLogForHeartland("In PrintDocument InitReportData", _RecLog);
 
             bool blnIsPreview = false;
+            // Each copy gets its own OPOS output, since Process keeps only the first pages it gets.
+            opos = new clsOposChange { RecLog = _RecLog };
 
             string regPath = CommonHelper.GetData("SOFTWARE\\EvviBex\\CYVANO RMS Heartland Payment Processing", "Path");
             if (regPath.Substring(regPath.Length - 1, 1) != @"\")
@@ -448,12 +450,12 @@ namespace CYVANO.OPOS
             FileReportSlot1.RenderCompleted += FileReportSlot1_RenderCompleted;
             ReportManager1.Reports.Add(FileReportSlot1);
 
-            // The tip template is used for PreAuth responses, and for PreAuthCapture responses
-            // when the gratuity is positive. In every other case the template path is whatever was
-            // set before.
+            // The tip template is used for PreAuth and Force responses, and for PreAuthCapture
+            // responses when the gratuity is positive. In every other case the template path is
+            // whatever was set before.
             if (!string.IsNullOrEmpty(Gratuity))
             {
-                if (tCode == "PreAuth" || tCode == "PreAuthByRecordNo")
+                if (tCode == "PreAuth" || tCode == "PreAuthByRecordNo" || tCode == "Force")
                 {
                     path = regPath + @"HeartlandReceipt\HeartlandTipReceipt.rst";
                 }

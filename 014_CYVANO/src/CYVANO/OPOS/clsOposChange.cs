@@ -250,8 +250,12 @@ namespace CYVANO.OPOS
             
             strOPOSPrinterName = OPOSPrinterName;            
             // The printer service is created through COM from its CLSID. If Process has not run,
-            // PrintList is null and nothing is sent.
-            _OPOS objReceiptPrinterService = (_OPOS)Activator.CreateInstance(Marshal.GetTypeFromCLSID(new Guid("45B672E8-0009-4738-AC35-EA507A74E864")));
+            // PrintList is null and nothing is sent. Where COM is absent (Mono aborts on a CLSID
+            // type), a loaded class carrying that Guid stands in.
+            Guid clsid = new Guid("45B672E8-0009-4738-AC35-EA507A74E864");
+            Type oposType = Environment.OSVersion.Platform == PlatformID.Win32NT ? Marshal.GetTypeFromCLSID(clsid)
+                : AppDomain.CurrentDomain.GetAssemblies().SelectMany(a => { try { return a.GetTypes(); } catch (ReflectionTypeLoadException e) { return e.Types.Where(t => t != null).ToArray(); } }).FirstOrDefault(t => t.IsClass && t.GUID == clsid);
+            _OPOS objReceiptPrinterService = (_OPOS)Activator.CreateInstance(oposType);
 
             if (PrintList != null)
             {

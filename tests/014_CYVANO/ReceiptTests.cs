@@ -1,0 +1,185 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using CYVANO.Heartland.Common;
+using CYVANO.OPOS;
+using Microsoft.Win32;
+using Xunit;
+
+namespace Tests.CYVANO014
+{
+    /// <summary>Points the install path (registry Path) at the test folder, where 014's templates are copied, sends
+    /// OPOS output to a temp folder and loads the OPOS printer stand-in (bin/OPOS.dll).</summary>
+    public sealed class ReceiptFixture : IDisposable
+    {
+        public const string Key = @"SOFTWARE\EvviBex\CYVANO RMS Heartland Payment Processing";
+        public readonly string Output = Path.Combine(Path.GetTempPath(), "opos-" + Guid.NewGuid().ToString("N"));
+
+        public ReceiptFixture()
+        {
+            Directory.CreateDirectory(Output);
+            Environment.SetEnvironmentVariable("OPOS_OUTPUT_DIR", Output);
+            SetPath(AppDomain.CurrentDomain.BaseDirectory);
+            for (var d = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory); d != null; d = d.Parent)
+                if (File.Exists(Path.Combine(d.FullName, "bin", "OPOS.dll"))) { Assembly.LoadFrom(Path.Combine(d.FullName, "bin", "OPOS.dll")); break; }
+            StoreData.StoreName = "Corner Store";
+            StoreData.StoreAddress1 = "1 Main St";
+            StoreData.StoreAddress2 = "Springfield";
+            StoreData.StorePhone = "555-0100";
+        }
+
+        public static void SetPath(string path)
+        {
+            using (RegistryKey k = Registry.LocalMachine.CreateSubKey(Key)) k.SetValue("Path", path);
+        }
+
+        public string[] Printed(string printer)
+        {
+            string f = Path.Combine(Output, "OPOS-" + printer + ".txt");
+            return File.Exists(f) ? File.ReadAllLines(f) : new string[0];
+        }
+
+        public void Dispose()
+        {
+            Directory.Delete(Output, true);
+        }
+    }
+
+    public class ReceiptTests : IClassFixture<ReceiptFixture>
+    {
+        private readonly ReceiptFixture _fx;
+
+        public ReceiptTests(ReceiptFixture fx)
+        {
+            _fx = fx;
+        }
+
+        private static string Response(string tranCode, string purchase, string gratuity) =>
+            "<Transaction><TerminalID>T100</TerminalID><TranCode>" + tranCode + "</TranCode><Gratuity>" + gratuity +
+            "</Gratuity><AuthCode>A7Q2</AuthCode><CardType>VISA</CardType><Purchase>" + purchase +
+            "</Purchase><GUID>REF42</GUID><EMVText></EMVText></Transaction>";
+
+        private static PrintDocument Printer(string opos, HeartlandReceiptEnum option) =>
+            new PrintDocument { OPOSPrinterName = opos, ReceiptOption = option, TranNo = 17 };
+
+        /// <summary>Receipts as the OPOS stand-in got them: the lines of each print job.</summary>
+        private string[][] Jobs(string printer)
+        {
+            string[] lines = _fx.Printed(printer);
+            return Enumerable.Range(0, lines.Length).Where(i => lines[i].StartsWith("=== receipt"))
+                .Select(i => lines.Skip(i + 1).TakeWhile(l => !l.StartsWith("=== receipt")).ToArray()).ToArray();
+        }
+
+        [Theory]
+        [InlineData("PreAuth")]
+        [InlineData("Force")]
+        public void CardReceipt_PrintsMerchantThenCustomerCopyOnOpos(string tranCode)
+        {
+            PrintDocument doc = Printer("Front" + tranCode, HeartlandReceiptEnum.AutomaticallyPrint);
+
+            Assert.True(doc.SetPrintData(Response(tranCode, "20.00", "0.00"), "Swiped", tranCode, "JANE DOE", false));
+
+            string[][] jobs = Jobs("Front" + tranCode);
+            Assert.Equal(2, jobs.Length);
+            Assert.Contains(jobs[0], l => l.Contains("MERCHANT COPY"));
+            Assert.Contains(jobs[1], l => l.Contains("CUSTOMER COPY"));
+            Assert.DoesNotContain(jobs[1], l => l.Contains("MERCHANT COPY"));
+            foreach (string[] job in jobs)
+            {
+                Assert.Contains(clsOposChange.cOposAlignTextCentrally + "Corner Store", job);
+                Assert.Contains(job, l => l.StartsWith(clsOposChange.cOposAlignTextRight + "Amount:") && l.EndsWith("20.00"));
+                Assert.Contains(job, l => l.StartsWith(clsOposChange.cOposAlignTextRight + "Tip:") && l.EndsWith("__________"));
+                Assert.Contains("RrLiNe", job);
+                Assert.Equal("RrPaPeRcUt100", job.Last());
+            }
+            Assert.Contains("SIGNATURE CREDIT CARD HOLDER", doc._ReportXml);
+        }
+
+        [Fact]
+        public void TipReceipt_PrintsAmountTipAndTotal()
+        {
+            PrintDocument doc = Printer("Tip", HeartlandReceiptEnum.AutomaticallyPrint);
+            doc.PrintCustomerCopy = false;
+
+            Assert.True(doc.SetPrintData(Response("PreAuthCapture", "25.00", "5.00"), "Swiped", "PreAuthCapture", "JANE DOE", false));
+
+            string[] job = Jobs("Tip").Single();
+            Assert.Contains(job, l => l.StartsWith(clsOposChange.cOposAlignTextRight + "Amount:") && l.EndsWith("20.00"));
+            Assert.Contains(job, l => l.StartsWith(clsOposChange.cOposAlignTextRight + "Tip:") && l.EndsWith("5.00"));
+            Assert.Contains(job, l => l.StartsWith(clsOposChange.cOposAlignTextRight + "Total:") && l.EndsWith("25.00"));
+        }
+
+        [Fact]
+        public void CardSaleInvoice_PrintsItemsTotalsAndTender()
+        {
+            DataTable wo = new DataTable();
+            foreach (string c in new[] { "QuantityOnOrder", "QuantityReserved", "Price", "Tax", "Total", "Deposit", "DepositOverride", "SavedAmount", "TenderAmount", "FullPrice" })
+                wo.Columns.Add(c, typeof(decimal));
+            foreach (string c in new[] { "ItemLookupCode", "Description", "TaxDesc", "ReceiptNumber", "TenderType" })
+                wo.Columns.Add(c);
+            wo.Columns.Add("ExpirationOrDueDate", typeof(DateTime));
+            wo.Columns.Add("Time", typeof(DateTime));
+            wo.Rows.Add(1m, 0m, 10.80m, 0.80m, 32.40m, 0m, 0m, 0m, 32.40m, 10.80m, "A-1", "Hammer", "Tax 8%", "R-9", "Visa", DateTime.Today, DateTime.Now);
+            wo.Rows.Add(2m, 0m, 21.60m, 1.60m, 32.40m, 0m, 0m, 0m, 32.40m, 10.80m, "B-2", "Nails", "Tax 8%", "R-9", "Visa", DateTime.Today, DateTime.Now);
+            PrintDocument doc = Printer("Sale", HeartlandReceiptEnum.AutomaticallyPrint);
+
+            Assert.True(doc.SetPrintData1(wo, "Sale", false, 3, "Ann"));
+
+            string[] job = Jobs("Sale").Single();
+            Assert.Contains(job, l => l.Contains("A-1 Hammer"));
+            Assert.Contains(job, l => l.Contains("B-2 Nails"));
+            Assert.Contains(job, l => l.StartsWith(clsOposChange.cOposAlignTextRight + "Total:") && l.EndsWith("32.40"));
+            Assert.Contains(job, l => l.StartsWith(clsOposChange.cOposAlignTextRight + "Visa") && l.EndsWith("32.40"));
+        }
+
+        [Fact]
+        public void PreviewOnly_ShowsReceiptAndPrintsFromViewerToolbar()
+        {
+            PrintDocument doc = Printer("Preview", HeartlandReceiptEnum.DoNotPrint);
+            doc.DisplayPreview = true;
+            doc.PrintCustomerCopy = false;
+            string shown = null;
+            EventHandler idle = (s, e) =>
+            {
+                CYVANO.RV.frmReport viewer = Application.OpenForms.OfType<CYVANO.RV.frmReport>().FirstOrDefault();
+                if (viewer == null) return;
+                shown = string.Join("|", viewer.GetViewer().Source.Document.Pages[0].Controls.OfType<PerpetuumSoft.Reporting.DOM.TextBox>().Where(t => t.Visible).Select(t => t.Text));
+                viewer.GetViewer().Controls.OfType<ToolStrip>().Single().Items[1].PerformClick();   // Print on OPOS
+                viewer.Close();
+            };
+            Application.Idle += idle;
+            try
+            {
+                Assert.True(doc.SetPrintData(Response("PreAuth", "12.50", "0.00"), "Manual", "PreAuth", "JANE DOE", false));
+            }
+            finally
+            {
+                Application.Idle -= idle;
+            }
+
+            Assert.Contains("MERCHANT COPY|Terminal:|T100", shown);
+            Assert.Contains("12.50", shown);
+            Assert.Contains(Jobs("Preview").Single(), l => l.Contains("MERCHANT COPY"));
+        }
+
+        [Fact]
+        public void MissingTemplate_ReturnsFalseAndPrintsNothing()
+        {
+            string empty = Path.Combine(_fx.Output, "install");
+            Directory.CreateDirectory(empty);
+            ReceiptFixture.SetPath(empty);
+            try
+            {
+                Assert.False(Printer("Missing", HeartlandReceiptEnum.AutomaticallyPrint).SetPrintData(Response("PreAuth", "20.00", "0.00"), "Swiped", "PreAuth", "JANE DOE", false));
+            }
+            finally
+            {
+                ReceiptFixture.SetPath(AppDomain.CurrentDomain.BaseDirectory);
+            }
+            Assert.Empty(Jobs("Missing"));
+        }
+    }
+}
