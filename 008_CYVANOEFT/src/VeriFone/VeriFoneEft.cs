@@ -230,10 +230,11 @@ namespace CYVANO.Eft.VeriFone
                 string strResXml = string.Empty;
                 BasicHttpBinding binding = new BasicHttpBinding();
                 binding.Name = "CommideaGatewaySoap";
-                binding.Security.Mode = BasicHttpSecurityMode.Transport;
+                string url = EftSettings.Address("Eft.Commidea.Url", "https://txn-test.cxmlpg.com/XML4/commideagateway.asmx");
+                binding.Security.Mode = url.StartsWith("https") ? BasicHttpSecurityMode.Transport : BasicHttpSecurityMode.None;
 
                 CYVANO.Eft.VeriFone.CommideaService.Message msg = new CYVANO.Eft.VeriFone.CommideaService.Message();
-                CommideaGatewaySoapClient commidea = new CommideaGatewaySoapClient(binding, new EndpointAddress("https://txn-test.cxmlpg.com/XML4/commideagateway.asmx"));
+                CommideaGatewaySoapClient commidea = new CommideaGatewaySoapClient(binding, new EndpointAddress(url));
                 ClientHeader clientHeader = new ClientHeader();
                 ProcessMsgResponse processMsgResponse = new ProcessMsgResponse();
 
