@@ -5,8 +5,6 @@ using DRADETO.Welvodor.Forms;
 using LanteVex.BO;
 using LanteVex.Common;
 using Infragistics.Win.UltraWinGrid;
-using FormButtons = DRADETO.Welvodor.DB.FormButtons;
-using StoreGroup = DRADETO.Welvodor.DB.StoreGroup;
 
 namespace LanteVex.Forms
 {

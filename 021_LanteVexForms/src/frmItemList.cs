@@ -6,8 +6,6 @@ using DB = LanteVex.DB;
 using LanteVex.BO;
 using LanteVex.Common;
 using Infragistics.Win.UltraWinGrid;
-using FormButtons = DRADETO.Welvodor.DB.FormButtons;
-using StoreGroup = DRADETO.Welvodor.DB.StoreGroup;
 
 namespace LanteVex.Forms
 {

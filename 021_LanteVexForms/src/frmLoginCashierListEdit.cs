@@ -7,6 +7,7 @@ using LanteVex.DB;
 using LanteVex.Common;
 using DRADETO.Welvodor.Common;
 using Infragistics.Win.UltraWinGrid;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
 namespace LanteVex.Forms
 {

@@ -8,6 +8,7 @@ using LanteVex.DB;
 using LanteVex.Common;
 using DRADETO.Welvodor.Common;
 using Infragistics.Win.UltraWinGrid;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
 using System.Collections.Generic;
 using Infragistics.Win.UltraWinMaskedEdit;

@@ -82,7 +82,7 @@ namespace LanteVex.Manager
         private void CreateConfigFile()
         {
             string strPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData),
-                    @"Northwind Works");
+                    @"EvviBex");
 
             if (!Directory.Exists(strPath))
             {
@@ -124,7 +124,7 @@ namespace LanteVex.Manager
         private void DeleteConfigFile()
         {
             string strPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData),
-                    @"Northwind Works");
+                    @"EvviBex");
 
             if (!Directory.Exists(strPath))
             {
