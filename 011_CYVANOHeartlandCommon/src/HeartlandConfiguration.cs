@@ -38,7 +38,9 @@ namespace CYVANO.Heartland.Common
         /// <summary>
         /// Disabled device for Heartland EMV
         /// </summary>
-        Disabled = 1
+        Disabled = 1,
+        OFFLINE = Disabled,
+        NotUsed = Disabled
     }
 
     /// <summary>
@@ -74,6 +76,11 @@ namespace CYVANO.Heartland.Common
         /// <summary>
         /// Check::8
         /// </summary>
-        Check = 8
+        Check = 8,
+        CreditVisa = Credit,
+        CreditMaster = Credit,
+        CreditAmex = CreditDebit,
+        CreditFleet = CreditDebit,
+        Other = None
     }
 }
