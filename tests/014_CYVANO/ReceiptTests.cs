@@ -166,6 +166,24 @@ namespace Tests.CYVANO014
         }
 
         [Fact]
+        public void Process_SplitsOneLineIntoColumnsAndWrapsLongValues()
+        {
+            var page = new PerpetuumSoft.Reporting.DOM.Page();
+            page.Controls.Add(new PerpetuumSoft.Reporting.DOM.TextBox { Text = "ABCDEFGHIJKLMNOP", Location = new System.Drawing.Point(0, 10) });
+            page.Controls.Add(new PerpetuumSoft.Reporting.DOM.TextBox { Text = "12", Location = new System.Drawing.Point(90, 10) });
+            page.Controls.Add(new PerpetuumSoft.Reporting.DOM.TextBox { Text = "xyz", Location = new System.Drawing.Point(180, 10), TextAlign = System.Drawing.ContentAlignment.TopRight });
+            page.Controls.Add(new PerpetuumSoft.Reporting.DOM.TextBox { Text = "left", Location = new System.Drawing.Point(0, 20), Tag = "LA" });
+            page.Controls.Add(new PerpetuumSoft.Reporting.DOM.TextBox { Text = "hidden", Location = new System.Drawing.Point(0, 30), Visible = false });
+            var opos = new clsOposChange();
+
+            opos.Process(new PerpetuumSoft.Reporting.DOM.PageCollection { page });
+            opos.PrintOnOpos("Columns", "");
+
+            Assert.Equal(new[] { clsOposChange.cOposAlignTextRight + "ABCDEFGHIJK  12          xyz", clsOposChange.cOposAlignTextRight + "LMNOP",
+                clsOposChange.cOposTextNormal + "left" }, Jobs("Columns").Single());
+        }
+
+        [Fact]
         public void MissingTemplate_ReturnsFalseAndPrintsNothing()
         {
             string empty = Path.Combine(_fx.Output, "install");
