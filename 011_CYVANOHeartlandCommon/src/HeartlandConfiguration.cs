@@ -20,7 +20,7 @@ namespace CYVANO.Heartland.Common
         /// Ask before print
         /// </summary>
         AfterAskingPrint = 2,
-        PrintReceipt = AutomaticallyPrint,
+        PrintReceipt = DoNotPrint,
         Automatic = AutomaticallyPrint,
         PromptForReceipt = AfterAskingPrint,
         Ask = AfterAskingPrint,
