@@ -13,7 +13,7 @@ namespace CYVANO.Heartland.BO
         /// </summary>
         public static rrTable Build(IBusinessContext ctx)
         {
-            rrTable tbl = ctx.TableSchema.Get("RRLPS_AccountHistory");
+            rrTable tbl = ctx.TableSchema.Get("RRHeartland_AccountHistory");
 
             if (tbl == null)
             {

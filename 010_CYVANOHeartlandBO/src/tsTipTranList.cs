@@ -12,7 +12,7 @@ namespace CYVANO.Heartland.BO
         /// </summary>
         public static rrTable Build(IBusinessContext ctx)
         {
-            rrTable tbl = ctx.TableSchema.Get("RRLPS_AuthPrint");
+            rrTable tbl = ctx.TableSchema.Get("RRHeartland_AuthPrint");
 
             if (tbl == null)
             {

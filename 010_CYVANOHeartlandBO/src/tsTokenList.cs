@@ -1,10 +1,5 @@
 using System.Xml.Serialization;
 using System.Xml.XPath;
-using System.ServiceModel;
-using System.ServiceModel.Web;
-using System.ServiceModel.Description;
-using System.ServiceModel.Dispatcher;
-using System.Transactions;
 
 using DRADETO;
 using DRADETO.Welvodor;

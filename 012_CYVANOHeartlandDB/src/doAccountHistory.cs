@@ -313,7 +313,7 @@ namespace CYVANO.Heartland.DB
                                                               " Select  A.ID , A.TransactionNumber , A.TransactionType ,  A.Amount ,A.RecallID " +
                                                               " From RRHeartland_AccountHistory A  Inner Join RRHeartland_AccountHistory AC On AC.RefNo = A.RefNo " + 
                                                               " And  A.TransactionNumber = AC.RecallID Where AC.RecallID <>0 And A.TransactionNumber =@TransactionNumber " +
-                                                              " Union all  Select  0 As ID , 0 As TransactionNumber , 0 As TransactionType ,   1 As RecallID " +
+                                                              " Union all  Select  0 As ID , 0 As TransactionNumber , 0 As TransactionType , 0 As Amount ,  1 As RecallID " +
                                                               " ) Tmp On A.ID<>Tmp.ID  Where A.TransactionNumber =@TransactionNumber And   A.TransactionType =@TransactionType " +
                                                               "And A.Amount + A.TipAmount  =@Amount And A.TranMode =@TranMode And A.ID <> Tmp.ID  Order By A.ID ");
             scope.Database.AddParameter(o, "@TransactionNumber", TranNumber);

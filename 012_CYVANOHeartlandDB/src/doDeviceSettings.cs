@@ -92,7 +92,7 @@ namespace CYVANO.Heartland.DB
             if (sqlCmdGet == null)
             {
                 sqlCmdGet = scope.Database.GetSqlStringCommand(" Select R.ID , IsNull(A.ID,0) As RegSetID , R.Number , " +
-                            "  R.Description As RegisterName ,IsNull(A.DeviceConnected ,0) As DeviceConnected,A.ServerAddress  From RRHeartland_RegisterSettings A  " +
+                            "  R.Description As Name ,IsNull(A.DeviceConnected ,0) As DeviceConnected,A.ServerAddress, A.LastUpdated  From RRHeartland_RegisterSettings A  " +
                             " Inner Join Register R On R.ID = A.RegisterID   Where A.ID =@ID");
 				sqlCmdGet.Parameters.AddRange(new SqlParameter[]
 				{
@@ -119,10 +119,6 @@ namespace CYVANO.Heartland.DB
             return dor;
         }
 
-        /// <summary>
-        /// Reads the columns Name and LastUpdated, which the Get query does not select, since it
-        /// names the register column RegisterName.
-        /// </summary>
         private static void ParseRecordBase(SmartDataReader dr, dorDeviceSettings dor)
         {
             dor.Number = dr.GetInt16("Number");

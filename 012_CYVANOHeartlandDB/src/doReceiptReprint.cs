@@ -169,6 +169,8 @@ namespace CYVANO.Heartland.DB
         private const string LIST_RELATED09 = "T:ID;O:ID;L:ID";
 
         private SqlCommand sqlCmdGet;
+        private SqlCommand sqlCmdGetReceipt;
+        private SqlCommand sqlCmdUpdateReceipt;
 
         /// <summary>
         /// Returns the data from the query as a list
@@ -291,7 +293,7 @@ namespace CYVANO.Heartland.DB
         public dorReceiptReprint GetReceiptData(SqlDatabaseScope scope,  int ID,int product)
         {
           
-              if (sqlCmdGet == null)
+              if (sqlCmdGetReceipt == null)
               {
                   string sqlString = "";
                   string sqlSelect = "";
@@ -300,19 +302,19 @@ namespace CYVANO.Heartland.DB
                   sqlFilter = @" Where A.ID = @ID ";
                   if (ID > 0)
                       sqlString = sqlSelect + sqlFilter;
-                  sqlCmdGet = scope.Database.GetSqlStringCommand(sqlString);
-                  sqlCmdGet.Parameters.AddRange(new SqlParameter[]
+                  sqlCmdGetReceipt = scope.Database.GetSqlStringCommand(sqlString);
+                  sqlCmdGetReceipt.Parameters.AddRange(new SqlParameter[]
                                                     {
                                                         new SqlParameter("@ID", SqlDbType.Int)
                                                     }
                       );
               }
            
-            SmartCommand cmd = new SmartCommand(sqlCmdGet);
+            SmartCommand cmd = new SmartCommand(sqlCmdGetReceipt);
             cmd.SetParamValue("@ID", ID);
           
             dorReceiptReprint dor = null;
-            using (SmartDataReader dr = new SmartDataReader(scope.ExecuteReader(sqlCmdGet), TABLE_NAME))
+            using (SmartDataReader dr = new SmartDataReader(scope.ExecuteReader(sqlCmdGetReceipt), TABLE_NAME))
             {
                 if (dr.Read())
                 {
@@ -336,28 +338,28 @@ namespace CYVANO.Heartland.DB
         public dorReceiptReprint UpdateReceiptData(SqlDatabaseScope scope, int ID, int product, byte[] Compress)
         {
             
-            if (sqlCmdGet == null)
+            if (sqlCmdUpdateReceipt == null)
             {
                 string sqlString = "";
                 string sqlSelect = "";
                 string sqlFilter = "";
-                sqlSelect = @" Update RRHeartland_AccountHistory A Set ReceiptCompressed =@ReceiptCompressed, Compressed=@Compressed";
-                sqlFilter=@" Where A.ID = @ID " ;
+                sqlSelect = @" Update RRHeartland_AccountHistory Set ReceiptCompressed =@ReceiptCompressed, Compressed=@Compressed";
+                sqlFilter=@" Where ID = @ID " ;
                 if (ID > 0)
                     sqlString = sqlSelect + sqlFilter;
                
-                sqlCmdGet = scope.Database.GetSqlStringCommand(sqlString);
-                sqlCmdGet.Parameters.AddRange(new SqlParameter[]
+                sqlCmdUpdateReceipt = scope.Database.GetSqlStringCommand(sqlString);
+                sqlCmdUpdateReceipt.Parameters.AddRange(new SqlParameter[]
                                                   {
                                                       new SqlParameter("@ID", SqlDbType.Int)
                                                   }
                     );
-                 sqlCmdGet.Parameters.AddRange(new SqlParameter[]
+                 sqlCmdUpdateReceipt.Parameters.AddRange(new SqlParameter[]
                                                   {
                                                       new SqlParameter("@ReceiptCompressed", SqlDbType.Image)
                                                   }
                     );
-                 sqlCmdGet.Parameters.AddRange(new SqlParameter[]
+                 sqlCmdUpdateReceipt.Parameters.AddRange(new SqlParameter[]
                                                   {
                                                       new SqlParameter("@Compressed", SqlDbType.Bit)
                                                   }
@@ -365,10 +367,11 @@ namespace CYVANO.Heartland.DB
             }
            
 
-            SmartCommand cmd = new SmartCommand(sqlCmdGet);            
+            SmartCommand cmd = new SmartCommand(sqlCmdUpdateReceipt);            
             cmd.SetParamValue("@ID", ID);
              cmd.SetParamNullValue("@ReceiptCompressed", Compress);
              cmd.SetParamValue("@Compressed", 1);
+             scope.ExecuteNonQuery(sqlCmdUpdateReceipt);
            dorReceiptReprint dor = null;
            return dor;
         }

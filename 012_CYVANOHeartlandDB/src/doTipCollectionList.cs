@@ -210,7 +210,6 @@ namespace CYVANO.Heartland.DB
                             break;
 
                         case "RegisterNumber":
-                            // R is defined only by LIST_JOIN, which this command never appends.
                             clause = GetSqlFindClause(f, param, "R.Number");
                             break;
 
@@ -237,10 +236,8 @@ namespace CYVANO.Heartland.DB
             // carry over to later statements on the connection.
             if (query.MaxRecords > 0)
                 sb.AppendFormat("SET ROWCOUNT {0} ; ", query.MaxRecords);
-            // The text built here has no join and no WHERE clause, although BASE_SELECT refers to
-            // the joined aliases.
             sb.AppendFormat("SELECT {0} ", BASE_SELECT);
-            sb.AppendFormat("FROM {0} AS A ", SQLQuery.WrapTableName(query.Name));
+            sb.AppendFormat("FROM {0} AS A {1} {2}", SQLQuery.WrapTableName(query.Name), LIST_JOIN, where);
             if (query.MaxRecords > 0)
                 sb.Append("; SET ROWCOUNT 0");
             cmd.CommandText = sb.ToString();

@@ -113,10 +113,8 @@ namespace CYVANO.Heartland.DB
         {
             if (sqlCmdGet == null)
             {
-                // This select lacks the Select, TipAdded and customer columns, yet ParseRecordBase
-                // reads all of them.
-                if (product > 0) { sqlCmdGet = scope.Database.GetSqlStringCommand(" Select A.ID, A.RMSTranNo , A.CashierID , C.Number , A.RMSTranType, A.IsAuthorized , A.IsFinalized ,  A.LastUpdated From RRHeartland_AuthPrint A Left Join Employee C On C.ID = A.CashierID Where A.ID =@ID "); }
-                else { sqlCmdGet = scope.Database.GetSqlStringCommand(" Select A.ID, A.RMSTranNo , A.CashierID , C.Number , A.RMSTranType, A.IsAuthorized , A.IsFinalized ,  A.LastUpdated From RRHeartland_AuthPrint A Left Join Cashier C On C.ID = A.CashierID Where A.ID =@ID "); }
+                if (product > 0) { sqlCmdGet = scope.Database.GetSqlStringCommand(" Select" + LIST_SELECT09 + "From RRHeartland_AuthPrint A" + LIST_JOIN09 + "Where A.ID =@ID "); }
+                else { sqlCmdGet = scope.Database.GetSqlStringCommand(" Select" + LIST_SELECT + "From RRHeartland_AuthPrint A" + LIST_JOIN + "Where A.ID =@ID "); }
                 sqlCmdGet.Parameters.AddRange(new SqlParameter[] { new SqlParameter("@ID", SqlDbType.Int) });
             }
 

@@ -206,10 +206,9 @@ namespace CYVANO.Heartland.DB {
 		public dorTokenList Get(SqlDatabaseScope scope, Int32 ID
 		)
         {
-            // This text selects no FirstName, LastName or AccountNumber, yet ParseRecordBase reads
-            // all three.
             const string sqlCmdGetText = " Select A.ID, A.IsDefault , A.CashierID , A.StoreID, A.CustomerID ,  A.CardType ,A.CardNumber ,A.TokenNumber ,"
-                                       + " A.ExpDate, A.TokenType, A.LastUpdated From RRHeartland_CustomerToken A Where A.ID =@ID ";
+                                       + " A.ExpDate, A.TokenType, A.LastUpdated, C.FirstName, C.LastName, C.AccountNumber From RRHeartland_CustomerToken A"
+                                       + " Left Join Customer C On C.ID = A.CustomerID Where A.ID =@ID ";
             
             // The command is built once; later calls only set a new @ID value on it.
             if (sqlCmdGet == null) {

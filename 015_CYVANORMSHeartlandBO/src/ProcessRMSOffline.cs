@@ -4,7 +4,6 @@ using System.Data.SqlClient;
 using DRADETO.Welvodor.DB;
 using CYVANO.Heartland.DB;
 using System.Windows.Forms;
-using CYVANO.KeyMgt11.Data;
 
 
 namespace CYVANO.RMS.Heartland.BO
