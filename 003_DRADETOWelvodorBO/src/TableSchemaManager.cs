@@ -39,6 +39,14 @@ namespace DRADETO.Welvodor.BO
                 _tables[name] = table;
         }
 
+        /// <summary>
+        /// Meant to give a paged list's table its database indexes (rrTable.HasIndexes /
+        /// Indexes); open until 005's rrTable has index members, so the list sorts by its key only.
+        /// </summary>
+        public void EnableIndexes(rrTable table)
+        {
+        }
+
         public void Clear()
         {
             lock (_tables)
