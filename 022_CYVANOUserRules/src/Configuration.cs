@@ -61,6 +61,11 @@ namespace CYVANO.User.Rules
             return "'" + strIn + "'";
         }
 
+        public bool IsColumnExists(SqlConnection con, string ColumnName, string TableName)
+        {
+            return IsColumnExists(con, ColumnName, TableName, null);
+        }
+
         public bool IsColumnExists(SqlConnection con, string ColumnName, string TableName, SqlTransaction tran)
         {
             DataSet rsData;

@@ -2,9 +2,8 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 
-using CYVANO.User.Framework;
 
-using UserSession = CYVANO.User.Framework.Session;
+using UserSession = CYVANO.User.Rules.Session;
 
 namespace CYVANO.User.Rules
 {

@@ -67,7 +67,7 @@ namespace CYVANO.User.Rules
             // Single quotes are doubled because the name is spliced into an N'...' literal. A null
             // name becomes empty instead of throwing.
             strTableName = (strTableName ?? string.Empty).Replace(cQuote, cDoubleQuote);
-            if (Mode == ProgReference.enCheckTableMode.Exists)
+            if (Mode == ProgReference.enCheckTableMode.IfExists)
             {
                 return "IF EXISTS (SELECT * FROM dbo.sysobjects WHERE id = object_id(N'[dbo].[" + strTableName + "]') AND OBJECTPROPERTY(id, N'IsUserTable') = 1) ";
             }

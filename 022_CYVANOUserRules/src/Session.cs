@@ -125,7 +125,7 @@ namespace CYVANO.User.Rules
             get { return m_objBO; }
         }
 
-        public Translate Translate
+        internal Translate Translate
         {
             get { return m_objTranslate; }
         }

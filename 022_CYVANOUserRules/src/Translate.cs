@@ -10,7 +10,7 @@ namespace CYVANO.User.Rules
 	/// <summary>
 	/// Summary description for Translate.
 	/// </summary>
-	public class Translate
+	internal class Translate
 	{
 		// Xpath statements to find specific nodes in the XML file
 		private string FileName=AppDomain.CurrentDomain.BaseDirectory+"Translate - Users.ini";
@@ -25,13 +25,25 @@ namespace CYVANO.User.Rules
 		private XmlNode _objMessageNode;
 		public int intTest;
 
-		[DllImport("kernel32.dll")]
-		private static extern int GetPrivateProfileString(string lpApplicationName, string lpKeyName,
+		[DllImport("kernel32.dll", EntryPoint = "GetPrivateProfileString")]
+		private static extern int Win32GetPrivateProfileString(string lpApplicationName, string lpKeyName,
 			string lpDefault, StringBuilder lpReturnedString, int nSize, string lpFileName);
 
-		[DllImport("kernel32.dll")]
-		private static extern int WritePrivateProfileString(string lpApplicationName,
+		[DllImport("kernel32.dll", EntryPoint = "WritePrivateProfileString")]
+		private static extern int Win32WritePrivateProfileString(string lpApplicationName,
 			string lpKeyName, string lpString, string lpFileName);
+		// kernel32 exists only on Windows; elsewhere (Mono) the managed IniProfile reads the file.
+		private static bool Win32 { get { return Environment.OSVersion.Platform == PlatformID.Win32NT; } }
+		private static int GetPrivateProfileString(string lpApplicationName, string lpKeyName,
+			string lpDefault, StringBuilder lpReturnedString, int nSize, string lpFileName)
+		{
+			return Win32 ? Win32GetPrivateProfileString(lpApplicationName, lpKeyName, lpDefault, lpReturnedString, nSize, lpFileName) : IniProfile.GetPrivateProfileString(lpApplicationName, lpKeyName, lpDefault, lpReturnedString, nSize, lpFileName);
+		}
+		private static int WritePrivateProfileString(string lpApplicationName,
+			string lpKeyName, string lpString, string lpFileName)
+		{
+			return Win32 ? Win32WritePrivateProfileString(lpApplicationName, lpKeyName, lpString, lpFileName) : IniProfile.WritePrivateProfileString(lpApplicationName, lpKeyName, lpString, lpFileName);
+		}
 		/// <summary>
 		/// Constructor
 		/// </summary>

@@ -571,8 +571,6 @@ namespace CYVANO.User.Rules
 			_isAdmin = Convert.ToBoolean(objReader.GetInt32(objReader.GetOrdinal("Privileges")));
 			strEncPassword = objReader.GetString(objReader.GetOrdinal("Password"));
 
-			_Session.LoggedUserId=_intID;
-
 			objReader.Close();
 
 			if(_isAdmin == false)	
@@ -603,6 +601,7 @@ namespace CYVANO.User.Rules
 			{
 				return false;
 			}
+			_Session.LoggedUserId=_intID;
 			return true;
 		}
 

@@ -7,9 +7,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
-using CYVANO.Common.Infra;
-using CYVANO.Common.Data;
-using CYVANO.Business.Rules.Providers;
 
 namespace CYVANO.User.Rules
 {

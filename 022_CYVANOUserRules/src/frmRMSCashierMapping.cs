@@ -15,10 +15,9 @@ using System.Data.SqlClient;
 using Infragistics.Win;
 
 using Infragistics.Win.UltraWinGrid;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 using Infragistics.Win.UltraWinToolbars;
 
-using CYVANO.Utils;
-using CYVANO.Common.Data;
 #endregion
 
 namespace CYVANO.User.Rules

@@ -2,9 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinToolbars;
-using CYVANO.Common.Data;
 using System.Data.SqlClient;
-using CYVANO.Common.Base;
 
 namespace CYVANO.User.Rules 
 {

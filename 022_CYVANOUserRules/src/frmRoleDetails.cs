@@ -12,11 +12,10 @@ using System.Data;
 
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 using Infragistics.Win.UltraWinToolbars;
 
 #endregion
-using CYVANO.Utils;
-using CYVANO.User.Data;
 namespace CYVANO.User.Rules
 {
 	/// <summary>

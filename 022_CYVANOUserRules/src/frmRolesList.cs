@@ -6,10 +6,6 @@ using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.UltraWinStatusBar;
-using CYVANO.Common.Base;
-using CYVANO.Common.Data;
-using CYVANO.Common.Controls;
-using CYVANO.Common.Triggers;
 using System.Data.SqlClient;
 
 

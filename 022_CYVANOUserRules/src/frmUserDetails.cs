@@ -6,12 +6,10 @@ using System.Windows.Forms;
 using System.Data.SqlClient;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win;
-using CYVANO.Framework.Rules;
-using CYVANO.Common.Rules;
 
 namespace CYVANO.User.Rules
 {
-    public class frmUserDetails : CYVANO.Framework.Rules.frmBaseCard
+    public class frmUserDetails : frmBaseCard
     {
         private System.ComponentModel.IContainer components;
         private Session _Session;
@@ -143,7 +141,7 @@ namespace CYVANO.User.Rules
             }
             else
             {
-                this.txtPassword.Text = _Session.Encrypt.DeCode("PASSWORD_KEY_PLACEHOLDER", _Users.Password);
+                this.txtPassword.Text = _Session.Encrypt.DeCode("ENCRYPTION-KEY-PLACEHOLDER", _Users.Password);
             }
             cmbPrivileges.SelectedIndex = GetCmbIndex(cmbPrivileges, Convert.ToInt32(_Users.Privileges));
             this.txtTelephone.Text = _Users.Phone;

@@ -6,13 +6,12 @@ using System.Drawing;
 using System.IO;
 using System.Data.SqlClient;
 using Infragistics.Win.UltraWinGrid;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 using Infragistics.Win;
-using CYVANO.Common.Rules;
-using CYVANO.Framework.Rules;
 
 namespace CYVANO.User.Rules
 {
-    public class frmUserList : CYVANO.Framework.Rules.frmBaseList
+    public class frmUserList : frmBaseList
     {
         private const string cstrPrimaryKeyColName = "ID";
         private const string cstrSortColName = "Code";
