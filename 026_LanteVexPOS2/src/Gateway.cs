@@ -305,7 +305,12 @@ namespace LanteVex.POS2
 					command = ObjectNumber.GetNumber(command);
 				}
 
-				_addin.QueryInterface<IPOS2AddIn>(number);
+				var objPos = _addin.QueryInterface<IPOS2AddIn>(number);
+
+				if (objPos != null)
+				{
+					return objPos.ExecuteReceipt(command, objSession, seqNo);
+				}
 			}
 			return null;
 		}
