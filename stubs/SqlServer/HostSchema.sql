@@ -132,6 +132,9 @@ CREATE TABLE Worksheet (ID int IDENTITY(1,1) NOT NULL PRIMARY KEY, Style int NOT
 CREATE TABLE WorksheetStore (ID int IDENTITY(1,1) NOT NULL PRIMARY KEY, WorksheetID int NOT NULL, StoreID int NOT NULL)
 CREATE TABLE Worksheet_ItemUpdate (ID int IDENTITY(1,1) NOT NULL PRIMARY KEY, WorksheetID int NOT NULL, ItemID int NOT NULL)
 GO
+-- The host's function for the local store's ID (the schema with Store.IsLocalStore), read by 022 SQL.cs.
+CREATE FUNCTION dbo.fnGetStoreID() RETURNS int AS BEGIN RETURN (SELECT TOP 1 ID FROM Store WHERE IsLocalStore = 1) END
+GO
 -- A few rows: the store's configuration, one store, register, cashier, department, category, supplier, tender and item.
 INSERT INTO Configuration (StoreID, StoreName, StoreAddress1, StoreCity, StoreState, StoreZip, StoreCountry, StorePhone, TaxSystem, LastUpdated)
   VALUES (1, N'Test Store', N'1 Main Street', N'Springfield', N'IL', N'62701', N'USA', N'555-0100', 0, GETDATE())

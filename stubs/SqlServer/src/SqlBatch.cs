@@ -64,6 +64,12 @@ namespace SqlServerStandIn
                 }
                 return s;
             }
+            if (t[i].Is("CREATE") && i + 1 < t.Count && t[i + 1].Is("FUNCTION"))
+            {   // CREATE FUNCTION is the whole batch
+                var f = new SqlStatement { Tokens = t.Skip(i).Where(x => !x.IsOp(";")).ToList() };
+                i = t.Count;
+                return f;
+            }
             var st = new SqlStatement();
             st.Tokens.Add(t[i++]);
             st.Tokens.AddRange(Until(t, ref i, st.Tokens[0]));

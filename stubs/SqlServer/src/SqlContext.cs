@@ -18,6 +18,9 @@ namespace SqlServerStandIn
         public long Descriptor;
         public int RowCount;
         public bool NoCount;
+        public string HostName, HostId;   // HOST_NAME() / HOST_ID(): the client's workstation name and process id from its login
+        public readonly Dictionary<string, string> Functions = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+        public int DatabaseId => Database.Equals("master", StringComparison.OrdinalIgnoreCase) ? 1 : 5;
         private static long _descriptors;
 
         public const string ProductVersion = "10.50.1600.1";
@@ -28,18 +31,32 @@ namespace SqlServerStandIn
             Conn = new SqliteConnection(new SqliteConnectionStringBuilder { DataSource = path, DefaultTimeout = 60, Pooling = false }.ToString());
             Conn.Open();
             Run("PRAGMA journal_mode=WAL");
-            Run("CREATE TEMP VIEW sysobjects AS SELECT rowid AS id, name AS name, "
-                + "CASE type WHEN 'table' THEN 'U' WHEN 'view' THEN 'V' WHEN 'trigger' THEN 'TR' ELSE 'K' END AS type, "
-                + "CASE type WHEN 'table' THEN 'U' WHEN 'view' THEN 'V' WHEN 'trigger' THEN 'TR' ELSE 'K' END AS xtype, "
-                + "0 AS parent_obj, 1 AS uid, NULL AS crdate FROM main.sqlite_master WHERE name NOT LIKE 'sqlite%'");
+            // The catalog rows SQLite does not keep: when each table and view was made, the constraints and defaults
+            // CREATE TABLE names (parent = the table) and the scalar functions of the database (definition = RETURN expression).
+            Run("CREATE TABLE IF NOT EXISTS main.tsql_objects (name TEXT COLLATE NOCASE, type TEXT, xtype TEXT, parent TEXT COLLATE NOCASE, crdate TEXT, definition TEXT)");
+            Run("CREATE TEMP VIEW sysobjects AS SELECT m.rowid AS id, m.name AS name, "
+                + "CASE m.type WHEN 'table' THEN 'U' ELSE 'V' END AS type, CASE m.type WHEN 'table' THEN 'U' ELSE 'V' END AS xtype, 0 AS parent_obj, 1 AS uid, "
+                + "IFNULL((SELECT o.crdate FROM main.tsql_objects o WHERE o.parent IS NULL AND o.name = m.name), '1900-01-01 00:00:00.000') AS crdate "
+                + "FROM main.sqlite_master m WHERE m.type IN ('table','view') AND m.name NOT LIKE 'sqlite%' AND m.name <> 'tsql_objects' "
+                + "UNION ALL SELECT 1000000 + o.rowid, o.name, o.type, o.xtype, "
+                + "IFNULL((SELECT p.rowid FROM main.sqlite_master p WHERE p.type = 'table' AND p.name = o.parent COLLATE NOCASE), 0), 1, o.crdate "
+                + "FROM main.tsql_objects o WHERE o.parent IS NOT NULL OR o.type = 'FN'");
             Run("CREATE TEMP VIEW syscolumns AS SELECT m.rowid AS id, p.name AS name, p.cid + 1 AS colid "
-                + "FROM main.sqlite_master m, pragma_table_info(m.name) p WHERE m.type = 'table'");
+                + "FROM main.sqlite_master m, pragma_table_info(m.name) p WHERE m.type = 'table' AND m.name <> 'tsql_objects'");
             Run("CREATE TEMP VIEW information_schema_columns AS SELECT m.name AS TABLE_NAME, p.name AS COLUMN_NAME, p.type AS DATA_TYPE, "
-                + "p.cid + 1 AS ORDINAL_POSITION FROM main.sqlite_master m, pragma_table_info(m.name) p WHERE m.type = 'table'");
-            Run("CREATE TEMP VIEW sys_databases AS SELECT '" + database.Replace("'", "''") + "' AS name, 1 AS database_id, 100 AS compatibility_level");
+                + "p.cid + 1 AS ORDINAL_POSITION FROM main.sqlite_master m, pragma_table_info(m.name) p WHERE m.type = 'table' AND m.name <> 'tsql_objects'");
+            Run("CREATE TEMP VIEW sys_databases AS SELECT '" + database.Replace("'", "''") + "' AS name, " + DatabaseId + " AS database_id, 100 AS compatibility_level");
+            using (var cmd = Conn.CreateCommand())
+            {
+                cmd.CommandText = "SELECT name, definition FROM main.tsql_objects WHERE type = 'FN'";
+                using (var r = cmd.ExecuteReader()) while (r.Read()) Functions[r.GetString(0)] = r.GetString(1);
+            }
             Conn.CreateFunction("serverproperty", (string p) => ServerProperty(p));
             Conn.CreateFunction("tsql_convert", (string type, object v) => SqlValues.ConvertTo(type, v, null));
             Conn.CreateFunction("tsql_convert", (string type, object v, object style) => SqlValues.ConvertTo(type, v, style));
+            Conn.CreateFunction("tsql_bare_name", (string name) => name == null ? null : SqlTranslator.BareName(name, out bool _));
+            Conn.CreateFunction("tsql_stuff", (string v, long start, long length, string insert) => SqlValues.Stuff(v, start, length, insert));
+            Conn.CreateFunction("tsql_xml", (string v) => v?.Replace("&", "&amp;").Replace("<", "&lt;").Replace(">", "&gt;"));
             Conn.CreateFunction("tsql_datediff", (string part, object a, object b) => SqlValues.DateDiff(part, a, b));
             Conn.CreateFunction("tsql_dateadd", (string part, object n, object d) => SqlValues.DateAdd(part, n, d));
         }

@@ -1,6 +1,7 @@
 // Stand-in for SQL Server (stubs/SqlServer): rewrites CREATE / ALTER / DROP statements as the code writes them into SQLite DDL.
 // Identity columns become INTEGER PRIMARY KEY AUTOINCREMENT, rowversion / timestamp columns get a fresh 8-byte value on insert
 // (default) and on every update (trigger), text columns compare without case as under the server's default collation.
+// The catalog rows SQLite lacks (creation time, constraints, functions) go to the table tsql_objects behind sysobjects.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -41,7 +42,33 @@ namespace SqlServerStandIn
             var sb = new StringBuilder();
             sb.Append(temp ? "CREATE TEMP TABLE " : "CREATE TABLE ").Append(Q(name)).Append(" (").Append(string.Join(", ", cols)).Append(")");
             foreach (var rv in rowversions) sb.Append("; ").Append(RowVersionTrigger(name, rv, temp));
+            if (!temp)
+            {
+                sb.Append("; ").Append(Record(name, "U", "U", null));
+                foreach (var c in Constraints(name, defs)) sb.Append("; ").Append(c);
+            }
             return sb.ToString();
+        }
+
+        private static string Lit(string s) => s == null ? "NULL" : "'" + s.Replace("'", "''") + "'";
+
+        /// <summary>A row of the catalog (sysobjects), made now.</summary>
+        public static string Record(string name, string type, string xtype, string parent, string definition = null) =>
+            "INSERT INTO main.tsql_objects (name, type, xtype, parent, crdate, definition) VALUES (" + Lit(name) + ", " + Lit(type) + ", "
+            + Lit(xtype) + ", " + Lit(parent) + ", " + SqlTranslator.Now + ", " + Lit(definition) + ")";
+
+        /// <summary>The catalog rows of the key, unique and default constraints in column / constraint definitions: named as
+        /// declared (CONSTRAINT name ...), else as the server names them.</summary>
+        private static IEnumerable<string> Constraints(string table, List<List<SqlToken>> defs)
+        {
+            foreach (var d in defs)
+                for (int i = 0; i < d.Count; i++)
+                {
+                    string name = i >= 2 && d[i - 2].Is("CONSTRAINT") ? d[i - 1].Text : null;
+                    if (d[i].Is("DEFAULT")) yield return Record(name ?? "DF__" + table + "__" + d[0].Text, "D", "D", table);
+                    else if (d[i].Is("PRIMARY")) yield return Record(name ?? "PK__" + table, "K", "PK", table);
+                    else if (d[i].Is("UNIQUE")) yield return Record(name ?? "UQ__" + table, "K", "UQ", table);
+                }
         }
 
         private static string RowVersionTrigger(string table, string column, bool temp) =>
@@ -135,7 +162,9 @@ namespace SqlServerStandIn
                 int start = t.Count > 4 && t[4].Is("COLUMN") ? 5 : 4;
                 if (t.Count > start && (t[start].Is("CONSTRAINT") || t[start].Is("PRIMARY") || t[start].Is("UNIQUE") || t[start].Is("FOREIGN") || t[start].Is("CHECK")))
                     return r;
-                foreach (var d in SqlTranslator.SplitCommas(t.Skip(start).ToList()))
+                var defs = SqlTranslator.SplitCommas(t.Skip(start).ToList());
+                if (!t[2].Text.StartsWith("#")) r.AddRange(Constraints(t[2].Text, defs));
+                foreach (var d in defs)
                 {
                     var rv = new List<string>();
                     r.Add("ALTER TABLE " + table + " ADD COLUMN " + Column(d, null, rv, ctx));

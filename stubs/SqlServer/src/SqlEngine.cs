@@ -245,11 +245,25 @@ namespace SqlServerStandIn
             {
                 int asAt = t.FindIndex(x => x.Is("AS"));
                 sql.Add("CREATE VIEW \"" + t[2].Text + "\" AS " + Translate(t.Skip(asAt + 1).ToList()));
+                sql.Add(SqlDdl.Record(t[2].Text, "V", "V", null));
+            }
+            else if (t[0].Is("CREATE") && what == "FUNCTION")
+            {   // a scalar function without parameters: RETURNS type AS BEGIN RETURN expression END
+                int ret = t.FindIndex(x => x.Is("RETURN"));
+                if (ret < 0 || !t[3].IsOp("(") || !t[4].IsOp(")"))
+                    throw new SqlError(50000, "The stand-in takes only scalar functions without parameters that RETURN an expression.");
+                if (_ctx.Functions.ContainsKey(t[2].Text)) throw new SqlError(2714, "There is already an object named '" + t[2].Text + "' in the database.");
+                string body = SqlToken.Join(t.GetRange(ret + 1, t.Count - ret - (t[t.Count - 1].Is("END") ? 2 : 1)));
+                sql.Add(SqlDdl.Record(t[2].Text, "FN", "FN", null, body));
+                _ctx.Functions[t[2].Text] = body;
             }
             else if (t[0].Is("ALTER") && what == "TABLE") sql.AddRange(SqlDdl.AlterTable(t, _ctx));
             else if (t[0].Is("DROP") && (what == "TABLE" || what == "VIEW"))
                 foreach (var n in SqlTranslator.SplitCommas(t.Skip(2).ToList()))
+                {
                     sql.Add("DROP " + what + " \"" + n[0].Text + "\"");
+                    sql.Add("DELETE FROM main.tsql_objects WHERE name = " + new SqlToken(Tk.String, n[0].Text).ToSql() + " OR parent = " + new SqlToken(Tk.String, n[0].Text).ToSql());
+                }
             else if (t[0].Is("DROP") && what == "INDEX")
                 foreach (var n in SqlTranslator.SplitCommas(t.Skip(2).ToList()))
                 {

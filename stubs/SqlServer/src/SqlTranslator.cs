@@ -63,6 +63,8 @@ namespace SqlServerStandIn
             var t = new List<SqlToken>(input);
             StripPrefixes(t);
             StripHints(t);
+            NestJoins(t);
+            ForXmlPath(t);
             Top(t);
             Functions(t, ctx);
             return SqlToken.Join(t);
@@ -96,6 +98,60 @@ namespace SqlServerStandIn
                 {
                     t.RemoveRange(k, 3); k--;
                 }
+            }
+        }
+
+        /// <summary>T-SQL lets the right side of a JOIN be itself a join whose ON clauses come first
+        /// (a RIGHT JOIN b JOIN c ON .. ON ..); SQLite needs that right side in parentheses.</summary>
+        private static void NestJoins(List<SqlToken> t)
+        {
+            var levels = new List<List<int[]>> { new List<int[]>() };   // per parenthesis depth: JOINs waiting for their ON {right side start, joins closed inside it}
+            for (int k = 0; k < t.Count; k++)
+            {
+                if (t[k].IsOp("(")) { levels.Add(new List<int[]>()); continue; }
+                if (t[k].IsOp(")")) { if (levels.Count > 1) levels.RemoveAt(levels.Count - 1); continue; }
+                var open = levels[levels.Count - 1];
+                if (t[k].Is("JOIN") && !(k > 0 && t[k - 1].Is("CROSS"))) open.Add(new[] { k + 1, 0 });
+                else if (t[k].Is("ON") && open.Count > 0)
+                {
+                    var j = open[open.Count - 1];
+                    open.RemoveAt(open.Count - 1);
+                    if (j[1] > 0) { t.Insert(k, Raw(")")); t.Insert(j[0], Raw("(")); k += 2; }
+                    if (open.Count > 0) open[open.Count - 1][1]++;
+                }
+            }
+        }
+
+        /// <summary>(SELECT expr FROM ... FOR XML PATH('')[, TYPE])[.value(...)]: the rows' text run together, as group_concat;
+        /// without TYPE the text is XML-escaped.</summary>
+        private static void ForXmlPath(List<SqlToken> t)
+        {
+            for (int k = 0; k + 2 < t.Count; k++)
+            {
+                if (!t[k].Is("FOR") || !t[k + 1].Is("XML") || !t[k + 2].Is("PATH")) continue;
+                int open = k - 1, depth = 0;
+                for (; open > 0; open--)
+                {
+                    if (t[open].IsOp(")")) depth++;
+                    else if (t[open].IsOp("(") && depth-- == 0) break;
+                }
+                int close = Close(t, open), end = close, from = open + 2;
+                bool typed = t.GetRange(k, close - k).Any(x => x.Is("TYPE"));
+                if (end + 2 < t.Count && t[end + 1].IsOp(".") && t[end + 2].Is("value")) end = Close(t, end + 3);
+                for (depth = 0; from < k; from++)
+                {
+                    if (t[from].IsOp("(")) depth++;
+                    else if (t[from].IsOp(")")) depth--;
+                    else if (depth == 0 && t[from].Is("FROM")) break;
+                }
+                var q = new List<SqlToken> { Raw("("), t[open + 1], Raw(typed ? "group_concat(" : "group_concat(tsql_xml(") };
+                q.AddRange(t.GetRange(open + 2, from - open - 2));
+                q.Add(Raw(typed ? ", '')" : "), '')"));
+                q.AddRange(t.GetRange(from, k - from));
+                q.Add(Raw(")"));
+                t.RemoveRange(open, end - open + 1);
+                t.InsertRange(open, q);
+                k = open;
             }
         }
 
@@ -157,7 +213,14 @@ namespace SqlServerStandIn
                         if (k + 1 < t.Count && t[k + 1].Is("TABLE")) { t[k] = Raw("DELETE"); t[k + 1] = Raw("FROM"); }
                         break;
                     case "GETDATE":
-                        if (call) { t.RemoveRange(k, Close(t, k + 1) - k + 1); t.Insert(k, Raw(Now)); }
+                        if (!call) break;
+                        t.RemoveRange(k, Close(t, k + 1) - k + 1);
+                        t.Insert(k, Raw(Now));
+                        if (k + 2 < t.Count && (t[k + 1].IsOp("-") || t[k + 1].IsOp("+")) && t[k + 2].Kind == Tk.Number)
+                        {   // datetime + / - a number: that many days
+                            t[k] = Raw("tsql_dateadd('dd', " + t[k + 1].Text + t[k + 2].Text + ", " + Now + ")");
+                            t.RemoveRange(k + 1, 2);
+                        }
                         break;
                     case "ISNULL": if (call) t[k] = Raw("IFNULL"); break;
                     case "LEN": if (call) t[k] = Raw("LENGTH"); break;
@@ -167,6 +230,27 @@ namespace SqlServerStandIn
                     case "DB_NAME":
                         if (call) { t.RemoveRange(k, Close(t, k + 1) - k + 1); t.Insert(k, new SqlToken(Tk.String, ctx.Database)); }
                         break;
+                    case "DB_ID":
+                        if (!call) break;
+                        int dbClose = Close(t, k + 1);
+                        var dbName = t.GetRange(k + 2, dbClose - k - 2);
+                        t.RemoveRange(k, dbClose - k + 1);
+                        if (dbName.Count == 0) t.Insert(k, Raw(ctx.DatabaseId.ToString()));
+                        else
+                        {
+                            t.Insert(k, Raw("(SELECT database_id FROM sys_databases WHERE name = ("));
+                            t.InsertRange(k + 1, dbName);
+                            t.Insert(k + 1 + dbName.Count, Raw(") COLLATE NOCASE)"));
+                        }
+                        break;
+                    case "HOST_NAME":
+                    case "HOST_ID":
+                        if (!call) break;
+                        t.RemoveRange(k, Close(t, k + 1) - k + 1);
+                        string host = x.Upper == "HOST_NAME" ? ctx.HostName : ctx.HostId;
+                        t.Insert(k, host == null ? Raw("NULL") : new SqlToken(Tk.String, host));
+                        break;
+                    case "STUFF": if (call) t[k] = Raw("tsql_stuff"); break;
                     case "IDENT_CURRENT":
                     case "OBJECT_ID":
                         if (call && k + 2 < t.Count && t[k + 2].Kind == Tk.String)
@@ -178,6 +262,11 @@ namespace SqlServerStandIn
                                   + " WHERE type IN ('table','view') AND name = '" + name.Replace("'", "''") + "' COLLATE NOCASE)";
                             t.RemoveRange(k, Close(t, k + 1) - k + 1);
                             t.Insert(k, Raw(sql));
+                        }
+                        else if (call && x.Upper == "OBJECT_ID")
+                        {   // a name built in the statement ('[dbo].[' + @t + ']'): a user table or view
+                            t[k] = Raw("(SELECT rowid FROM main.sqlite_master WHERE type IN ('table','view') AND name = tsql_bare_name");
+                            t.Insert(Close(t, k + 1) + 1, Raw("COLLATE NOCASE)"));
                         }
                         break;
                     case "OBJECTPROPERTY":
@@ -233,6 +322,13 @@ namespace SqlServerStandIn
                         {
                             t[k + 2] = new SqlToken(Tk.String, t[k + 2].Text.ToLowerInvariant());
                             t[k] = Raw("tsql_" + x.Text.ToLowerInvariant());
+                        }
+                        break;
+                    default:
+                        if (call && t[k + 2].IsOp(")") && ctx.Functions.TryGetValue(x.Text, out string body))
+                        {   // a scalar function of the database (CREATE FUNCTION): its RETURN expression
+                            t.RemoveRange(k, 3);
+                            t.Insert(k, Raw("(" + Translate(SqlToken.Tokenize(body), ctx) + ")"));
                         }
                         break;
                 }

@@ -1,5 +1,5 @@
 // Stand-in for SQL Server (stubs/SqlServer): maps values between the client's types, SQLite storage and the
-// column types the schema declares; the built-ins CONVERT / CAST, DATEDIFF and DATEADD.
+// column types the schema declares; the built-ins CONVERT / CAST, DATEDIFF, DATEADD and STUFF.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -161,6 +161,14 @@ namespace SqlServerStandIn
                 default:
                     return v;
             }
+        }
+
+        /// <summary>STUFF(text, start, length, insert): NULL when start is outside the text.</summary>
+        public static string Stuff(string v, long start, long length, string insert)
+        {
+            if (v == null || start < 1 || start > v.Length || length < 0) return null;
+            int from = (int)start - 1;
+            return v.Substring(0, from) + insert + v.Substring((int)Math.Min(v.Length, from + length));
         }
 
         private static double Seconds(string part)

@@ -38,6 +38,14 @@ namespace SqlServerStandIn
             return len == 0 ? null : Encoding.Unicode.GetString(login, off, len * 2);
         }
 
+        /// <summary>The client's process id and workstation name from LOGIN7 (HOST_ID() / HOST_NAME()).</summary>
+        public static void LoginClient(byte[] login, out string host, out string pid)
+        {
+            pid = BitConverter.ToUInt32(login, 16).ToString();
+            int off = BitConverter.ToUInt16(login, 36), len = BitConverter.ToUInt16(login, 38);
+            host = len == 0 ? null : Encoding.Unicode.GetString(login, off, len * 2);
+        }
+
         /// <summary>Skips ALL_HEADERS and returns the transaction descriptor found there.</summary>
         public long Headers()
         {

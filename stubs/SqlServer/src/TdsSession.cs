@@ -101,6 +101,7 @@ namespace SqlServerStandIn
             }
             Directory.CreateDirectory(_dataFolder);
             _ctx = new SqlContext(db, path);
+            TdsReader.LoginClient(msg.Data, out _ctx.HostName, out _ctx.HostId);
             if (version < 0x72090002 || version > 0x74000004) version = 0x74000004;
             _io.PacketSize = Math.Max(512, Math.Min(packetSize, 32767));
             w.EnvDatabase(db);
