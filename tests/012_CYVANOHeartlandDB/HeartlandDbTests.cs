@@ -1,0 +1,168 @@
+// Compiled once 005, 003 (and 018) are in the build and 012/015's files leave their <Compile Remove> lists: then
+// drop this guard (BO003 as in tests/003, HEARTLAND13 for these); until then they would break the test build.
+#if BO003 && HEARTLAND13
+using System;
+using System.Collections;
+using System.Data.SqlClient;
+using System.IO;
+using System.Linq;
+using System.Text.RegularExpressions;
+using CYVANO.Heartland.Common;
+using CYVANO.Heartland.DB;
+using DRADETO.Welvodor.Common;
+using DRADETO.Welvodor.DB;
+using Tests.SqlServer;
+using Xunit;
+
+namespace Tests.HeartlandDB
+{
+    /// <summary>
+    /// The module's data jobs on the SQL Server stand-in; each test works on its own copy of the host database.
+    /// </summary>
+    public class HeartlandDbTests : IClassFixture<SqlServerFixture>
+    {
+        private readonly SqlServerFixture _f;
+        public HeartlandDbTests(SqlServerFixture f) { _f = f; }
+
+        /// <summary>A copy of the host database with the system data table the framework keeps versions in.</summary>
+        internal static SqlDatabase HostCopy(SqlServerFixture f, string name)
+        {
+            File.Copy(Path.Combine(f.DataFolder, "Store.db"), Path.Combine(f.DataFolder, name + ".db"), true);
+            var db = new SqlDatabase(f.ConnectionString(name));
+            new doRMSOffline().CreateTableDradeToData(db.DefaultScope);
+            return db;
+        }
+
+        /// <summary>Runs an action's scripts as the admin program does: batches split on GO, one transaction, then Commit.</summary>
+        internal static void Run(SqlDatabase db, DatabaseAdminBase adm, DatabaseAdminActionEnum action)
+        {
+            using (SqlDatabaseScope scope = db.CreateScope(true))
+            {
+                DatabaseAdminScriptBase script = adm.GetActionScript(scope, action);
+                foreach (Stream s in script.Scripts)
+                    foreach (string batch in Regex.Split(new StreamReader(s).ReadToEnd(), @"^\s*GO\s*$", RegexOptions.Multiline))
+                        if (batch.Trim().Length > 0)
+                            scope.ExecuteNonQuery(db.GetSqlStringCommand(batch));
+                script.Commit(scope);
+                scope.Commit();
+            }
+        }
+
+        internal static SqlDatabase Installed(SqlServerFixture f, string name)
+        {
+            SqlDatabase db = HostCopy(f, name);
+            Run(db, new DatabaseAdminRms(new ModuleDescriptor(120, "RMS Heartland", new Version(1, 3)), 0), DatabaseAdminActionEnum.Install);
+            return db;
+        }
+
+        private static void Exec(SqlDatabase db, string sql) { db.DefaultScope.ExecuteNonQuery(db.GetSqlStringCommand(sql)); }
+
+        [Fact]
+        public void DatabaseCheckInstallsUpgradesAndRemovesTheModuleTables()
+        {
+            SqlDatabase db = HostCopy(_f, "HlAdmin");
+            var adm = new DatabaseAdminRms(new ModuleDescriptor(120, "RMS Heartland", new Version(1, 3)), 0);
+            Assert.False(adm.Check(db.DefaultScope));
+            Run(db, adm, DatabaseAdminActionEnum.Install);
+            Assert.True(adm.Check(db.DefaultScope));
+            Assert.Equal(new Version(1, 3), adm.CurrentVersion);
+            Exec(db, "INSERT INTO RRHeartland_NumberSequence (TerminalID, MajorNumber, MinorNumber, TerminalNum) VALUES (N'0001', 0, 5, 1)");
+            Exec(db, "INSERT INTO RRHeartland_AuthPrint (RMSTranNo, RMSTranType) VALUES (7, 1)");
+            Run(db, adm, DatabaseAdminActionEnum.Remove);
+            Assert.False(adm.IsInstalled);
+            Assert.False(new doRMSOffline().IsColumnExists(db.DefaultScope, "TerminalID", "RRHeartland_NumberSequence"));
+        }
+
+        [Fact]
+        public void RegisterSettingsAreSavedAndCountedAgainstTheLicence()
+        {
+            SqlDatabase db = Installed(_f, "HlRegister");
+            Exec(db, "INSERT INTO Register (Number, Description) VALUES (1, N'Front'); INSERT INTO Register (Number, Description) VALUES (2, N'Back')");
+            var dao = new doDeviceSettings();
+            dorDeviceSettings[] rows = dao.DeviceSettingsList(db.DefaultScope, null, 0, null);
+            Assert.Equal(2, rows.Length);
+            Assert.All(rows, r => Assert.Equal(0, r.xID));
+            rows[0].ServerAddress = "127.0.0.1";
+            var doa = new doaDeviceSettings(rows[0]) { DeviceSettings = new[] { rows[0] } };
+            dao.Update(db.DefaultScope, doa);
+            int key = doa.DeviceSettings[0].xID;
+            Assert.True(key > 0);
+
+            dorDeviceSettings one = new doDeviceSettings().Get(db.DefaultScope, key);
+            Assert.Equal("Front", one.Name);
+            Assert.Equal("127.0.0.1", new doDeviceSettings().GetServerAddress(db.DefaultScope, rows[0].RegisterID));
+            // no licence loaded: a register count of 0 refuses one enabled register
+            Assert.True(new doDeviceSettings().IsRegisterValid(db.DefaultScope, rows[0].RegisterID));
+            Assert.False(new doDeviceSettings().VerifyLicenseNumber(db.DefaultScope, 0));
+            Assert.True(new doDeviceSettings().VerifyLicenseNumber(db.DefaultScope, 1));
+        }
+
+        [Fact]
+        public void TokensAreListedMadeDefaultAndDeleted()
+        {
+            SqlDatabase db = Installed(_f, "HlToken");
+            Exec(db, "INSERT INTO Customer (AccountNumber, FirstName, LastName) VALUES (N'A1', N'Ann', N'Lee')");
+            var token = new Hashtable { { "CustomerID", 1 }, { "CardType", "VISA" }, { "CardNumber", "************1111" },
+                { "TokenNumber", "TK1" }, { "ExpDate", DateTime.Today.AddYears(1) }, { "IsDefault", 0 }, { "TokenType", 0 },
+                { "CashierID", 1 }, { "StoreID", 1 } };
+            int id1 = doTokenList.InsertCustomerToken(db.DefaultScope, token);
+            token["TokenNumber"] = "TK2";
+            int id2 = doTokenList.InsertCustomerToken(db.DefaultScope, token);
+
+            doTokenList.UpdateIsDefaultToken(db.DefaultScope, id2);
+            dorTokenList t = new doTokenList().Get(db.DefaultScope, id2);
+            Assert.True(t.IsDefault);
+            Assert.Equal("Ann", t.FirstName);
+            Assert.False(new doTokenList().Get(db.DefaultScope, id1).IsDefault);
+
+            doTokenList.DeleteToken(db.DefaultScope, id1);
+            Assert.Null(new doTokenList().Get(db.DefaultScope, id1));
+            Assert.Single(doTokenList.Select(db.DefaultScope, new rrTableQuery(doTokenList.TABLE_NAME, "ID", "ID"), 0, null).List);
+        }
+
+        [Fact]
+        public void TipTransactionsAreListedAndDeAuthorised()
+        {
+            SqlDatabase db = Installed(_f, "HlTip");
+            Exec(db, "INSERT INTO Cashier (Number, Name) VALUES (N'7', N'Cash'); INSERT INTO [Order] (ReceiptNumber, CustomerID) VALUES (1, 0)");
+            var ap = new doAuthPrint();
+            int id = ap.InsertIntoAuthPrint(db.DefaultScope, new Hashtable { { "TranNumber", 1 }, { "TranType", 1 }, { "CashierID", 1 }, { "SalesRepID", 0 } });
+            Exec(db, "UPDATE RRHeartland_AuthPrint SET IsAuthorized = 1, TipAdded = 1");
+
+            var list = doTipTranList.Select(db.DefaultScope, new rrTableQuery(doTipTranList.TABLE_NAME, "ID", "ID"), 0, 0, null);
+            Assert.Single(list.List);
+            dorTipTranList one = new doTipTranList().Get(db.DefaultScope, id, 0);
+            Assert.Equal("7", one.CashierNumber);
+            Assert.True(one.IsTipAdded);
+
+            ap.DeAuthorizeOrder(db.DefaultScope, id);
+            one = new doTipTranList().Get(db.DefaultScope, id, 0);
+            Assert.Equal(0, one.IsAuthorized);
+            Assert.False(one.IsTipAdded);
+        }
+
+        [Fact]
+        public void AccountHistoryIsWrittenAndReprintListed()
+        {
+            SqlDatabase db = Installed(_f, "HlHistory");
+            Exec(db, "INSERT INTO RRHeartland_NumberSequence (TerminalID, MajorNumber, MinorNumber, TerminalNum) VALUES (N'0001', 0, 5, 1)");
+            Exec(db, "INSERT INTO [Transaction] (TransactionNumber, CustomerID) VALUES (42, 0)");
+            var h = new Hashtable { { "CashierID", 1 }, { "TransactionNumber", 42 }, { "TranType", (short)0 }, { "Amount", 12.5 },
+                { "TranMode", (short)0 }, { "RecallID", 0 }, { "LastUpdated", DateTime.Now }, { "TenderID", 1 }, { "RegisterID", 1 },
+                { "AuthOrdId", "" }, { "LocationID", "" }, { "RequestXml", "<r/>" }, { "ResponseXml", "<a/>" }, { "MerchantIdentifierTransID", "" },
+                { "DashBoardRefund", 0 }, { "CardNumber", "1111" }, { "TipAmount", 0.0 }, { "CashBackAmount", 0.0 }, { "ReceiptCompressed", "" },
+                { "Compressed", false }, { "TipCashierID", 0 }, { "TokenID", 0 }, { "SignatureData", new byte[] { 1, 2 } }, { "CardType", "VISA" } };
+            int id = new doAccountHistory().InsertRRHeartland_AccountHistory(db.DefaultScope, h, "0001");
+            Assert.True(id > 0);
+            Assert.Equal(6, doSequenceNumber.Get(db.DefaultScope, "0001").MinorNumber);
+
+            var list = doReceiptReprint.Select(db.DefaultScope, new rrTableQuery(doReceiptReprint.TABLE_NAME, "ID", "ID"), 0, null, 0);
+            var row = Assert.Single(list.List);
+            Assert.Equal(42, row.TransactionNumber);
+            Assert.Equal("Sale", row.TransactionMode);
+            Assert.Equal("Credit", row.TransactionType);
+            Assert.Equal("Yes", row.SignExist);
+        }
+    }
+}
+#endif
