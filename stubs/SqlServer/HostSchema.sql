@@ -94,11 +94,12 @@ CREATE TABLE MatrixAttributeDisplayOrder (ID int IDENTITY(1,1) NOT NULL PRIMARY 
 CREATE TABLE NetDisplayURL (ID int IDENTITY(1,1) NOT NULL PRIMARY KEY, Url nvarchar(255) NULL, Seconds int NOT NULL DEFAULT 0, ChannelID int NOT NULL DEFAULT 0)
 CREATE TABLE [Order] (ID int IDENTITY(1,1) NOT NULL PRIMARY KEY, ReceiptNumber int NOT NULL DEFAULT 0, DepositOverride bit NOT NULL DEFAULT 0,
   Deposit money NOT NULL DEFAULT 0, Tax money NOT NULL DEFAULT 0, Total money NOT NULL DEFAULT 0, [Time] datetime NULL,
-  CustomerID int NOT NULL DEFAULT 0, Closed bit NOT NULL DEFAULT 0, LastUpdated datetime NULL)
-CREATE TABLE OrderEntry (ID int IDENTITY(1,1) NOT NULL PRIMARY KEY, OrderID int NOT NULL, ItemID int NOT NULL, TaxID int NOT NULL DEFAULT 0, FullPrice money NOT NULL DEFAULT 0)
-CREATE TABLE OrderHistory (ID int IDENTITY(1,1) NOT NULL PRIMARY KEY, OrderID int NOT NULL)
+  CustomerID int NOT NULL DEFAULT 0, Closed bit NOT NULL DEFAULT 0, LastUpdated datetime NULL, ExpirationOrDueDate datetime NULL, SalesRepID int NOT NULL DEFAULT 0)
+CREATE TABLE OrderEntry (ID int IDENTITY(1,1) NOT NULL PRIMARY KEY, OrderID int NOT NULL, ItemID int NOT NULL, TaxID int NOT NULL DEFAULT 0, FullPrice money NOT NULL DEFAULT 0,
+  Price money NOT NULL DEFAULT 0, QuantityOnOrder float NOT NULL DEFAULT 0)
+CREATE TABLE OrderHistory (ID int IDENTITY(1,1) NOT NULL PRIMARY KEY, OrderID int NOT NULL, BatchID int NOT NULL DEFAULT 0, CashierID int NOT NULL DEFAULT 0)
 CREATE TABLE Payment (ID int IDENTITY(1,1) NOT NULL PRIMARY KEY, CustomerID int NOT NULL DEFAULT 0)
-CREATE TABLE PosUser (ID int IDENTITY(1,1) NOT NULL PRIMARY KEY, Number nvarchar(9) NOT NULL, FirstName nvarchar(30) NULL,
+CREATE TABLE PosUser (ID int IDENTITY(1,1) NOT NULL PRIMARY KEY, FirstName nvarchar(30) NULL,
   LastName nvarchar(50) NULL, Telephone nvarchar(30) NULL, EmailAddress nvarchar(255) NULL)
 CREATE TABLE PurchaseOrder (ID int IDENTITY(1,1) NOT NULL PRIMARY KEY)
 CREATE TABLE PurchaseOrderEntry (ID int IDENTITY(1,1) NOT NULL PRIMARY KEY, PurchaseOrderID int NOT NULL, ItemID int NOT NULL,
@@ -124,9 +125,11 @@ CREATE TABLE TenderEntry (ID int IDENTITY(1,1) NOT NULL PRIMARY KEY, OrderHistor
 CREATE TABLE [Transaction] (ID int IDENTITY(1,1) NOT NULL PRIMARY KEY, TransactionNumber int NOT NULL DEFAULT 0, ReceiptNumber int NOT NULL DEFAULT 0,
   BatchNumber int NOT NULL DEFAULT 0, BatchID int NOT NULL DEFAULT 0, RecallType int NOT NULL DEFAULT 0, RecallID int NOT NULL DEFAULT 0,
   CustomerID int NOT NULL DEFAULT 0, StoreID int NOT NULL DEFAULT 0, CashierID int NOT NULL DEFAULT 0)
-CREATE TABLE TransactionHold (ID int IDENTITY(1,1) NOT NULL PRIMARY KEY, ReceiptNumber int NOT NULL DEFAULT 0, BatchNumber int NOT NULL DEFAULT 0, BatchID int NOT NULL DEFAULT 0)
+CREATE TABLE TransactionHold (ID int IDENTITY(1,1) NOT NULL PRIMARY KEY, ReceiptNumber int NOT NULL DEFAULT 0, BatchNumber int NOT NULL DEFAULT 0, BatchID int NOT NULL DEFAULT 0,
+  DepositOverride bit NOT NULL DEFAULT 0, DepositPrevious money NOT NULL DEFAULT 0, TransactionTime datetime NULL, ExpirationOrDueDate datetime NULL)
 CREATE TABLE TransactionHoldEntry (ID int IDENTITY(1,1) NOT NULL PRIMARY KEY, TransactionHoldID int NOT NULL, ItemID int NOT NULL,
-  Price money NOT NULL DEFAULT 0, QuantityPurchased float NOT NULL DEFAULT 0)
+  Price money NOT NULL DEFAULT 0, QuantityPurchased float NOT NULL DEFAULT 0, FullPrice money NOT NULL DEFAULT 0,
+  QuantityOnOrder float NOT NULL DEFAULT 0, QuantityReserved float NOT NULL DEFAULT 0)
 CREATE TABLE Worksheet (ID int IDENTITY(1,1) NOT NULL PRIMARY KEY, Style int NOT NULL DEFAULT 0, EffectiveDate datetime NULL,
   Status int NOT NULL DEFAULT 0, Notes nvarchar(255) NULL, Title nvarchar(50) NULL, FromDate datetime NULL, DBTimeStamp timestamp)
 CREATE TABLE WorksheetStore (ID int IDENTITY(1,1) NOT NULL PRIMARY KEY, WorksheetID int NOT NULL, StoreID int NOT NULL)
