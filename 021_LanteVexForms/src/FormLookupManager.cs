@@ -57,6 +57,9 @@ namespace LanteVex.Forms
                 case "Tender":
                     return this.Tender(rule, subtype, key);
 
+                case "ItemClass":
+                    return this.ItemClass(rule, subtype, key);
+
                 default:
                     return this.CTX.Manager.LookupTable(table, subtype, rule, key, new int[0]);
             }
@@ -106,6 +109,35 @@ namespace LanteVex.Forms
         }
 
         #endregion ITEM LOOKUPS
+
+        #region ITEM CLASS LOOKUPS
+
+        /// <summary>
+        /// Subtype 1 lists the general classes only (frmItemClassList.Prepare).
+        /// </summary>
+        public borItemClassBase ItemClass(ILookupFormRule rule, int subtype, string key)
+        {
+            frmItemClassList form =
+                FormFactory.CreateLookup<frmItemClassList>(this.CTX, frmItemClassList.FORM_ID + subtype);
+
+            if (form == null) return null;
+
+            form.Prepare(subtype);
+
+            if (form.Open<borItemClassBase>(rule, LookupFormAction.None, null, null))
+            {
+                form.FindByKey(key);
+
+                if (form.ShowDialog() == DialogResult.OK)
+                {
+                    return form.GetSelected<borItemClassBase>();
+                }
+            }
+
+            return null;
+        }
+
+        #endregion ITEM CLASS LOOKUPS
 
         #region ITEM MESSAGE LOOKUPS
 
