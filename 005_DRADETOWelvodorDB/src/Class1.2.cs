@@ -1065,7 +1065,7 @@ namespace DRADETO.Welvodor.DB
     /// <summary>
     /// Common surface of scopes and connections, which callers dispose to end their unit of work.
     /// </summary>
-    public interface ISqlDatabaseScope : IDisposable
+    public partial interface ISqlDatabaseScope : IDisposable
     {
         SqlDatabase Database { get; }
         SqlDatabaseScopeType Type { get; }

@@ -7,6 +7,7 @@ namespace DRADETO.Welvodor.DB
     /// <summary>
     /// Between uses Value and Value2; Blank uses no value.
     /// </summary>
-    public enum rrFilterComparisionOperator { Equals, NotEquals, LessThan, LessThanOrEqualTo, GreaterThan, GreaterThanOrEqualTo, Between, Blank, StartsWith, Contains, EndsWith, Match, Similar };
-    public enum rrFilterQueryType { None, Filter, Select, Manual };
+    public enum rrFilterComparisionOperator { Equals, NotEquals, LessThan, LessThanOrEqualTo, GreaterThan, GreaterThanOrEqualTo, Between, Blank, StartsWith, Contains, EndsWith, Match, Similar,
+        Equal = Equals, EQ = Equals, OpEqual = Equals, NotEqual = NotEquals };
+    public enum rrFilterQueryType { None, Filter, Select, Manual, Selection = Select };
 }

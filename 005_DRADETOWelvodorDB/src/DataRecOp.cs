@@ -13,17 +13,15 @@ namespace DRADETO.Welvodor.DB
     public enum SqlDatabaseScopeType { 
         Default,
         Private,
-        Shared
+        Shared,
+        OneTime = Private
     }
 
     /// <summary>
     /// Runs commands against Database under a scope of the given Type.
     /// </summary>
-    public interface ISqlDatabaseScope
+    public partial interface ISqlDatabaseScope
     {
-        SqlDatabase Database { get; }
-        SqlDatabaseScopeType Type { get; }
-        
         System.Data.SqlClient.SqlDataReader ExecuteReader(System.Data.SqlClient.SqlCommand command);
         System.Data.SqlClient.SqlDataReader ExecuteReader(System.Data.CommandType commandType, string commandText);
 
@@ -37,12 +35,13 @@ namespace DRADETO.Welvodor.DB
     /// <summary>
     /// Change state of a data record.
     /// </summary>
-    public enum DataRecState { Unchanged, Detached, Added, Modified, Deleted }
+    public enum DataRecState { Unchanged, Detached, Added, Modified, Deleted,
+        New = Added, Create = Added, Created = Added, Insert = Added, Active = Unchanged, Unmodified = Unchanged, Modify = Modified }
 
     /// <summary>
     /// Admin action on a database; None means no action.
     /// </summary>
-    public enum DatabaseAdminActionEnum { None, Script, Install, Remove, Upgrade, Other }
+    public enum DatabaseAdminActionEnum { None, Script, Install, Remove, Upgrade, Other, RunScript = Script, IsModuleConfigured = Other }
 
     public enum SqlDatabaseTranManager { Default, Sql, System }
 }
