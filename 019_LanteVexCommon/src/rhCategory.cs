@@ -17,6 +17,7 @@ namespace LanteVex.Common
 
         public static class Field
         {
+            public static string ID => DRADETO.Welvodor.Common.rhSysRecord.Field.ID;
             public static string Code => FieldName(rhCategory.Code);
             public static string Name => FieldName(rhCategory.Name);
             /// <summary>

@@ -19,6 +19,7 @@ namespace LanteVex.Common
 
         public static class Field
         {
+            public static string ID => DRADETO.Welvodor.Common.rhSysRecord.Field.ID;
             public static string Code => FieldName(rhDepartment.Code);
             public static string Name => FieldName(rhDepartment.Name);
         }

@@ -164,6 +164,7 @@ namespace LanteVex.Common
         /// </summary>
         public static class Field
         {
+            public static string ID => rhSysRecord.Field.ID;
             public static string ItemLookupCode { get { return rhItem.FieldName(rhItem.ItemLookupCode); } }
             public static string Description { get { return rhItem.FieldName(rhItem.Description); } }
             public static string BinLocation { get { return rhItem.FieldName(rhItem.BinLocation); } }

@@ -20,6 +20,7 @@ namespace LanteVex.Common
 
         public static class Field
         {
+            public static string ID => DRADETO.Welvodor.Common.rhSysRecord.Field.ID;
             public static string Title => FieldName(rhItemMessage.Title);
             public static string Message => FieldName(rhItemMessage.Message);
             public static string AgeLimit => FieldName(rhItemMessage.AgeLimit);

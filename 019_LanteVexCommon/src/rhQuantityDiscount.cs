@@ -18,6 +18,7 @@ namespace LanteVex.Common
 
         public static class Field
         {
+            public static string ID => DRADETO.Welvodor.Common.rhSysRecord.Field.ID;
             public static string Description => FieldName(rhQuantityDiscount.Description);
         }
     }

@@ -19,6 +19,7 @@ namespace LanteVex.Common
 
         public static class Field
         {
+            public static string ID => DRADETO.Welvodor.Common.rhSysRecord.Field.ID;
             /// <summary>
             /// Labels come from "SUPPLIER_Code" and similar keys. CurrencyID has no display label.
             /// </summary>
