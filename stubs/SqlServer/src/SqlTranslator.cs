@@ -253,7 +253,7 @@ namespace SqlServerStandIn
                     case "STUFF": if (call) t[k] = Raw("tsql_stuff"); break;
                     case "IDENT_CURRENT":
                     case "OBJECT_ID":
-                        if (call && k + 2 < t.Count && t[k + 2].Kind == Tk.String)
+                        if (call && k + 3 < t.Count && t[k + 2].Kind == Tk.String && t[k + 3].IsOp(")"))
                         {
                             string name = BareName(t[k + 2].Text, out bool temp);
                             string sql = x.Upper == "IDENT_CURRENT"
