@@ -15,12 +15,19 @@ namespace DRADETO.Welvodor.Admin
 
         Server = 4,
 
-        /// <summary>
-        /// 5 and 6 share bits with Database, Client and Server, so flag tests also match them.
-        /// </summary>
-        PrinterSettings = 5,
+        PrinterSettings = 8,
 
-        OfflineDatabase = 6
+        OfflineDatabase = 16,
+
+        Standard = Database,
+
+        Runtime = Database,
+
+        Hardware = PrinterSettings,
+
+        HeartlandSettings = PrinterSettings,
+
+        Heartland = Database | PrinterSettings
     }
 
     [Flags()]

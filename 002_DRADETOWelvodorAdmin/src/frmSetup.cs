@@ -1088,6 +1088,7 @@ namespace DRADETO.Welvodor.Admin
 				this.ultraTab.Tabs["DB"].Visible = rrappconf.Enabled(dradetoConfigurationType.Database);
 				this.ultraTab.Tabs["CN"].Visible = rrappconf.Enabled(dradetoConfigurationType.Client);
 				this.ultraTab.Tabs["SV"].Visible = rrappconf.Enabled(dradetoConfigurationType.Server);
+				this.ultraTab.Tabs["PS"].Visible = rrappconf.Enabled(dradetoConfigurationType.PrinterSettings);
                 // The offline tab is always hidden here. ReadForm still writes the offline
                 // database settings, so whatever LoadForm put into those fields is saved back.
                 this.ultraTab.Tabs["Offline"].Visible = false;
