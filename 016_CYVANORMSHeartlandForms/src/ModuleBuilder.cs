@@ -19,7 +19,7 @@ namespace CYVANO.RMS.Heartland.Forms
     public ModuleContextBase GetModule(IModuleManager manager, string param)
     {
       // param is turned into the host type that decides how the context is built.
-      return new ModuleContext(manager, RMSHeartland.Forms.ModuleBuilder.TextToHostType(param));
+      return new ModuleContext(manager, LanteVex.Forms.ModuleBuilder.TextToHostType(param));
     }
   }
 }

@@ -4,15 +4,15 @@ namespace CYVANO.RMS.Heartland.Forms
   using System.Collections.Generic;
   using System.IO;
   using System.IO.Compression;
-  using RMSHeartland.BO;
-  using RMSHeartland.AddIn;
-  using RMSHeartland.Common;
-  using APP.Heartland.Common;
-  using APP.Heartland.DB;
-  using APP.Heartland.Forms;
-  using APP.Heartland.BO;
+  using LanteVex.BO;
+  using LanteVex.AddIn;
+  using LanteVex.Common;
+  using DRADETO.Welvodor.Common;
+  using DRADETO.Welvodor.DB;
+  using DRADETO.Welvodor.Forms;
+  using DRADETO.Welvodor.BO;
   using CYVANO.RMS.Heartland.BO;
-  using rr = RMSHeartland.Forms;
+  using rr = LanteVex.Forms;
   using System.Windows.Forms;
   using CYVANO.Heartland.Common;
   using CYVANO.Heartland.DB;
@@ -83,7 +83,7 @@ namespace CYVANO.RMS.Heartland.Forms
 
     public override ModuleDescriptor Descriptor
     {
-      get { return ContextBuilder.GetDescriptor(); }
+      get { return BO.ContextBuilder.GetDescriptor(); }
     }
 
     /// <summary>
@@ -147,13 +147,13 @@ namespace CYVANO.RMS.Heartland.Forms
       {
         // Building the module may throw; the message is kept as the fault and the error is shown,
         // and Validate returns false.
-        new ContextBuilder().BuildModule(base.Context);   // main license load code
+        new BO.ContextBuilder().BuildModule(base.Context);   // main license load code
         return true;
       }
       catch (Exception ex)
       {
         base.Fault = ModuleContextFault.GetErrorFault(ex.Message);
-        APP.Heartland.Forms.Dialog.HandleError(this, ex);
+        DRADETO.Welvodor.Forms.Dialog.HandleError(this, ex);
       }
 
       return false;

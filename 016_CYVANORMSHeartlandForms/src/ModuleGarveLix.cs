@@ -20,7 +20,7 @@ namespace CYVANO.RMS.Heartland.Forms
     public const string GRP_RCTDGNER = "GRCPTDGN";
     public const string GRP_POFFLINE = "GOFFLINE";
     public const string GRP_TOKEN = "GTOKEN";
-    private RMSHeartland.BO.RmsHostTypeEnum _hosttype;
+    private LanteVex.BO.RmsHostTypeEnum _hosttype;
     private ModuleContext _module;
     private static string AppDataDir = "";
     private static string _ConfigFile = "";

@@ -1,6 +1,5 @@
 using PerpetuumSoft.Reporting.Gdi;
 using CYVANO.RMS.Heartland.BO;
-using CYVANO.Tran.BO;
 using System;
 using System.Data;
 using System.IO;

@@ -13,10 +13,6 @@ namespace CYVANO.RMS.Heartland.Forms
         /// </summary>
         private delegate void UpdateFieldsDelegate(string HeartlandAccessToken);
 
-        private delegate void FillLocationsComboBoxDelegate(IList<Location> locations);
-
-        private delegate IList<Location> GetLocationsAsyncDelgate(string HeartlandAccessToken);
-
         private delegate void AuthenticateAsyncDelegate(string username, string password);
 
         private delegate void ShowMessageBoxDelegate(string message, MessageBoxButton button, MessageBoxImage image);

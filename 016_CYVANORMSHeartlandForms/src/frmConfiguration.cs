@@ -9,7 +9,7 @@ using DRADETO.Welvodor.Forms;
 using CYVANO.Heartland.Common;
 using CYVANO.Heartland.DB;
 using CYVANO.RMS.Heartland.BO;
-using RREncrypt;
+using clsEncrypt = CYVANO.User.Rules.clsEncrypt;
 using System;
 using System.ComponentModel;
 using System.Data;

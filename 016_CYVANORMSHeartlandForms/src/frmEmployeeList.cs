@@ -63,25 +63,25 @@ namespace CYVANO.RMS.Heartland.Forms
         switch (c.Key)
         {
           case "Number":
-            c.Header.Caption = RMSHeartland.Common.rhCashier.Field.Number;
+            c.Header.Caption = LanteVex.Common.rhCashier.Field.Number;
             c.CellActivation = Activation.NoEdit;
             c.CellAppearance.BackColor = GridFormat.DISABLED_COLOR;
             break;
 
           case "Name":
-            c.Header.Caption = APP.Heartland.Common.rhSysContact.Field.Name;
+            c.Header.Caption = DRADETO.Welvodor.Common.rhSysContact.Field.Name;
             c.CellActivation = Activation.NoEdit;
             c.CellAppearance.BackColor = GridFormat.DISABLED_COLOR;
             break;
 
           case "Telephone":
-            c.Header.Caption = APP.Heartland.Common.rhSysAddress.Field.Phone;
+            c.Header.Caption = DRADETO.Welvodor.Common.rhSysAddress.Field.Phone;
             c.CellActivation = Activation.NoEdit;
             c.CellAppearance.BackColor = GridFormat.DISABLED_COLOR;
             break;
 
           case "EmailAddress":
-            c.Header.Caption = APP.Heartland.Common.rhSysAddress.Field.EMail;
+            c.Header.Caption = DRADETO.Welvodor.Common.rhSysAddress.Field.EMail;
             c.CellActivation = Activation.NoEdit;
             c.CellAppearance.BackColor = GridFormat.DISABLED_COLOR;
             break;

@@ -11,13 +11,10 @@ using CYVANO.Heartland.AddIn;
 using CYVANO.Heartland.DB;
 using CYVANO.Heartland.Common;
 using CYVANO.EFT.HeartlandBO;
-using CYVANO.EFT;
 using CYVANO.Eft.Contracts;
 using CYVANO.OPOS;
 using CYVANO.RMS.Heartland.BO;
-using CYVANO.Rules;
 using System.IO;
-using CYVANO.RMS.Heartland.AddIn;
 
 namespace CYVANO.RMS.Heartland.Forms
 {
@@ -75,7 +72,7 @@ namespace CYVANO.RMS.Heartland.Forms
         private void frmProcessRequest_Load(object sender, EventArgs e)
         {
             //Sets the Context
-            Context objContext = CTX.Context;
+            DRADETO.Welvodor.BO.IBusinessContext objContext = CTX.Context;
 
             CH = new ContexHelper(CTX.Context);
             lblAvailBaltxt.Visible = false;
@@ -386,7 +383,7 @@ namespace CYVANO.RMS.Heartland.Forms
                     string ProgramData = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "EvviBex");
                     string configPath = Path.Combine(ProgramData + "\\CYVANO RMS Heartland Payment Processing", "DRADETOHeartlandManager.Config");
 
-                    APP.Heartland.Admin.dradetoConfiguration config = APP.Heartland.Admin.ConfigurationManagement.Read(configPath, APP.Heartland.Admin.dradetoConfigurationType.HeartlandSettings);
+                    DRADETO.Welvodor.Admin.dradetoConfiguration config = DRADETO.Welvodor.Admin.ConfigurationManagement.Read(configPath, DRADETO.Welvodor.Admin.dradetoConfigurationType.HeartlandSettings);
 
                     //Set Printer Details
                     CH.HeartlandSettings.HeartlandConfiguration.HeartlandReceipt.PrintOnWindows = !config.PrinterSettings.IsOPOS;

@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using Infragistics.Win.UltraWinGrid;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 using Infragistics.Win.UltraWinStatusBar;
 using Infragistics.Win.UltraWinToolbars;
 using DRADETO.Welvodor.BO;

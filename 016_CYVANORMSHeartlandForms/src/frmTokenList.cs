@@ -1,6 +1,5 @@
 #region Using
 
-using DRADETO.Admin.Forms;
 using DRADETO.Welvodor.DB;
 using DRADETO.Welvodor.Forms;
 using CYVANO.Heartland.Common;
@@ -8,6 +7,7 @@ using CYVANO.RMS.Heartland.BO;
 using System;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win;
 using Infragistics.Win.Misc;

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using DRADETO.Welvodor.BO;
 using DRADETO.Welvodor.DB;
-using DRADETO.Welvodor.DB.Rules;
 using CYVANO.Heartland.Common;
 using System.Data.SqlClient;
 using System.Data;

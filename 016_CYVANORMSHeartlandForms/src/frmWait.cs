@@ -5,7 +5,7 @@ namespace CYVANO.RMS.Heartland.Forms
     using CYVANO.Heartland.DB;
     using CYVANO.RMS.Heartland.BO;
     using LanteVex.BO;
-    using RREncrypt;
+    using clsEncrypt = CYVANO.User.Rules.clsEncrypt;
     using System;
     using System.ComponentModel;
     using System.Drawing;

@@ -3,7 +3,8 @@
 // declined when the card number fails the Luhn check ("14"), ends in 0002 ("05", declined by the issuer),
 // or asks for more than the card has left ("51"); a void or tip adjustment names an earlier TransactionId
 // ("NO MATCH" when unknown). With <RequestToken>1</RequestToken> an approved answer carries a token that
-// later requests may give instead of the card number. Amounts travel in cents.
+// later requests may give instead of the card number. A request with neither card number nor token
+// uses the card presented at the terminal (Program: --card). Amounts travel in cents.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -22,6 +23,9 @@ namespace PaymentTerminal
         private readonly Dictionary<string, string> _tokens = new Dictionary<string, string>();
         private readonly Dictionary<string, Sale> _sales = new Dictionary<string, Sale>();
         private int _next = 100000;
+
+        /// <summary>The card the customer swipes at the terminal when the request names none.</summary>
+        public string PresentedCard;
 
         private class Sale
         {
@@ -141,6 +145,7 @@ namespace PaymentTerminal
         {
             string token = (string)req.Element("Token");
             string card = (string)req.Element("CardNumber");
+            if (string.IsNullOrEmpty(card) && string.IsNullOrEmpty(token)) card = PresentedCard;
             if (!string.IsNullOrEmpty(token))
             {
                 if (!_tokens.TryGetValue(token, out card)) { Result(res, "ER", "INVALID TOKEN"); return null; }
