@@ -196,19 +196,11 @@ namespace CYVANO.RMS.Heartland.Forms
 
             string validationMask, rejectedMask;
             new doAccountHistory().GetHeartlandTenderType(scope, tenderID, out validationMask, out rejectedMask);
-            if (!string.IsNullOrEmpty(validationMask) && !StartsWithAny(card, validationMask))
+            if (!XMLDecoder.ValidateCard(card, validationMask))
                 return "This card cannot be used with tender " + tran.POS2Info.TenderDesc + ".";
-            if (!string.IsNullOrEmpty(rejectedMask) && StartsWithAny(card, rejectedMask))
+            if (XMLDecoder.RejectedMask(card, rejectedMask))
                 return "This card is rejected for tender " + tran.POS2Info.TenderDesc + ".";
             return null;
-        }
-
-        private static bool StartsWithAny(string card, string masks)
-        {
-            foreach (string mask in masks.Split(','))
-                if (mask.Trim().Length > 0 && card.StartsWith(mask.Trim()))
-                    return true;
-            return false;
         }
 
         /// <summary>

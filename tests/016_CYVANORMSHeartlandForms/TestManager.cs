@@ -1,0 +1,36 @@
+// Compiled with PosCommandTests (same guard).
+#if BO003 && HEARTLAND13 && HEARTLAND16
+using DRADETO.Welvodor.BO;
+using DRADETO.Welvodor.Common;
+using DRADETO.Welvodor.Forms;
+
+namespace Tests.HeartlandForms
+{
+    /// <summary>
+    /// The manager side a module context asks for: the POS session's business context and the core module (100),
+    /// which the Heartland module depends on.
+    /// </summary>
+    internal sealed class TestManager : IModuleManager
+    {
+        private readonly IBusinessContext _context;
+        private readonly IModuleContext _core;
+
+        public TestManager(IBusinessContext context)
+        {
+            _context = context;
+            _core = new LanteVex.Forms.ModuleBuilder().GetModule(this, "POS2");
+        }
+
+        public IBusinessContext Context => _context;
+        public int CoreNumber => 100;
+        public IModuleContext this[int number] => number == 100 ? _core : null;
+        public SettingsFile Settings => null;
+        public FormSettings FormData => null;
+        public CardFormManager CardForm => null;
+        public LookupFormManager LookupForm => null;
+        public ILookupable LookupTable(string table, int subtype, ILookupFormRule rule, string code, params int[] modules) => null;
+        public IMDIController Controller => null;
+        public T QueryInterface<T>() where T : class => null;
+    }
+}
+#endif
