@@ -500,7 +500,7 @@ namespace DRADETO.Welvodor.DB
 
         /// <summary>
         /// Returns the zero-based page holding code, or -1 when paging is off, the sort is not a
-        /// single column, or no row qualifies. Only a one-column order can be turned into the range
+        /// single column, or no row qualifies in descending order. Only a one-column order can be turned into the range
         /// test BuildFind uses.
         /// </summary>
         public int FindPage(rrSelectQuery select, string code)
@@ -533,6 +533,9 @@ namespace DRADETO.Welvodor.DB
                 {
                     o = o.Remove(o.Length - 3).Trim();
                 }
+                // BuildFind qualifies the column with A itself.
+                if (o.StartsWith("A.", StringComparison.OrdinalIgnoreCase))
+                    o = o.Substring(2);
                 orderkey = o;
             }
             if (string.IsNullOrEmpty(orderkey)) 
@@ -542,12 +545,13 @@ namespace DRADETO.Welvodor.DB
 
             object rec = _scope.ExecuteScalar(_cmd);
 
+            // In ascending order no row before code means code is first, on page 0.
             if (Convert.IsDBNull(rec)) 
-                return -1;
+                return orderdesk ? -1 : 0;
 
-            // Integer division turns the row position into a page index. For example, 45 / 20
-            // gives page 2.
-            return Convert.ToInt32(rec) / _query.MaxRecords;
+            // rec is the 1-based position of code, so integer division of position - 1 gives the
+            // zero-based page. For example, position 45 at 20 per page gives page 2.
+            return (Convert.ToInt32(rec) - 1) / _query.MaxRecords;
         }
 
         /// <summary>
