@@ -158,5 +158,132 @@ namespace Tests.DB
             Assert.Equal(2, builder.FindPage(select, "A1"));
             Assert.Equal(-1, builder.FindPage(select, "B"));
         }
+
+        // ---- Job: insert, update with concurrency check and delete a record
+
+        [Fact]
+        public void RoleIsInsertedUpdatedWithConcurrencyAndDeleted()
+        {
+            SqlDatabase db = Db("Roles");
+            var dao = new doSysAppRole();
+            var role = new dorSysAppRole { Code = "MGR", Name = "Manager", AppID = 3, Options = 1, Privileges = "P1", RecState = DataRecState.Added };
+            using (SqlDatabaseScope scope = db.CreateScope(true))
+            {
+                dao.Update(scope, role);
+                scope.Commit();
+            }
+            Assert.True(role.ID > 0);
+            Assert.Equal(8, role.TimeStamp.Length);
+
+            dorSysAppRole stale = dao.Get(db.DefaultScope, role.ID, 3);
+            Assert.Equal("Manager", stale.Name);
+            Assert.Null(dao.Get(db.DefaultScope, role.ID, 4));
+
+            role.Name = "Store manager";
+            role.RecState = DataRecState.Modified;
+            byte[] before = role.TimeStamp;
+            dao.Update(db.DefaultScope, role);
+            Assert.NotEqual(before, role.TimeStamp);
+
+            // a copy read before the change no longer matches the row version
+            stale.Name = "Other";
+            stale.RecState = DataRecState.Modified;
+            Assert.Throws<DatabaseException>(() => dao.Update(db.DefaultScope, stale));
+            Assert.Equal("Store manager", doSysAppRole.Select(db.DefaultScope, role.ID)[0].Name);
+
+            dao.Delete(db.DefaultScope, role);
+            Assert.Empty(doSysAppRole.Select(db.DefaultScope, 0));
+        }
+
+        [Fact]
+        public void RolesListInApplicationAndCodeOrder()
+        {
+            SqlDatabase db = Db("RoleList");
+            var dao = new doSysAppRole();
+            foreach (var r in new[] { (2, "B"), (1, "Z"), (2, "A") })
+                dao.Update(db.DefaultScope, new dorSysAppRole { AppID = r.Item1, Code = r.Item2, Name = r.Item2, RecState = DataRecState.Detached });
+            dorSysAppRole[] list = doSysAppRole.Select(db.DefaultScope, 0);
+            Assert.Equal(new[] { "Z", "A", "B" }, Array.ConvertAll(list, r => r.Code));
+            Assert.Null(list[0].Privileges);
+        }
+
+        // ---- Job: the framework's own tables (application data, login roles)
+
+        [Fact]
+        public void AppDataIsWrittenReadAndDeleted()
+        {
+            SqlDatabase db = Db("AppData");
+            SqlDatabaseScope scope = db.DefaultScope;
+            doSysAppData.Update(scope, 901000001, "smtp.local", "<xml/>");
+            doSysAppData.Update(scope, 901000001, "smtp2.local", null);
+            Assert.Equal("smtp2.local", doSysAppData.Read(scope, 901000001));
+            Assert.Equal("", doSysAppData.ReadData(scope, 901000001));
+            Assert.Equal("smtp2.local", doSysAppData.ReadSafe(scope, 901000001));
+
+            var dao = new doSysAppData();
+            dao.Insert(scope, 901000001, new recSysAppData("second", 2) { Data = "D2" });
+            recSysAppData[] list = dao.GetList(scope, 901000001);
+            Assert.Equal(new byte[] { 0, 2 }, Array.ConvertAll(list, r => r.Number));
+            Assert.Equal("D2", list[1].Data);
+            Assert.Equal("smtp2.local", dao.Get(scope, 901000001).Text);
+
+            // an empty text and data removes entry 0 only
+            doSysAppData.Update(scope, 901000001, "", null);
+            Assert.Null(dao.Get(scope, 901000001));
+            Assert.Single(dao.GetList(scope, 901000001));
+            dao.Delete(scope, 901000001, list[1]);
+            Assert.Empty(dao.GetList(scope, 901000001));
+        }
+
+        [Fact]
+        public void AppDataReadSafeOnADatabaseWithoutTheTable()
+        {
+            File.Copy(Path.Combine(_f.DataFolder, "Store.db"), Path.Combine(_f.DataFolder, "NoAppData.db"), true);
+            var db = new SqlDatabase(_f.ConnectionString("NoAppData"));
+            Assert.Equal("", doSysAppData.ReadSafe(db.DefaultScope, 1));
+            Assert.Throws<SqlException>(() => doSysAppData.Read(db.DefaultScope, 1));
+        }
+
+        [Fact]
+        public void LoginRolesAreKeptOnePerLoginAndApplication()
+        {
+            SqlDatabase db = Db("LoginRole");
+            var dao = new doSysLoginRole();
+            using (SqlDatabaseScope scope = db.CreateScope(true))
+            {
+                dao.Insert(scope, new dorSysLoginRole { LoginID = 10, AppID = 1, RoleID = 5 });
+                dao.Insert(scope, new dorSysLoginRole { LoginID = 10, AppID = 1, RoleID = 6 });
+                dao.Insert(scope, new dorSysLoginRole { LoginID = 11, AppID = 1, RoleID = 5 });
+                scope.Commit();
+            }
+            dorSysLoginRole[] mine = doSysLoginRole.Select(db.DefaultScope, 10);
+            Assert.Single(mine);
+            Assert.Equal(6, mine[0].RoleID);
+            Assert.Equal(2, doSysLoginRole.Select(db.DefaultScope, 0).Length);
+            dao.Delete(db.DefaultScope, mine[0]);
+            Assert.Empty(doSysLoginRole.Select(db.DefaultScope, 10));
+        }
+
+        [Fact]
+        public void RoleDeleteRemovesItsLoginRoles()
+        {
+            SqlDatabase db = Db("RoleDelete");
+            var role = new dorSysAppRole { Code = "R", Name = "R", AppID = 1, RecState = DataRecState.Added };
+            new doSysAppRole().Update(db.DefaultScope, role);
+            new doSysLoginRole().Insert(db.DefaultScope, new dorSysLoginRole { LoginID = 1, AppID = 1, RoleID = role.ID });
+            new doSysAppRole().Delete(db.DefaultScope, role);
+            Assert.Empty(doSysLoginRole.Select(db.DefaultScope, 0));
+        }
+
+        [Fact]
+        public void ServerDateAndVersionComeFromTheServer()
+        {
+            SqlDatabase db = Db("Server");
+            Assert.True(Math.Abs((doSysInformation.GetCurrentDate(db.DefaultScope) - DateTime.Now).TotalMinutes) < 5);
+            Assert.True(db.SQL2005);
+            Assert.True(Helper.TableExists(db.DefaultScope, "RR_AppData"));
+            Assert.False(Helper.TableExists(db.DefaultScope, "HQConfiguration"));
+            Assert.False(Helper.CheckConnection("Data Source=127.0.0.1,1;Initial Catalog=X;User ID=sa;Password=x;Connect Timeout=2"));
+        }
     }
 }
