@@ -6,6 +6,7 @@ using DRADETO.Welvodor.Core;
 using DRADETO.Welvodor.DB;
 using LanteVex.DB;
 using CYVANO.User.Rules;
+using Translate = DRADETO.Welvodor.Common.Translate;
 
 namespace LanteVex.BO
 {
@@ -68,7 +69,7 @@ namespace LanteVex.BO
          bool isHQ = (version == 2);
          // The schema version is read with the same headquarters flag the descriptor was built
          // from.
-         int dbVersion = RmsHelper.DatabaseVersion(scope, isHQ);
+         string dbVersion = RmsHelper.DatabaseVersion(scope, isHQ);
 
          DescriptorRms desc = new DescriptorRms(isHQ, dbVersion);
          // DescriptorRms is stored so record access can later pick the product code from its

@@ -4,6 +4,7 @@ using DRADETO.Welvodor.BO;
 using DRADETO.Welvodor.DB;
 using DRADETO.Welvodor.Common;
 using LanteVex.DB;
+using LanteVex.Common;
 
 namespace LanteVex.BO
 {

@@ -4,7 +4,6 @@ using DRADETO.Welvodor.BO;
 using DRADETO.Welvodor.DB;
 using DRADETO.Welvodor.Core;
 using DRADETO.Welvodor.Common;
-using LanteVex.UR;
 using LanteVex.Common;
 using LanteVex.DB;
 

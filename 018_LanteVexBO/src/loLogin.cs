@@ -9,7 +9,7 @@ namespace LanteVex.BO
   /// <summary>
   /// Lookup list of logins taken from the user manager instead of a table; cacheable.
   /// </summary>
-  [Number(901001010)]
+  [DRADETO.Welvodor.Common.Number(901001010)]
   public class loLogin : loBase<lorLogin>
   {
     
