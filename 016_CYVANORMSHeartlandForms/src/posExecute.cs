@@ -244,11 +244,12 @@ namespace CYVANO.RMS.Heartland.Forms
             hs["CardNumber"] = tran.POS2Info.CardNoData ?? "";
             hs["TipAmount"] = tran.Amount.Gratuity ?? 0m;
             hs["CashBackAmount"] = tran.Amount.CashBack ?? 0m;
-            hs["ReceiptCompressed"] = DBNull.Value;
+            // typed nulls: the image columns take no untyped (nvarchar) null
+            hs["ReceiptCompressed"] = System.Data.SqlTypes.SqlBinary.Null;
             hs["Compressed"] = false;
             hs["TipCashierID"] = 0;
             hs["TokenID"] = tran.POS2Info.TokenID;
-            hs["SignatureData"] = DBNull.Value;
+            hs["SignatureData"] = System.Data.SqlTypes.SqlBinary.Null;
             hs["CardType"] = tran.CardType.ToString();
             return new doAccountHistory().InsertRRHeartland_AccountHistory(scope, hs, Convert.ToString(tran.POS2Info.RegisterID));
         }
