@@ -19,7 +19,8 @@ namespace CYVANO.Heartland.AddIn
          ECheck,
          Unknown,
          CardLookup,
-         StoreAccount
+         StoreAccount,
+         TokenisationRequest
     }
 
     /// <summary>
@@ -51,7 +52,8 @@ namespace CYVANO.Heartland.AddIn
         Both,
         Chip,
         Contactless,
-        ChipFallBackSwipe
+        ChipFallBackSwipe,
+        Keyed = Manual
     }
 
     public enum CvvEntryType
@@ -108,7 +110,16 @@ namespace CYVANO.Heartland.AddIn
          ReturnByRecordNo,
          PreAuthByRecordNo,
          PreAuthCaptureByRecordNo,
-         AccountPayment
+         AccountPayment,
+         Force,
+         Debit,
+         DebitBalance,
+         Void = VoidSale,
+         Credit = Return,
+         GiftBalance = Balance,
+         GiftAddValue = Reload,
+         PreAuthComplete = PreAuthCapture,
+         ReturnById = ReturnByRecordNo
 
     }
     //supported sale freqeucies for multi-tenders
@@ -257,7 +268,9 @@ namespace CYVANO.Heartland.AddIn
         Finalize,
         PrvHoldAuthorize,
         PrvHoldFinalize,
-        DeAuthorize
+        DeAuthorize,
+        DeAuthLookup = DeAuthorize,
+        DeAuth = DeAuthorize
     }
 
 
