@@ -173,9 +173,9 @@ namespace DRADETO.Welvodor.DB
                 filterList[i] = nextSql;
             }
 
-            // Assignment, not increment: it closes exactly what the last block opened and
-            // overwrites any close count the last condition already had.
-            nextSql.CloseBrackets = currSql.OpenBrackets;
+            // Closes the last block's own bracket; with a single block there is none. An OR run
+            // ended by an AND already closed its own pair, so currSql's count may be higher.
+            nextSql.CloseBrackets = object.ReferenceEquals(currSql, prevSql) ? 0 : 1;
             // A same-column OR run still open at the end is closed here.
             if (orGroup != null && !object.ReferenceEquals(orGroup, currSql))
             {

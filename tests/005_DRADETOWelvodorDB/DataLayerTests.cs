@@ -285,5 +285,42 @@ namespace Tests.DB
             Assert.False(Helper.TableExists(db.DefaultScope, "HQConfiguration"));
             Assert.False(Helper.CheckConnection("Data Source=127.0.0.1,1;Initial Catalog=X;User ID=sa;Password=x;Connect Timeout=2"));
         }
+
+        [Fact]
+        public void GroupedFiltersRunAndPagesNeedACap()
+        {
+            SqlDatabase db = Items(Db("Grouped"));
+            var view = new rrTableView(ItemTable());
+            rrFilterConditions f = view.CreateFilters();
+            f.AddFilter("ItemLookupCode", rrFilterComparisionOperator.Equals, "A1");
+            f.AddFilter("ItemLookupCode", rrFilterComparisionOperator.Equals, "A5", null, true, false);
+            f.AddFilter("Price", rrFilterComparisionOperator.GreaterThan, 1m);
+            view.CopyFilters(f);
+            var select = new rrSelectQuery("A.ID, A.ItemLookupCode");
+            var builder = new TableSelectBuilder(db.DefaultScope, view.Query, 0);
+            int pages, page;
+            Assert.True(builder.BuildPaging(select, 0, null, out pages, out page));
+            Assert.Equal(new[] { "A1" }, Codes(db.DefaultScope, builder.Command));
+            Assert.Equal(1, pages);
+            // without a row cap there are no pages past the first, nor a page to find
+            Assert.False(builder.BuildPaging(select, -2, null, out pages, out page));
+            Assert.False(builder.BuildPaging(select, 0, "A1", out pages, out page));
+            Assert.Equal(0, builder.CountPages(select, 1));
+        }
+
+        [Fact]
+        public void ReaderRefusesNullValuesAndUnknownColumns()
+        {
+            SqlDatabase db = Db("Reader");
+            using (var dr = new SmartDataReader(db.ExecuteReader(CommandType.Text, "SELECT NULL AS Data, 1 AS ID")))
+            {
+                Assert.True(dr.Read());
+                Assert.Throws<Exception>(() => dr.GetValue("Data"));
+                Assert.Equal("", dr.GetString("Data"));
+                Assert.Throws<Exception>(() => dr.GetInt32("Nothing"));
+                Assert.Null(dr.GetNullInt32("Data"));
+                Assert.Equal(1, dr.GetInt32("ID"));
+            }
+        }
     }
 }
