@@ -1,6 +1,3 @@
-// Compiled once 005 brings SqlDatabase, doBase, dor*/do* and rrTable into its build (then 003 enters it and the
-// BO003 guard is dropped); until then these tests would break the test project's build.
-#if BO003
 using System;
 using System.Data.SqlClient;
 using System.IO;
@@ -180,4 +177,3 @@ namespace Tests.BO
         }
     }
 }
-#endif
