@@ -215,7 +215,7 @@ namespace CYVANO.Heartland.DB
         public int GetTransactionHoldID(SqlDatabaseScope scope, int RegisterID)
         {            
             int holdID = 0;
-            System.Data.SqlClient.SqlCommand cmd = scope.Database.GetSqlStringCommand(" Select IsNull(Max(ID),0) As HoldID From TransactionHold " +
+            System.Data.SqlClient.SqlCommand cmd = scope.Database.GetSqlStringCommand(" Select IsNull(Max(TransactionHold.ID),0) As HoldID From TransactionHold " +
                                                     " Left Join Batch On Batch.BatchNumber = TransactionHold.BatchNumber " +
                                                     " Where Batch.RegisterID = @RegisterID");
             scope.Database.AddParameter(cmd, "@RegisterID", RegisterID);
