@@ -448,7 +448,7 @@ namespace DRADETO.Welvodor.Manager
                         group.Settings.NavigationPaneCollapsedGroupAreaText = group.Text;
                         if ( group.Text == "Heartland")
                         {
-                            group.Settings.AppearancesSmall.HeaderAppearance.Image = ImageDradeToHeartland;
+                            group.Settings.AppearancesSmall.HeaderAppearance.Image = Properties.Resources.ImageDradeToHeartland;
                         }
 
                         UltraTree tree = new UltraTree();
