@@ -40,11 +40,16 @@ namespace DRADETO.Welvodor.BO
         }
 
         /// <summary>
-        /// Meant to give a paged list's table its database indexes (rrTable.HasIndexes /
-        /// Indexes); open until 005's rrTable has index members, so the list sorts by its key only.
+        /// Gives a paged list's table its database indexes (rrTable.Indexes), read from the server
+        /// while it has none, so the list can also sort on the indexed columns.
         /// </summary>
         public void EnableIndexes(rrTable table)
         {
+            if (table.HasIndexes)
+                return;
+            rrTableIndex[] list = (rrTableIndex[])_ctx.Proxy.Get(_ctx as IBusinessContext, typeof(aoSysTableIndex), table.Name, null);
+            foreach (rrTableIndex idx in list)
+                table.Indexes[idx.Name] = idx;
         }
 
         public void Clear()
