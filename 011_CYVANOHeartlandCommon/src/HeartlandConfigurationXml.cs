@@ -38,6 +38,7 @@ namespace CYVANO.Heartland.Common
         }
 
         public Boolean RecordLog {get;set;}
+        public DateTime RecordLogUpTo { get; set; }
         public string Port { get; set; }
         public string ServerAddress { get; set; }
         public Boolean EnableSessionVariable { get; set; }
@@ -154,6 +155,7 @@ namespace CYVANO.Heartland.Common
                 {
                     // transpose to 'flat' view
                     HeartlandGeneral.RecordLog = cxml.HeartlandGeneral.RecordLog;
+                    HeartlandGeneral.RecordLogUpTo = cxml.HeartlandGeneral.RecordLogUpTo;
                     HeartlandGeneral.Port = cxml.HeartlandGeneral.Port;
                     HeartlandGeneral.ServerAddress = cxml.HeartlandGeneral.ServerAddress;
                     HeartlandGeneral.EnableSessionVariable = cxml.HeartlandGeneral.EnableSessionVariable;
@@ -199,6 +201,7 @@ namespace CYVANO.Heartland.Common
             // transpose from 'flat'
             
             cxml.HeartlandGeneral.RecordLog = this.HeartlandGeneral.RecordLog;
+            cxml.HeartlandGeneral.RecordLogUpTo = this.HeartlandGeneral.RecordLogUpTo;
             cxml.HeartlandGeneral.Port = this.HeartlandGeneral.Port;
             cxml.HeartlandGeneral.ServerAddress = this.HeartlandGeneral.ServerAddress;
             cxml.HeartlandGeneral.EnableSessionVariable = this.HeartlandGeneral.EnableSessionVariable;
