@@ -442,11 +442,10 @@ namespace CYVANO.Heartland.DB
         /// </summary>
         public void InsertIntoCardType(SqlDatabaseScope scope, DataRow dr)
         {            
-            // ID and DBTimeStamp are filled by the server, and RejectedMask falls back to its
-            // default of ''.
+            // ID and DBTimeStamp are filled by the server.
             SqlCommand cmd = scope.Database.GetSqlStringCommand(" Insert Into RRHeartland_CardType(IsActive, TenderID, CardType, ValidationMask , " +
-                                                                " SupportCashBack, CashBackLimit,LastUpdated ,SignCashLimit) " +
-                                                                " Values (@IsActive, @TenderID, @CardType, @ValidationMask , @SupportCashBack, @CashBackLimit,@LastUpdated , @SignCashLimit ) ");
+                                                                " SupportCashBack, CashBackLimit,LastUpdated ,SignCashLimit, RejectedMask) " +
+                                                                " Values (@IsActive, @TenderID, @CardType, @ValidationMask , @SupportCashBack, @CashBackLimit,@LastUpdated , @SignCashLimit, @RejectedMask ) ");
             scope.Database.AddParameter(cmd, "@IsActive",Convert.ToInt16(dr["IsActive"] ) );
             scope.Database.AddParameter(cmd, "@TenderID", Convert.ToInt32( dr["TenderID"]));
             scope.Database.AddParameter(cmd, "@CardType", Convert.ToInt16(dr["CardType"] ) );
@@ -457,6 +456,7 @@ namespace CYVANO.Heartland.DB
             scope.Database.AddParameter(cmd, "@CashBackLimit", Convert.ToDecimal(dr["CashBackLimit"]));
             scope.Database.AddParameter(cmd, "@LastUpdated", Convert.ToDateTime(dr["LastUpdated"]));
             scope.Database.AddParameter(cmd, "@SignCashLimit", Convert.ToDecimal(dr["SignCashLimit"]));
+            scope.Database.AddParameter(cmd, "@RejectedMask", Convert.ToString(dr["RejectedMask"]));
             scope.ExecuteNonQuery(cmd);
         }
         /// <summary>

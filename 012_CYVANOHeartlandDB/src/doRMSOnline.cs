@@ -240,8 +240,7 @@ namespace CYVANO.Heartland.DB
             scope.Database.AddParameter(cmd, "@RecallId", Convert.ToInt32(dr["RecallID"]));
             scope.Database.AddParameter(cmd, "@CashierID", Convert.ToInt32(dr["CashierID"]));
             scope.Database.AddParameter(cmd, "@Processed", Convert.ToInt16(dr["Processed"]));
-            // IsCancel is filled from the Processed column, not from a cancel column.
-            scope.Database.AddParameter(cmd, "@IsCancel", Convert.ToInt16(dr["Processed"]));
+            scope.Database.AddParameter(cmd, "@IsCancel", Convert.ToInt16(dr["IsCancel"]));
             cmd.Parameters.Add("@SignatureData", SqlDbType.Image);
             cmd.Parameters["@SignatureData"].IsNullable = true;
             cmd.Parameters["@SignatureData"].Value = dr["SignatureData"] ?? DBNull.Value;
