@@ -334,6 +334,32 @@ namespace CYVANO.RMS.Heartland.BO
             }
         }
 
+        public DateTime RecordLogUpTo
+        {
+            get
+            {
+                return HeartlandConfig.HeartlandGeneral.RecordLogUpTo;
+            }
+            set
+            {
+                HeartlandConfig.HeartlandGeneral.RecordLogUpTo = value;
+                RegisterChange(0, "RecordLogUpTo");
+            }
+        }
+
+        public string FSNNumber
+        {
+            get
+            {
+                return HeartlandConfig.HeartlandEBT.FSNNumber;
+            }
+            set
+            {
+                HeartlandConfig.HeartlandEBT.FSNNumber = value;
+                RegisterChange(0, "FSNNumber");
+            }
+        }
+
         /// <summary>
         /// Must be non-empty by the time Save runs, or Validate throws.
         /// </summary>

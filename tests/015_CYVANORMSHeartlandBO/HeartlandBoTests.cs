@@ -2,6 +2,9 @@
 // drop this guard (BO003 as in tests/003, HEARTLAND13 for these); until then they would break the test build.
 #if BO003 && HEARTLAND13
 using System;
+using System.Collections;
+using System.Data;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using CYVANO.Heartland.Common;
@@ -14,6 +17,7 @@ using Tests.BO;
 using Tests.HeartlandDB;
 using Tests.SqlServer;
 using Xunit;
+using ContextBuilder = CYVANO.RMS.Heartland.BO.ContextBuilder;
 
 namespace Tests.HeartlandBO
 {
@@ -52,11 +56,12 @@ namespace Tests.HeartlandBO
         {
             BoTestContext ctx = NewContext("HbCard");
             new SqlDatabase(_f.ConnectionString("HbCard")).DefaultScope.ExecuteNonQuery(
-                new SqlDatabase(_f.ConnectionString("HbCard")).GetSqlStringCommand("INSERT INTO Tender (Code, Description) VALUES (N'VI', N'Visa'); INSERT INTO Tender (Code, Description, AdditionalDetailType) VALUES (N'CA', N'Cash', 1)"));
+                new SqlDatabase(_f.ConnectionString("HbCard")).GetSqlStringCommand("INSERT INTO Tender (Code, Description) VALUES (N'VI', N'Visa')"));
             var bo = (boCardType)ObjectFactory.GetObject(typeof(boCardType), ctx);
             borCardTypeEdit bor = bo.Edit(0, borCardTypeEditMode.Normal);
-            borCardEdit visa = Assert.Single(bor.CardTypes);
-            Assert.Equal("Visa", visa.Description);
+            // tenders of the older schema without additional details: the seed's Cash and Visa, not its Credit Card (type 11)
+            Assert.Equal(new[] { "Cash", "Visa" }, bor.CardTypes.Select(c => c.Description));
+            borCardEdit visa = bor.CardTypes.Single(c => c.Description == "Visa");
             Assert.False(bor.HasChanges());
 
             visa.CardType = TenderCardType.Credit;
@@ -66,7 +71,7 @@ namespace Tests.HeartlandBO
             bor.Update();
             Assert.False(bor.HasChanges());
 
-            borCardEdit again = Assert.Single(bo.Edit(0, borCardTypeEditMode.Standard).CardTypes);
+            borCardEdit again = bo.Edit(0, borCardTypeEditMode.Standard).CardTypes.Single(c => c.Description == "Visa");
             Assert.Equal(TenderCardType.Credit, again.CardType);
             Assert.Equal(25m, again.SignCashLimit);
             Assert.True(XMLDecoder.ValidateCard("4111111111111111", again.ValidationMask));
@@ -77,10 +82,9 @@ namespace Tests.HeartlandBO
         {
             BoTestContext ctx = NewContext("HbDevice");
             var db = new SqlDatabase(_f.ConnectionString("HbDevice"));
-            db.DefaultScope.ExecuteNonQuery(db.GetSqlStringCommand("INSERT INTO Register (Number, Description) VALUES (1, N'Front')"));
             var bo = (boDevoiceCode)ObjectFactory.GetObject(typeof(boDevoiceCode), ctx);
             borDevoiceCodeEdit bor = bo.Edit(0, borDevoiceCodeEditMode.Multiple);
-            borDCodeEdit front = Assert.Single(bor.Device);
+            borDCodeEdit front = Assert.Single(bor.Device); // the seed's Register 1
             front.DeviceConnected = enumHeartlandDevice.NotUsed;
             front.ServerAddress = "127.0.0.1";
             bor.Update();
@@ -99,6 +103,8 @@ namespace Tests.HeartlandBO
             var bo = (boHeartlandConfiguration)ObjectFactory.GetObject(typeof(boHeartlandConfiguration), ctx);
             bo.Load();
             bo.RecordLog = true;
+            bo.RecordLogUpTo = new DateTime(2030, 1, 31);
+            bo.FSNNumber = "1234567";
             bo.Port = "";
             Assert.ThrowsAny<Exception>(() => bo.Save());
             bo.Port = "8080";
@@ -108,7 +114,73 @@ namespace Tests.HeartlandBO
             again.Load();
             Assert.Equal("8080", again.Port);
             Assert.True(again.RecordLog);
+            Assert.Equal(new DateTime(2030, 1, 31), again.RecordLogUpTo);
+            Assert.Equal("1234567", again.FSNNumber);
             Assert.Equal("8080", new ContexHelper(ctx).HeartlandSettings.HeartlandConfiguration.HeartlandGeneral.Port);
+        }
+
+        [Fact]
+        public void TokenAndTipListsShowTheCustomerAndCashier()
+        {
+            BoTestContext ctx = NewContext("HbLists");
+            var db = new SqlDatabase(_f.ConnectionString("HbLists"));
+            int tokenId = doTokenList.InsertCustomerToken(db.DefaultScope, new Hashtable { { "CustomerID", 1 }, { "CardType", "VISA" },
+                { "CardNumber", "************1111" }, { "TokenNumber", "TK1" }, { "ExpDate", DateTime.Today.AddYears(1) },
+                { "TokenType", 0 }, { "CashierID", 1 }, { "StoreID", 1 } });
+            doTokenList.UpdateIsDefaultToken(db.DefaultScope, tokenId);
+            db.DefaultScope.ExecuteNonQuery(db.GetSqlStringCommand("INSERT INTO [Order] (ReceiptNumber, CustomerID) VALUES (1, 1)"));
+            new doAuthPrint().InsertIntoAuthPrint(db.DefaultScope, new Hashtable { { "TranNumber", 1 }, { "TranType", 1 }, { "CashierID", 1 }, { "SalesRepID", 0 } });
+
+            var tokens = (boTokenList)ObjectFactory.GetObject(typeof(boTokenList), ctx);
+            tokens.Load(0); // the first page, as the list screens load it
+            borTokenList token = Assert.Single(tokens);
+            Assert.Equal("Test", token.FirstName);
+            Assert.True(token.IsDefault);
+
+            var tips = (boTipTranList)ObjectFactory.GetObject(typeof(boTipTranList), ctx);
+            tips.Load(0);
+            borTipTranList tip = Assert.Single(tips);
+            Assert.Equal("1", tip.CashierNumber);
+            Assert.False(tip.SelectToDeAuth);
+        }
+
+        [Fact]
+        public void OfflineDatabaseIsCreatedAndSynchronisedBothWays()
+        {
+            SqlDatabase online = HeartlandDbTests.Installed(_f, "HbOnline");
+            online.DefaultScope.ExecuteNonQuery(online.GetSqlStringCommand(
+                "INSERT INTO RRHeartland_CardType (IsActive, TenderID, CardType, ValidationMask, RejectedMask) VALUES (1, 2, 1, N'4*', N'4000*')"));
+            File.WriteAllBytes(Path.Combine(_f.DataFolder, "HbOffline.db"), new byte[0]);
+            SqlDatabaseScope off = new SqlDatabase(_f.ConnectionString("HbOffline")).DefaultScope;
+            // the offline database's tables, as the POS command that checks the offline database makes them
+            var ddl = new doRMSOffline();
+            ddl.CreateTableDradeToData(off);
+            ddl.CreateTableCardType(off);
+            ddl.CreateTableRegisterSettings(off);
+            ddl.CreateTableCustomerToken(off);
+            ddl.CreateTableAccountHistory(off);
+            ddl.CreateTableCustomerSign(off);
+            ddl.CreateTableOfflineTransaction(off);
+            if (!ddl.IsColumnExists(off, "RejectedMask", "RRHeartland_CardType"))
+                ddl.AddColumnRRHeartland_CardType(off);
+
+            var sync = new ProcessRMSOffline();
+            sync.TruncateOfflineTables(off);
+            sync.UpdateDradeToData(online.DefaultScope, off);
+            sync.UpdateCardType(online.DefaultScope, off);
+            DataRow card = Assert.Single(off.Database.ExecuteDataSet(off.Database.GetSqlStringCommand("SELECT * FROM RRHeartland_CardType")).Tables[0].Rows.Cast<DataRow>());
+            Assert.Equal("4000*", card["RejectedMask"]);
+
+            // a sale taken while the store database was away, then sent back
+            int id = new doOfflineTransaction().InsertHeartland_OfflineTransaction(off, new Hashtable { { "Amount", 9.5 },
+                { "TransactionRequest", "<r/>" }, { "RecallID", 3 }, { "IsCancel", 1 }, { "TokenID", 0 } });
+            Assert.Equal(id, Convert.ToInt32(Assert.Single(new doOfflineTransaction().SelectOfflineTransaction(off).Tables[0].Rows.Cast<DataRow>())["ID"]));
+            Assert.True(sync.IsOfflineDataExisttoSync(off));
+            sync.UpdateDataFromOfflineOfflineTransaction(online.DefaultScope, off);
+            Assert.False(sync.IsOfflineDataExisttoSync(off));
+            DataRow sent = Assert.Single(new doOfflineTransaction().SelectOfflineTransaction(online.DefaultScope).Tables[0].Rows.Cast<DataRow>());
+            Assert.Equal(3, Convert.ToInt32(sent["RecallID"]));
+            Assert.Equal(1, Convert.ToInt32(sent["IsCancel"]));
         }
     }
 }
