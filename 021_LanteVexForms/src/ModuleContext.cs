@@ -371,7 +371,7 @@ namespace LanteVex.Forms
 
             // Buttons from every loaded RMS2 module are gathered, this module included, so one
             // dialog manages them all.
-            foreach (IModuleContext module in Manager)
+            foreach (IModuleContext module in (IEnumerable<IModuleContext>)Manager)
             {
                 IModuleExtensionRMS2 ext = module as IModuleExtensionRMS2;
                 if (ext != null)
@@ -413,7 +413,7 @@ namespace LanteVex.Forms
         {
             RmsHookManager manager = new RmsHookManager();
 
-            foreach (IModuleContext module in Manager)
+            foreach (IModuleContext module in (IEnumerable<IModuleContext>)Manager)
             {
                 IModuleExtensionRMS2 ext = module as IModuleExtensionRMS2;
                 if (ext != null)

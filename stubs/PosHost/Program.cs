@@ -36,8 +36,23 @@ namespace PosHost
                 return 2;
             }
 
+            InstallHost();
             return (args[0] == "gateway") ? RunGateway(opt) : RunAddIn(opt);
         }
+
+        /// <summary>
+        /// The host's own registry key that its installation leaves behind: the list of hooks
+        /// (numbered subkeys and Count) that add-ins register with the host.
+        /// </summary>
+        static void InstallHost()
+        {
+            using (Microsoft.Win32.RegistryKey hooks = Microsoft.Win32.Registry.LocalMachine.CreateSubKey(HOOK_PATH))
+            {
+                if (hooks.GetValue("Count") == null) hooks.SetValue("Count", "0");
+            }
+        }
+
+        const string HOOK_PATH = @"SOFTWARE\Microsoft\Retail Management System\Store Operations\Hooks";
 
         /// <summary>
         /// The POS add-in as the host drives it through IDispatch.
