@@ -214,7 +214,7 @@ namespace Infragistics.Win.UltraWinEditors
     {
         readonly ComboBox combo = new ComboBox { DropDownStyle = ComboBoxStyle.DropDown };
         readonly ValueList list = new ValueList();
-        object dataSource; string displayMember, valueMember; bool filling;
+        object dataSource, looseValue; string displayMember, valueMember; bool filling;
         public UltraComboEditor()
         {
             SetInner(combo);
@@ -248,13 +248,16 @@ namespace Infragistics.Win.UltraWinEditors
             get => combo.SelectedIndex < 0 ? null : (ValueListItem)combo.SelectedItem;
             set => combo.SelectedItem = value;
         }
-        /// <summary>The selected item's data value; the typed text when nothing is selected.</summary>
+        /// <summary>The selected item's data value; a value set that is not in the list; else the typed text.</summary>
         public object Value
         {
-            get => SelectedItem != null ? SelectedItem.DataValue : (combo.Text.Length == 0 ? null : combo.Text);
+            get => SelectedItem != null ? SelectedItem.DataValue
+                : looseValue != null && (combo.DropDownStyle == ComboBoxStyle.DropDownList || Convert.ToString(looseValue) == combo.Text) ? looseValue
+                : (combo.Text.Length == 0 ? null : combo.Text);
             set
             {
                 var item = value == null || value is DBNull ? null : Items.ByValue(value);
+                looseValue = item == null && !(value is DBNull) ? value : null;
                 if (item != null) combo.SelectedItem = item;
                 else { combo.SelectedIndex = -1; if (combo.DropDownStyle != ComboBoxStyle.DropDownList) combo.Text = value == null || value is DBNull ? "" : Convert.ToString(value); }
             }
@@ -294,8 +297,10 @@ namespace Infragistics.Win.UltraWinEditors
         }
     }
 
-    public class UltraCheckEditor : CheckBox
+    public class UltraCheckEditor : CheckBox, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         public new Infragistics.Win.Appearance Appearance { get; set; } = new Infragistics.Win.Appearance();
         public Color BackColorInternal { get => BackColor; set => BackColor = value; }
         public UIElementButtonStyle Style { get; set; }

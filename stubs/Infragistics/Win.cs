@@ -91,7 +91,7 @@ namespace Infragistics.Win
     public enum GradientAlignment { Default, Element, Client, Container, Form }
     public enum HeaderStyle { Default, Standard, WindowsXPCommand, XPThemed, WindowsVista }
     public enum TextTrimming { Default, None, Character, Word, EllipsisCharacter, EllipsisWord, EllipsisPath }
-    public enum UIElementButtonStyle { Default, Button, Button3D, Flat, FlatBorderless, Borderless, PopupBorderless, PopupSoft, ScenicRibbonButton, WindowsXPCommandButton, WindowsXPToolbarButton, Office2007RibbonButton, WindowsVistaButton, WindowsVista }
+    public enum UIElementButtonStyle { Default, Button, Button3D, Flat, FlatBorderless, Borderless, PopupBorderless, PopupSoft, ScenicRibbonButton, WindowsXPCommandButton, WindowsXPToolbarButton, Office2007RibbonButton, WindowsVistaButton, WindowsVista, Office2013 }
     public enum AutoCompleteMode { Default, None, Append, Suggest, SuggestAppend }
     public enum DropDownStyle { Default, DropDown, DropDownList }
     public enum ValueListSortStyle { None, Ascending, Descending }
@@ -177,9 +177,9 @@ namespace Infragistics.Win
     {
         internal ValueListItemsCollection(ValueList owner) { ValueList = owner; }
         public ValueList ValueList { get; }
-        public ValueListItem Add(object dataValue, string displayText) { var i = new ValueListItem(dataValue, displayText); Add(i); return i; }
-        public ValueListItem Add(object dataValue) { var i = new ValueListItem(dataValue); Add(i); return i; }
-        public void AddRange(object[] items) { AddRange(items.Select(o => o as ValueListItem ?? new ValueListItem(o)).ToArray()); }
+        public ValueListItem Add(object dataValue, string displayText) { var i = new ValueListItem(dataValue, displayText); base.Add(i); return i; }
+        public ValueListItem Add(object dataValue) { var i = new ValueListItem(dataValue); base.Add(i); return i; }
+        public void AddRange(object[] items) { base.AddRange(items.Select(o => o as ValueListItem ?? new ValueListItem(o)).ToArray()); }
         public new ValueListItemEnumerator GetEnumerator() => new ValueListItemEnumerator(List);
         public ValueListItem ByValue(object value) => List.FirstOrDefault(i => Equals(i.DataValue, value) || (value != null && i.DataValue != null && Convert.ToString(i.DataValue) == Convert.ToString(value)));
         public ValueListItem ByText(string text) => List.FirstOrDefault(i => i.DisplayText == text);

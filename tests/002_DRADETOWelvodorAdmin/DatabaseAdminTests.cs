@@ -1,6 +1,5 @@
 // Compiled once stubs/Infragistics has UIElementButtonStyle.Office2013 (frmAdmin and DatabaseManager enter 002's build)
 // and the fixes named in 002's report; until then these tests would break the test project's build.
-#if ADMIN002_UI
 using System;
 using System.IO;
 using System.Windows.Forms;
@@ -117,4 +116,3 @@ namespace Tests.Admin
         }
     }
 }
-#endif

@@ -1,6 +1,5 @@
 // Runs once stubs/Infragistics has the fixes named in 002's report (UltraCheckEditor as ISupportInitialize,
 // ValueListItemsCollection.Add without recursion); until then frmSetup cannot be built on screen.
-#if ADMIN002_UI
 using System;
 using System.IO;
 using System.Windows.Forms;
@@ -147,4 +146,3 @@ namespace Tests.Admin
         }
     }
 }
-#endif
