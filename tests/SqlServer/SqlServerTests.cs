@@ -179,6 +179,25 @@ namespace Tests.SqlServer
         }
 
         [Fact]
+        public void IndexesOfATableByFirstKeyColumnWithoutThePrimaryKey()
+        {
+            using (var c = _f.Open())
+            {
+                Cmd(c, CreateRole).ExecuteNonQuery();
+                Cmd(c, "CREATE INDEX IX_RR_AppRole_Name ON RR_AppRole (Name, AppID)").ExecuteNonQuery();
+                // 003 aoSysTableIndex, as sent (sp_executesql with @Table)
+                var q = Cmd(c, "SELECT i.name, c.name FROM sys.indexes i " +
+                    "INNER JOIN sys.index_columns ic ON ic.object_id = i.object_id AND ic.index_id = i.index_id AND ic.key_ordinal = 1 " +
+                    "INNER JOIN sys.columns c ON c.object_id = ic.object_id AND c.column_id = ic.column_id " +
+                    "WHERE i.object_id = OBJECT_ID(@Table) AND i.is_primary_key = 0 ORDER BY i.name", null, ("@Table", "RR_AppRole"));
+                var seen = "";
+                using (var r = q.ExecuteReader()) while (r.Read()) seen += r.GetString(0) + ":" + r.GetString(1) + " ";
+                Assert.Equal("IX_RR_AppRole:AppID IX_RR_AppRole_Name:Name ", seen);
+                Assert.Equal("PK_RR_AppRole", Cmd(c, "SELECT name FROM sys.indexes WHERE object_id = (SELECT id FROM sysobjects WHERE name = 'RR_AppRole') AND is_primary_key = 1").ExecuteScalar());
+            }
+        }
+
+        [Fact]
         public void ErrorsArriveAsSqlException()
         {
             using (var c = _f.Open())

@@ -45,6 +45,18 @@ namespace SqlServerStandIn
                 + "FROM main.sqlite_master m, pragma_table_info(m.name) p WHERE m.type = 'table' AND m.name <> 'tsql_objects'");
             Run("CREATE TEMP VIEW information_schema_columns AS SELECT m.name AS TABLE_NAME, p.name AS COLUMN_NAME, p.type AS DATA_TYPE, "
                 + "p.cid + 1 AS ORDINAL_POSITION FROM main.sqlite_master m, pragma_table_info(m.name) p WHERE m.type = 'table' AND m.name <> 'tsql_objects'");
+            // sys.columns / sys.indexes / sys.index_columns by the ids of OBJECT_ID and sysobjects: the primary key is index 1,
+            // the other indexes (CREATE INDEX, unique constraints) follow under the names given on the server.
+            const string user = " WHERE m.type = 'table' AND m.name <> 'tsql_objects' AND m.name NOT LIKE 'sqlite%'";
+            Run("CREATE TEMP VIEW sys_columns AS SELECT m.rowid AS object_id, p.cid + 1 AS column_id, p.name AS name FROM main.sqlite_master m, pragma_table_info(m.name) p" + user);
+            Run("CREATE TEMP VIEW sys_indexes AS SELECT m.rowid AS object_id, 1 AS index_id, IFNULL((SELECT o.name FROM main.tsql_objects o "
+                + "WHERE o.xtype = 'PK' AND o.parent = m.name), 'PK__' || m.name) AS name, 1 AS is_primary_key, 1 AS is_unique, 1 AS type "
+                + "FROM main.sqlite_master m" + user + " AND EXISTS (SELECT 1 FROM pragma_table_info(m.name) p WHERE p.pk > 0) "
+                + "UNION ALL SELECT m.rowid, l.seq + 2, CASE WHEN lower(substr(l.name, 1, length(m.name) + 2)) = lower(m.name || '__') "
+                + "THEN substr(l.name, length(m.name) + 3) ELSE l.name END, 0, l.\"unique\", 2 FROM main.sqlite_master m, pragma_index_list(m.name) l" + user + " AND l.origin <> 'pk'");
+            Run("CREATE TEMP VIEW sys_index_columns AS SELECT m.rowid AS object_id, 1 AS index_id, p.cid + 1 AS column_id, p.pk AS key_ordinal "
+                + "FROM main.sqlite_master m, pragma_table_info(m.name) p" + user + " AND p.pk > 0 "
+                + "UNION ALL SELECT m.rowid, l.seq + 2, i.cid + 1, i.seqno + 1 FROM main.sqlite_master m, pragma_index_list(m.name) l, pragma_index_info(l.name) i" + user + " AND l.origin <> 'pk'");
             Run("CREATE TEMP VIEW sys_databases AS SELECT '" + database.Replace("'", "''") + "' AS name, " + DatabaseId + " AS database_id, 100 AS compatibility_level");
             using (var cmd = Conn.CreateCommand())
             {

@@ -29,11 +29,20 @@ namespace SqlServerStandIn
 
             var cols = new List<string>();
             var rowversions = new List<string>();
+            var indexes = new List<string>();
             foreach (var d in defs)
             {
                 if (d.Count == 0) continue;
                 if (d[0].Is("CONSTRAINT") || d[0].Is("PRIMARY") || d[0].Is("UNIQUE") || d[0].Is("FOREIGN") || d[0].Is("CHECK"))
                 {
+                    int u = d.FindIndex(x => x.Is("UNIQUE"));
+                    if (!temp && u >= 0 && u <= 2)
+                    {   // a unique constraint is an index of the table under the constraint's name (sys.indexes)
+                        var k = StripStorage(d);
+                        int at = k.FindIndex(x => x.IsOp("("));
+                        indexes.Add(Index(true, name, u == 2 ? d[1].Text : "UQ__" + name, k.GetRange(at, SqlTranslator.Close(k, at) - at + 1)));
+                        continue;
+                    }
                     var c = TableConstraint(d, identity);
                     if (c != null) cols.Add(c);
                 }
@@ -42,6 +51,7 @@ namespace SqlServerStandIn
             var sb = new StringBuilder();
             sb.Append(temp ? "CREATE TEMP TABLE " : "CREATE TABLE ").Append(Q(name)).Append(" (").Append(string.Join(", ", cols)).Append(")");
             foreach (var rv in rowversions) sb.Append("; ").Append(RowVersionTrigger(name, rv, temp));
+            foreach (var ix in indexes) sb.Append("; ").Append(ix);
             if (!temp)
             {
                 sb.Append("; ").Append(Record(name, "U", "U", null));
@@ -181,16 +191,16 @@ namespace SqlServerStandIn
             return r;
         }
 
-        /// <summary>CREATE [UNIQUE] [NON]CLUSTERED INDEX name ON table (cols): index names are per table on the server, so the table is put in front.</summary>
+        /// <summary>CREATE [UNIQUE] [NON]CLUSTERED INDEX name ON table (cols) [WITH (...)] [ON filegroup]: index names are per table on
+        /// the server, so the table is put in front (sys.indexes takes it off again). What follows the column list is dropped.</summary>
         public static string CreateIndex(List<SqlToken> t)
         {
-            var d = StripStorage(t);
-            int on = d.FindIndex(x => x.Is("ON"));
-            int idx = d.FindIndex(x => x.Is("INDEX"));
-            string table = d[on + 1].Text, name = d[idx + 1].Text;
-            int close = SqlTranslator.Close(d, on + 2);
-            return "CREATE " + (d.Any(x => x.Is("UNIQUE")) ? "UNIQUE " : "") + "INDEX IF NOT EXISTS " + Q(table + "__" + name) + " ON " + Q(table)
-                + " " + SqlToken.Join(d.GetRange(on + 2, close - on - 1));
+            int idx = t.FindIndex(x => x.Is("INDEX"));
+            int on = t.FindIndex(idx, x => x.Is("ON"));
+            return Index(t.Take(idx).Any(x => x.Is("UNIQUE")), t[on + 1].Text, t[idx + 1].Text, t.GetRange(on + 2, SqlTranslator.Close(t, on + 2) - on - 1));
         }
+
+        private static string Index(bool unique, string table, string name, List<SqlToken> columns) =>
+            "CREATE " + (unique ? "UNIQUE " : "") + "INDEX IF NOT EXISTS " + Q(table + "__" + name) + " ON " + Q(table) + " " + SqlToken.Join(columns);
     }
 }
