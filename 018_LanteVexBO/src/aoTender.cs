@@ -8,7 +8,7 @@ namespace LanteVex.BO
     /// <summary>
     /// Data action for tenders, supporting list selection and lookup by ID or code.
     /// </summary>
-    public class aoTender : aoBase, IActionSelect
+    public class aoTender : aoBase, IActionSelect, IActionGet
     {
         public aoTender(ISessionContext ctx) : base(ctx) { }
 

@@ -34,7 +34,7 @@ namespace LanteVex.Common
         /// <summary>
         /// Open under HKEY_LOCAL_MACHINE. Writing requires rights to change that hive.
         /// </summary>
-        private const string HOOK_PATH = "SOFTWARE\\\\Microsoft\\\\Retail Management System\\\\Store Operations\\\\Hooks";
+        private const string HOOK_PATH = @"SOFTWARE\Microsoft\Retail Management System\Store Operations\Hooks";
 
         System.Collections.Generic.List<RmsHook> _hooks;
 

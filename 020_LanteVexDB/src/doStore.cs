@@ -38,10 +38,9 @@ namespace LanteVex.DB
 		public const string TABLE_NAME = "Store";
 		public const int TABLE_ID = 951001008;
 		/// <summary>
-		/// Unlike the other tables, this select list begins with the SELECT keyword. StoreCode maps
-		/// to Code.
+		/// StoreCode maps to Code.
 		/// </summary>
-		private const string LIST_SELECT = "SELECT A.ID, A.StoreCode, A.Name, A.Region, "
+		private const string LIST_SELECT = "A.ID, A.StoreCode, A.Name, A.Region, "
 		+ "A.Address1, A.Address2, A.City, A.State, A.Zip, A.Country, "
 		+ "A.PhoneNumber, A.FaxNumber"
 		;
