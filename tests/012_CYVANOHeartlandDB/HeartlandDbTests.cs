@@ -161,9 +161,7 @@ namespace Tests.HeartlandDB
             Assert.Equal(12.5m, new doAccountHistory().GetAmount(db.DefaultScope, id, 0));
         }
 
-        // The select names the column "Receiptcompressed" (table: ReceiptCompressed); SQL Server gives the name as
-        // written, the stand-in gives the table's spelling, which the reader's exact-case map does not find.
-        [Fact(Skip = "stubs/SqlServer gives a column's declared name instead of the name as written in the select")]
+        [Fact]
         public void ReceiptReprintListShowsTheSale()
         {
             SqlDatabase db = Installed(_f, "HlReprint");

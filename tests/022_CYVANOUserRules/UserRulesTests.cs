@@ -17,13 +17,7 @@ namespace Tests.UserRules
     /// </summary>
     public class UserRulesTests : IClassFixture<SqlServerFixture>
     {
-        // Configuration.IsColumnExists (run by Build) prepares its command; the stand-in does not
-        // yet answer SqlClient's sp_prepexec. With it (build with SQL_PREPEXEC), these tests pass.
-#if SQL_PREPEXEC
         private const string Blocked = null;
-#else
-        private const string Blocked = "waits for the SQL Server stand-in to run prepared commands (sp_prepexec)";
-#endif
         private readonly SqlServerFixture _f;
         public UserRulesTests(SqlServerFixture f) { _f = f; }
 

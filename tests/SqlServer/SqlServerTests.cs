@@ -198,6 +198,23 @@ namespace Tests.SqlServer
         }
 
         [Fact]
+        public void PreparedCommandRunsAgainWithNewValuesAndPasswordChangeIsTaken()
+        {
+            using (var c = _f.Open())
+            {
+                // 022 Configuration.IsColumnExists prepares its command: sp_prepexec, then sp_execute with the handle
+                var cmd = Cmd(c, "SELECT A.name FROM syscolumns A WHERE A.id = OBJECT_ID(N'Item') AND A.name = @Column");
+                cmd.Parameters.Add("@Column", SqlDbType.NVarChar, 128).Value = "Price";
+                cmd.Prepare();
+                using (var r = cmd.ExecuteReader()) { Assert.True(r.Read()); Assert.Equal("name", r.GetName(0)); }
+                cmd.Parameters["@Column"].Value = "NoSuchColumn";
+                Assert.Null(cmd.ExecuteScalar());
+                // 002 DatabaseSecurity.ChangePassword
+                Assert.Equal(-1, Cmd(c, "EXEC sp_password NULL, @password, @login", null, ("@password", "new"), ("@login", "sa")).ExecuteNonQuery());
+            }
+        }
+
+        [Fact]
         public void ErrorsArriveAsSqlException()
         {
             using (var c = _f.Open())

@@ -19,6 +19,8 @@ namespace SqlServerStandIn
         public int RowCount;
         public bool NoCount;
         public string HostName, HostId;   // HOST_NAME() / HOST_ID(): the client's workstation name and process id from its login
+        public readonly Dictionary<int, string> Prepared = new Dictionary<int, string>();   // sp_prepexec handles: their statements
+        public int LastHandle;
         public readonly Dictionary<string, string> Functions = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
         public int DatabaseId => Database.Equals("master", StringComparison.OrdinalIgnoreCase) ? 1 : 5;
         private static long _descriptors;

@@ -61,7 +61,8 @@ namespace SqlServerStandIn
                 case "CREATE": case "ALTER": case "DROP": Ddl(t); break;
                 case "EXEC": case "EXECUTE":
                     string proc = t.Count > 1 ? t[1].Text : "";
-                    if (!proc.Equals("sp_dbcmptlevel", StringComparison.OrdinalIgnoreCase))
+                    // sp_password: the stand-in checks no passwords, so a new one for any login is taken as it is
+                    if (!proc.Equals("sp_dbcmptlevel", StringComparison.OrdinalIgnoreCase) && !proc.Equals("sp_password", StringComparison.OrdinalIgnoreCase))
                         throw new SqlError(2812, "Could not find stored procedure '" + proc + "'.");
                     break;
                 case "BEGIN": _ctx.Begin(); _w.EnvTransaction(8, _ctx.Descriptor); break;

@@ -66,6 +66,7 @@ namespace SqlServerStandIn
             NestJoins(t);
             ForXmlPath(t);
             Top(t);
+            ColumnNames(t);
             Functions(t, ctx);
             return SqlToken.Join(t);
         }
@@ -179,6 +180,45 @@ namespace SqlServerStandIn
                 t.Insert(p, Raw("LIMIT " + SqlToken.Join(n)));
             }
         }
+
+        /// <summary>The server names a column reference of a select list as written there (A.Col gives Col); SQLite gives the
+        /// table's spelling of it, so such an item gets the written name as its alias.</summary>
+        private static void ColumnNames(List<SqlToken> t)
+        {
+            for (int k = 0; k < t.Count; k++)
+            {
+                if (!t[k].Is("SELECT")) continue;
+                var items = new List<int[]>();
+                int start = k + 1 < t.Count && (t[k + 1].Is("DISTINCT") || t[k + 1].Is("ALL")) ? k + 2 : k + 1, depth = 0, p = start;
+                for (; p < t.Count; p++)
+                {
+                    var x = t[p];
+                    if (x.IsOp("(")) depth++;
+                    else if (x.IsOp(")") && --depth < 0) break;
+                    else if (depth > 0) continue;
+                    else if (x.IsOp(",")) { items.Add(new[] { start, p }); start = p + 1; }
+                    else if (x.IsOp(";") || (x.Kind == Tk.Op && x.Text.StartsWith("LIMIT ")) || (x.Kind == Tk.Word && SelectEnd.Contains(x.Text))) break;
+                }
+                items.Add(new[] { start, p });
+                for (int i = items.Count - 1; i >= 0; i--)
+                {
+                    int a = items[i][0], n = items[i][1] - a;
+                    bool bare = n % 2 == 1 && !(n == 1 && t[a].Kind == Tk.Word && NotNames.Contains(t[a].Text));
+                    for (int j = 0; bare && j < n; j++) bare = j % 2 == 0 ? t[a + j].IsName : t[a + j].IsOp(".");
+                    if (bare) t.InsertRange(a + n, new[] { new SqlToken(Tk.Word, "AS"), new SqlToken(Tk.Quoted, t[a + n - 1].Text) });
+                }
+            }
+        }
+
+        private static readonly HashSet<string> SelectEnd = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
+        {
+            "FROM", "INTO", "WHERE", "GROUP", "HAVING", "ORDER", "UNION", "EXCEPT", "INTERSECT", "FOR"
+        };
+
+        private static readonly HashSet<string> NotNames = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
+        {
+            "NULL", "CURRENT_TIMESTAMP", "CURRENT_USER", "SESSION_USER", "SYSTEM_USER", "USER"
+        };
 
         private static void Functions(List<SqlToken> t, SqlContext ctx)
         {

@@ -1,5 +1,5 @@
 // Stand-in for SQL Server (stubs/SqlServer): one client connection — pre-login, login, SQL batches,
-// sp_executesql calls and transaction-manager requests (begin / commit / rollback).
+// sp_executesql and prepared-command calls and transaction-manager requests (begin / commit / rollback).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -113,14 +113,40 @@ namespace SqlServerStandIn
             return true;
         }
 
-        /// <summary>sp_executesql @stmt, @params, @p1 = v1...: the values become the statement's variables.</summary>
+        /// <summary>sp_executesql @stmt, @params, @p1 = v1...: the values become the statement's variables.
+        /// A prepared command: sp_prepexec @handle OUTPUT, @params, @stmt, values keeps the statement under a new handle,
+        /// sp_execute @handle, values runs it again, sp_unprepare @handle forgets it.</summary>
         private void Rpc(RpcCall call, TdsWriter w)
         {
-            bool exec = call.ProcId == 10 || "sp_executesql".Equals(call.ProcName, StringComparison.OrdinalIgnoreCase);
-            if (!exec) throw new SqlError(2812, "Could not find stored procedure '" + (call.ProcName ?? "#" + call.ProcId) + "'.");
-            string sql = call.Params.Count > 0 ? call.Params[0].Value as string : null;
+            string proc = call.ProcName ?? (call.ProcId == 10 ? "sp_executesql" : call.ProcId == 12 ? "sp_execute"
+                : call.ProcId == 13 ? "sp_prepexec" : call.ProcId == 15 ? "sp_unprepare" : "#" + call.ProcId);
+            string sql;
+            int values;
+            switch (proc.ToLowerInvariant())
+            {
+                case "sp_executesql":
+                    sql = call.Params.Count > 0 ? call.Params[0].Value as string : null;
+                    values = 2;
+                    break;
+                case "sp_prepexec":
+                    sql = call.Params[2].Value as string;
+                    int handle = ++_ctx.LastHandle;
+                    _ctx.Prepared[handle] = sql;
+                    w.ReturnValue(0, "@handle", handle);
+                    values = 3;
+                    break;
+                case "sp_execute":
+                case "sp_unprepare":
+                    int h = Convert.ToInt32(call.Params[0].Value);
+                    if (!_ctx.Prepared.TryGetValue(h, out sql)) throw new SqlError(8179, "Could not find prepared statement with handle " + h + ".");
+                    if (proc.Equals("sp_unprepare", StringComparison.OrdinalIgnoreCase)) { _ctx.Prepared.Remove(h); return; }
+                    values = 1;
+                    break;
+                default:
+                    throw new SqlError(2812, "Could not find stored procedure '" + proc + "'.");
+            }
             _ctx.Vars.Clear();
-            for (int i = 2; i < call.Params.Count; i++) _ctx.Vars[call.Params[i].Key] = call.Params[i].Value;
+            for (int i = values; i < call.Params.Count; i++) _ctx.Vars[call.Params[i].Key] = call.Params[i].Value;
             new SqlEngine(_ctx, w, true).Run(SqlBatch.Parse(sql ?? ""));
         }
 

@@ -126,6 +126,19 @@ namespace SqlServerStandIn
 
         public void ReturnStatus(int value) { _w.Write((byte)0x79); _w.Write(value); }
 
+        /// <summary>RETURNVALUE of an int output parameter (the handle of sp_prepexec).</summary>
+        public void ReturnValue(ushort ordinal, string name, int value)
+        {
+            _w.Write((byte)0xAC);
+            _w.Write(ordinal);
+            BVarChar(name);
+            _w.Write((byte)1);      // output parameter
+            _w.Write(0);            // user type
+            _w.Write((ushort)0);    // flags
+            TypeInfo(ColType.Int);
+            Value(ColType.Int, value);
+        }
+
         public void Results(ResultSet rs)
         {
             _w.Write((byte)0x81);
