@@ -99,10 +99,12 @@ namespace AlbeRel
         /// </summary>
         public static bool MemberExists(object obj, string memberName)
         {
+            // A method of a managed (non-COM) object is found by name and not run by the probe.
+            if (obj != null && !obj.GetType().IsCOMObject && obj.GetType().GetMember(memberName, System.Reflection.MemberTypes.Method, System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance).Length > 0) return true;
             try
             {
-                // The probe reads the member itself, so for a method this call already runs it
-                // once before the caller invokes it again.
+                // On a COM object the probe reads the member itself, so for a method this call
+                // already runs it once before the caller invokes it again.
                 object Value = NewLateBinding.LateGet(obj, null, memberName, new object[0], null, null, null);
                 return (Value != null);
             }
@@ -119,11 +121,12 @@ namespace AlbeRel
         }
 
         /// <summary>
-        /// Overload for indexed properties and methods; objArg is passed to the probe, so the
-        /// member runs with these arguments during the check.
+        /// Overload for indexed properties and methods; objArg is passed to the probe, so on a COM
+        /// object the member runs with these arguments during the check.
         /// </summary>
         public static bool MemberExists(object obj, string memberName, object[] objArg)
         {
+            if (obj != null && !obj.GetType().IsCOMObject && obj.GetType().GetMember(memberName, System.Reflection.MemberTypes.Method, System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance).Cast<System.Reflection.MethodInfo>().Any(m => m.GetParameters().Length == objArg.Length)) return true;
             try
             {
                 object Value = NewLateBinding.LateGet(obj, null, memberName, objArg, null, null, null);

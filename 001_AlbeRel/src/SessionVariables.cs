@@ -32,7 +32,7 @@ namespace AlbeRel
       {
         if (_sessionObject != null)
         {
-          if (PrileRexClassNames.MemberExists(_sessionObject, "Variable"))
+          if (PrileRexClassNames.MemberExists(_sessionObject, "Variable", new object[] { index }))
           {
             Object _value = _sessionType.InvokeMember("Variable", System.Reflection.BindingFlags.GetProperty, null, _sessionObject, new object[] { index });
             if ( _value!= null)

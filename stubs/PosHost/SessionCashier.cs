@@ -15,6 +15,14 @@ namespace PosHost
 
         public string Name { get; set; }
 
+        /// <summary>
+        /// The first word of Name: the host database keeps one name for a cashier.
+        /// </summary>
+        public string FirstName
+        {
+            get { return (Name ?? "").Split(' ')[0]; }
+        }
+
         public string EmailAddress { get; set; }
 
         /// <summary>

@@ -15,6 +15,8 @@ namespace PosHost
 
         public string Description { get; set; }
 
+        public SessionReceiptPrinter ReceiptPrinter { get; set; }
+
         /// <summary>
         /// Null when the host database has no register with that number.
         /// </summary>
@@ -31,6 +33,7 @@ namespace PosHost
                         ID = dr.GetInt32(0),
                         Number = dr.GetInt32(1),
                         Description = dr.IsDBNull(2) ? null : dr.GetString(2),
+                        ReceiptPrinter = new SessionReceiptPrinter { Name = "Register" + dr.GetInt32(1) },
                     };
                 }
             }
