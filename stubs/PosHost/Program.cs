@@ -62,6 +62,7 @@ namespace PosHost
             // COM finds the class through the registry; here the gateway's assembly is loaded so
             // that CreateObject resolves the loaded class carrying the ProgID.
             Assembly.LoadFrom(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "LanteVexPOS2.dll"));
+            Assembly.LoadFrom(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "OPOS.dll")); // the receipt printer's OPOS control, found by its Guid
             dynamic gateway = Microsoft.VisualBasic.Interaction.CreateObject("LanteVexPOS2.Gateway");
 
             gateway.InitObject();
@@ -223,6 +224,7 @@ namespace PosHost
                         case "--host": Host = args[++i]; break;
                         case "--register": Register = Convert.ToInt32(args[++i]); break;
                         case "--no-hook": NoHook = true; break;
+                        case "--sale": Session.Sale = args[++i]; break;
                         default: Commands.Add(args[i]); break;
                     }
                 }
