@@ -30,10 +30,7 @@ namespace PosHost
                 Register = SessionRegister.Read(conn, registerNumber);
                 Configuration = SessionConfiguration.Read(conn);
             }
-            if (Sale != null)
-            {
-                Transaction = SessionTransaction.Parse(Sale, connection);
-            }
+            Transaction = SessionTransaction.Parse(Sale ?? "", connection);
         }
 
         public SessionCashier Cashier { get; set; }
@@ -45,7 +42,8 @@ namespace PosHost
         public SessionTransaction Transaction { get; set; }
 
         /// <summary>
-        /// The sale on the till (PosHost's --sale), read into Transaction by each new session.
+        /// The sale on the till (PosHost's --sale), read into Transaction by each new session; none
+        /// gives an empty sale.
         /// </summary>
         public static string Sale;
 
