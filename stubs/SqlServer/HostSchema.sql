@@ -50,7 +50,7 @@ CREATE TABLE Customer (ID int IDENTITY(1,1) NOT NULL PRIMARY KEY, HQID int NOT N
   CustomDate1 datetime NULL, CustomDate2 datetime NULL, CustomDate3 datetime NULL, CustomDate4 datetime NULL, CustomDate5 datetime NULL,
   DBTimeStamp timestamp)
 CREATE TABLE CustomButtons (ID int IDENTITY(1,1) NOT NULL PRIMARY KEY, Number int NOT NULL, Style int NOT NULL DEFAULT 0,
-  Command nvarchar(255) NULL, Caption nvarchar(50) NULL, Picture nvarchar(255) NULL)
+  Command nvarchar(255) NULL, Caption nvarchar(50) NULL, Picture image NULL)
 CREATE TABLE Department (ID int IDENTITY(1,1) NOT NULL PRIMARY KEY, HQID int NOT NULL DEFAULT 0, code nvarchar(17) NULL, Name nvarchar(30) NULL, DBTimeStamp timestamp)
 CREATE TABLE Employee (ID int IDENTITY(1,1) NOT NULL PRIMARY KEY, Number nvarchar(9) NOT NULL)
 CREATE TABLE Item (ID int IDENTITY(1,1) NOT NULL PRIMARY KEY, HQID int NOT NULL DEFAULT 0, LastUpdated datetime NULL,

@@ -1,7 +1,3 @@
-// Compiled once 003 has every file in its build (then 018 enters it) and the SQL stand-in runs the sp_prepexec calls that
-// 022 sends through SqlCommand.Prepare on every logon; until then define RMS018 to run them. Item save still fails on
-// the stand-in (LastUpdated concurrency check, see the 018 report).
-#if RMS018
 using System;
 using System.Linq;
 using System.Net;
@@ -108,11 +104,13 @@ namespace Tests.LanteVex
             F.Exec("INSERT INTO Item (ItemLookupCode, Description, Price, LastUpdated, DateCreated) VALUES (N'E1', N'Edit me', 1, '2024-01-02T10:00:00', '2024-01-02T10:00:00')");
             var items = new boItem(F.LoggedOn());
             int id = items.Get("E1", true, borItemViewMode.Base).ID;
-            borItemEdit it = items.Edit(id, borItemEditMode.Full);
+            borItemEdit it = items.Edit(id, borItemEditMode.Full), stale = items.Edit(id, borItemEditMode.Full);
             it.Description = "Renamed item";
             it.Update();
             Assert.Equal("Renamed item", items.Edit(id, borItemEditMode.Base).Description);
-            Assert.Throws<ValidationException>(() => it.Price = -1);
+            stale.Description = "Late edit";
+            Assert.Throws<DatabaseException>(() => stale.Update());
+            Assert.Throws<ValidationException>(() => it.SerialNumberCount = 1);
         }
 
         [Fact]
@@ -198,4 +196,3 @@ namespace Tests.LanteVex
         }
     }
 }
-#endif

@@ -1,7 +1,3 @@
-// Compiled once 003 has every file in its build (then 018 enters it) and the SQL stand-in runs the sp_prepexec calls that
-// 022 sends through SqlCommand.Prepare on every logon; until then define RMS018 to run them. Item save still fails on
-// the stand-in (LastUpdated concurrency check, see the 018 report).
-#if RMS018
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -77,4 +73,3 @@ namespace Tests.LanteVex
         public void Dispose() { Server.Dispose(); }
     }
 }
-#endif

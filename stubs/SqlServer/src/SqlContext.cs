@@ -72,6 +72,7 @@ namespace SqlServerStandIn
             Conn.CreateFunction("tsql_stuff", (string v, long start, long length, string insert) => SqlValues.Stuff(v, start, length, insert));
             Conn.CreateFunction("tsql_xml", (string v) => v?.Replace("&", "&amp;").Replace("<", "&lt;").Replace(">", "&gt;"));
             Conn.CreateFunction("tsql_datediff", (string part, object a, object b) => SqlValues.DateDiff(part, a, b));
+            Conn.CreateFunction("tsql_datetime", (object v) => SqlValues.DateColumn(v));
             Conn.CreateFunction("tsql_dateadd", (string part, object n, object d) => SqlValues.DateAdd(part, n, d));
         }
 

@@ -1,6 +1,7 @@
 // Stand-in for SQL Server (stubs/SqlServer): rewrites CREATE / ALTER / DROP statements as the code writes them into SQLite DDL.
 // Identity columns become INTEGER PRIMARY KEY AUTOINCREMENT, rowversion / timestamp columns get a fresh 8-byte value on insert
-// (default) and on every update (trigger), text columns compare without case as under the server's default collation.
+// (default) and on every update (trigger), text columns compare without case as under the server's default collation,
+// datetime columns keep one text form of a value (triggers, SqlValues.StoredDate) so that equal datetimes compare equal.
 // The catalog rows SQLite lacks (creation time, constraints, functions) go to the table tsql_objects behind sysobjects.
 using System;
 using System.Collections.Generic;
@@ -30,6 +31,7 @@ namespace SqlServerStandIn
             var cols = new List<string>();
             var rowversions = new List<string>();
             var indexes = new List<string>();
+            var dates = new List<string>();
             foreach (var d in defs)
             {
                 if (d.Count == 0) continue;
@@ -46,11 +48,16 @@ namespace SqlServerStandIn
                     var c = TableConstraint(d, identity);
                     if (c != null) cols.Add(c);
                 }
-                else cols.Add(Column(d, identity, rowversions, ctx));
+                else
+                {
+                    cols.Add(Column(d, identity, rowversions, ctx));
+                    if (Dated(d)) dates.Add(d[0].Text);
+                }
             }
             var sb = new StringBuilder();
             sb.Append(temp ? "CREATE TEMP TABLE " : "CREATE TABLE ").Append(Q(name)).Append(" (").Append(string.Join(", ", cols)).Append(")");
             foreach (var rv in rowversions) sb.Append("; ").Append(RowVersionTrigger(name, rv, temp));
+            foreach (var dt in dates) foreach (var tr in DateTriggers(name, dt, temp)) sb.Append("; ").Append(tr);
             foreach (var ix in indexes) sb.Append("; ").Append(ix);
             if (!temp)
             {
@@ -84,6 +91,19 @@ namespace SqlServerStandIn
         private static string RowVersionTrigger(string table, string column, bool temp) =>
             (temp ? "CREATE TEMP TRIGGER " : "CREATE TRIGGER ") + Q(table + "__rowversion") + " AFTER UPDATE ON " + Q(table)
             + " FOR EACH ROW BEGIN UPDATE " + Q(table) + " SET " + Q(column) + " = randomblob(8) WHERE rowid = NEW.rowid; END";
+
+        private static bool Dated(List<SqlToken> d) => d.Count > 1 && (d[1].Is("datetime") || d[1].Is("smalldatetime") || d[1].Is("date"));
+
+        /// <summary>A value written to a datetime column is stored in the text form of SqlValues.StoredDate (a literal such as
+        /// '2024-01-02T10:00' or GETDATE() as much as a parameter), as the server keeps every datetime in one form.</summary>
+        private static IEnumerable<string> DateTriggers(string table, string column, bool temp)
+        {
+            string body = " FOR EACH ROW WHEN NEW." + Q(column) + " IS NOT tsql_datetime(NEW." + Q(column) + ") BEGIN UPDATE " + Q(table)
+                + " SET " + Q(column) + " = tsql_datetime(NEW." + Q(column) + ") WHERE rowid = NEW.rowid; END";
+            string create = temp ? "CREATE TEMP TRIGGER " : "CREATE TRIGGER ";
+            yield return create + Q(table + "__" + column + "__datetime_i") + " AFTER INSERT ON " + Q(table) + body;
+            yield return create + Q(table + "__" + column + "__datetime_u") + " AFTER UPDATE OF " + Q(column) + " ON " + Q(table) + body;
+        }
 
         /// <summary>Drops CLUSTERED / NONCLUSTERED, WITH (...) options and ON [filegroup] (but not ON DELETE / ON UPDATE).</summary>
         private static List<SqlToken> StripStorage(List<SqlToken> d)
@@ -178,6 +198,7 @@ namespace SqlServerStandIn
                 {
                     var rv = new List<string>();
                     r.Add("ALTER TABLE " + table + " ADD COLUMN " + Column(d, null, rv, ctx));
+                    if (Dated(d)) r.AddRange(DateTriggers(t[2].Text, d[0].Text, t[2].Text.StartsWith("#")));
                     foreach (var c in rv)
                     {
                         r.Add("UPDATE " + table + " SET " + Q(c) + " = randomblob(8)");
@@ -187,7 +208,11 @@ namespace SqlServerStandIn
             }
             else if (t.Count > 4 && t[3].Is("DROP") && t[4].Is("COLUMN"))
                 foreach (var d in SqlTranslator.SplitCommas(t.Skip(5).ToList()))
+                {
+                    r.Add("DROP TRIGGER IF EXISTS " + Q(t[2].Text + "__" + d[0].Text + "__datetime_i"));
+                    r.Add("DROP TRIGGER IF EXISTS " + Q(t[2].Text + "__" + d[0].Text + "__datetime_u"));
                     r.Add("ALTER TABLE " + table + " DROP COLUMN " + Q(d[0].Text));
+                }
             return r;
         }
 

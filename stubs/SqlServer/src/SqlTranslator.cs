@@ -8,8 +8,8 @@ namespace SqlServerStandIn
 {
     internal static class SqlTranslator
     {
-        /// <summary>SQLite text of GETDATE(): the stored datetime form 'yyyy-MM-dd HH:mm:ss.fff'.</summary>
-        public const string Now = "strftime('%Y-%m-%d %H:%M:%f','now','localtime')";
+        /// <summary>SQLite text of GETDATE(): the stored datetime form 'yyyy-MM-dd HH:mm:ss.fff' (1/300 s).</summary>
+        public const string Now = "tsql_datetime(strftime('%Y-%m-%d %H:%M:%f','now','localtime'))";
 
         private static readonly HashSet<string> Hints = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
         {

@@ -22,7 +22,7 @@ namespace SqlServerStandIn
                 case null: return DBNull.Value;
                 case DBNull _: return DBNull.Value;
                 case bool b: return b ? 1L : 0L;
-                case DateTime d: return d.ToString(DateFormat, Inv);
+                case DateTime d: return StoredDate(d);
                 case decimal m: return (double)m;
                 case Guid g: return g.ToString("D").ToUpperInvariant();
                 case float f: return (double)f;
@@ -115,6 +115,22 @@ namespace SqlServerStandIn
             return v;
         }
 
+        /// <summary>The stored text of a datetime: rounded to the server's 1/300 second and shown in milliseconds as the server
+        /// shows it (.000, .003, .007), so that a value read back and sent again as a parameter is the same text.</summary>
+        public static string StoredDate(DateTime d)
+        {
+            double n = Math.Round(d.TimeOfDay.Ticks * 300.0 / TimeSpan.TicksPerSecond, MidpointRounding.AwayFromZero);
+            return d.Date.AddMilliseconds(Math.Round(n * 10 / 3)).ToString(DateFormat, Inv);
+        }
+
+        /// <summary>A value written to a datetime column (tsql_datetime, see SqlDdl): its stored text; a value that is no date stays.</summary>
+        public static object DateColumn(object v)
+        {
+            if (v == null || v is DBNull || v is byte[]) return v;
+            try { return StoredDate(ToDate(v)); }
+            catch (Exception e) when (e is FormatException || e is ArgumentOutOfRangeException) { return v; }
+        }
+
         public static DateTime ToDate(object v)
         {
             if (v is DateTime dt) return dt;
@@ -136,7 +152,7 @@ namespace SqlServerStandIn
             {
                 case "datetime": case "smalldatetime": case "date": case "datetime2":
                     var d = ToDate(v);
-                    return (t == "date" ? d.Date : d).ToString(DateFormat, Inv);
+                    return StoredDate(t == "date" ? d.Date : d);
                 case "int": case "bigint": case "smallint": case "tinyint": case "bit":
                     return System.Convert.ToInt64(System.Convert.ToDouble(Number(v), Inv));
                 case "money": case "decimal": case "numeric": case "float": case "real": case "smallmoney":
@@ -208,7 +224,7 @@ namespace SqlServerStandIn
                 case "mm": case "m": case "month": x = x.AddMonths((int)k); break;
                 default: x = x.AddSeconds(k * Seconds(part)); break;
             }
-            return x.ToString(DateFormat, Inv);
+            return StoredDate(x);
         }
     }
 }
