@@ -139,8 +139,8 @@ GO
 CREATE FUNCTION dbo.fnGetStoreID() RETURNS int AS BEGIN RETURN (SELECT TOP 1 ID FROM Store WHERE IsLocalStore = 1) END
 GO
 -- A few rows: the store's configuration, one store, register, cashier, department, category, supplier, tender and item.
-INSERT INTO Configuration (StoreID, StoreName, StoreAddress1, StoreCity, StoreState, StoreZip, StoreCountry, StorePhone, TaxSystem, LastUpdated)
-  VALUES (1, N'Test Store', N'1 Main Street', N'Springfield', N'IL', N'62701', N'USA', N'555-0100', 0, GETDATE())
+INSERT INTO Configuration (StoreID, StoreName, StoreAddress1, StoreAddress2, StoreCity, StoreState, StoreZip, StoreCountry, StorePhone, TaxSystem, LastUpdated)
+  VALUES (1, N'Test Store', N'1 Main Street', N'', N'Springfield', N'IL', N'62701', N'USA', N'555-0100', 0, GETDATE())
 INSERT INTO Store (StoreCode, Name, City, State, Country, IsLocalStore) VALUES (N'S1', N'Test Store', N'Springfield', N'IL', N'USA', 1)
 INSERT INTO Register (Number, Description) VALUES (1, N'Register 1')
 INSERT INTO Cashier (Number, Name, Password, StoreID) VALUES (N'1', N'Test Cashier', N'', 1)

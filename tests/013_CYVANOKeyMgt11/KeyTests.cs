@@ -37,7 +37,7 @@ namespace Tests.KeyMgt11
             Assert.Equal(3, reason);     // no RR_AppKey table
         }
 
-        [Fact(Skip = "Waits for stubs/SqlServer: sysobjects.crdate (datetime) and the constraint rows of RR_AppKey (parent_obj, type K / D), DB_ID(), HOST_ID(), HOST_NAME()")]
+        [Fact]
         public void Validate_RefusesAMadeUpKey()
         {
             var key = new Key { SoftwareID = 7, SoftwareKey = "SOFTWARE-KEY" };

@@ -34,8 +34,6 @@ namespace Tests.MisaRen
         private static void Leave(Control c) =>
             typeof(Control).GetMethod("OnLeave", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { EventArgs.Empty });
 
-        private const string NeedsCrdate = "Waits for stubs/SqlServer: sysobjects.crdate (a datetime) is NULL there, and DotNetKey.GetStoreDBKeys reads it";
-
         /// <summary>The host's part (as WebRegister does before it opens the form), then the user fills in FrmStore.</summary>
         private Ui StoreForm(Action<FrmStore> submit)
         {
@@ -73,7 +71,7 @@ namespace Tests.MisaRen
                 });
         }
 
-        [Fact(Skip = NeedsCrdate)]
+        [Fact]
         public void FrmStore_SavesTheStoreThenShowsTheServersRefusal()
         {
             var ui = StoreForm(fs =>
