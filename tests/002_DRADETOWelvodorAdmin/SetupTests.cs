@@ -141,8 +141,7 @@ namespace Tests.Admin
 
             Assert.Equal(2, ui.Messages.Count);
             Assert.Equal(ResAppText.Text("ERR_INVALID_PASSWORD"), ui.Messages[0]);
-            // The stand-in lacks sp_password (reported); a real server confirms the change.
-            Assert.True(ui.Messages[1] == ResAppText.Text("MSG_PASSWORD_CHANGE") || ui.Messages[1].Contains("sp_password"), ui.Messages[1]);
+            Assert.Equal(ResAppText.Text("MSG_PASSWORD_CHANGE"), ui.Messages[1]);
         }
     }
 }
