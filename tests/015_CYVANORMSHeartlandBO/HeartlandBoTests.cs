@@ -1,6 +1,3 @@
-// Compiled once 005, 003 (and 018) are in the build and 012/015's files leave their <Compile Remove> lists: then
-// drop this guard (BO003 as in tests/003, HEARTLAND13 for these); until then they would break the test build.
-#if BO003 && HEARTLAND13
 using System;
 using System.Collections;
 using System.Data;
@@ -29,10 +26,10 @@ namespace Tests.HeartlandBO
         private readonly SqlServerFixture _f;
         public HeartlandBoTests(SqlServerFixture f) { _f = f; }
 
-        private BoTestContext NewContext(string name)
+        internal static BoTestContext NewContext(SqlServerFixture f, string name)
         {
-            SqlDatabase db = HeartlandDbTests.Installed(_f, name);
-            var ctx = new BoTestContext(_f.ConnectionString(name));
+            SqlDatabase db = HeartlandDbTests.Installed(f, name);
+            var ctx = new BoTestContext(f.ConnectionString(name));
             // the host descriptor a retail session stores (schema before 3: cashiers in Cashier)
             ctx.Storage.Add((DescriptorRms)Activator.CreateInstance(typeof(DescriptorRms),
                 BindingFlags.NonPublic | BindingFlags.Instance, null, new object[] { false, "2.0" }, null));
@@ -43,7 +40,7 @@ namespace Tests.HeartlandBO
         [Fact]
         public void LicenceLoadRefusesWithoutAValidKeyAndRegistersNothing()
         {
-            BoTestContext ctx = NewContext("HbLicence");
+            BoTestContext ctx = NewContext(_f, "HbLicence");
             var ex = Assert.Throws<Exception>(() => new ContextBuilder().BuildModule(ctx));
             Assert.Contains("licence", ex.Message);
             Assert.False(ctx.Application.Licenses.ContainsKey(120));
@@ -54,7 +51,7 @@ namespace Tests.HeartlandBO
         [Fact]
         public void CardTypesAreListedEditedAndSaved()
         {
-            BoTestContext ctx = NewContext("HbCard");
+            BoTestContext ctx = NewContext(_f, "HbCard");
             new SqlDatabase(_f.ConnectionString("HbCard")).DefaultScope.ExecuteNonQuery(
                 new SqlDatabase(_f.ConnectionString("HbCard")).GetSqlStringCommand("INSERT INTO Tender (Code, Description) VALUES (N'VI', N'Visa')"));
             var bo = (boCardType)ObjectFactory.GetObject(typeof(boCardType), ctx);
@@ -80,7 +77,7 @@ namespace Tests.HeartlandBO
         [Fact]
         public void RegisterDevicesAreEditedAndSaved()
         {
-            BoTestContext ctx = NewContext("HbDevice");
+            BoTestContext ctx = NewContext(_f, "HbDevice");
             var db = new SqlDatabase(_f.ConnectionString("HbDevice"));
             var bo = (boDevoiceCode)ObjectFactory.GetObject(typeof(boDevoiceCode), ctx);
             borDevoiceCodeEdit bor = bo.Edit(0, borDevoiceCodeEditMode.Multiple);
@@ -97,32 +94,9 @@ namespace Tests.HeartlandBO
         }
 
         [Fact]
-        public void ModuleSettingsAreSavedAsXmlAndPortIsRequired()
-        {
-            BoTestContext ctx = NewContext("HbSettings");
-            var bo = (boHeartlandConfiguration)ObjectFactory.GetObject(typeof(boHeartlandConfiguration), ctx);
-            bo.Load();
-            bo.RecordLog = true;
-            bo.RecordLogUpTo = new DateTime(2030, 1, 31);
-            bo.FSNNumber = "1234567";
-            bo.Port = "";
-            Assert.ThrowsAny<Exception>(() => bo.Save());
-            bo.Port = "8080";
-            bo.Save();
-
-            var again = (boHeartlandConfiguration)ObjectFactory.GetObject(typeof(boHeartlandConfiguration), ctx);
-            again.Load();
-            Assert.Equal("8080", again.Port);
-            Assert.True(again.RecordLog);
-            Assert.Equal(new DateTime(2030, 1, 31), again.RecordLogUpTo);
-            Assert.Equal("1234567", again.FSNNumber);
-            Assert.Equal("8080", new ContexHelper(ctx).HeartlandSettings.HeartlandConfiguration.HeartlandGeneral.Port);
-        }
-
-        [Fact]
         public void TokenAndTipListsShowTheCustomerAndCashier()
         {
-            BoTestContext ctx = NewContext("HbLists");
+            BoTestContext ctx = NewContext(_f, "HbLists");
             var db = new SqlDatabase(_f.ConnectionString("HbLists"));
             int tokenId = doTokenList.InsertCustomerToken(db.DefaultScope, new Hashtable { { "CustomerID", 1 }, { "CardType", "VISA" },
                 { "CardNumber", "************1111" }, { "TokenNumber", "TK1" }, { "ExpDate", DateTime.Today.AddYears(1) },
@@ -184,4 +158,3 @@ namespace Tests.HeartlandBO
         }
     }
 }
-#endif
