@@ -138,7 +138,7 @@ namespace Tests.HeartlandDB
         }
 
         /// <summary>A card sale's history row as the POS writes it, on transaction 42.</summary>
-        private static int WriteHistory(SqlDatabase db)
+        internal static int WriteHistory(SqlDatabase db)
         {
             Exec(db, "INSERT INTO RRHeartland_NumberSequence (TerminalID, MajorNumber, MinorNumber, TerminalNum) VALUES (N'0001', 0, 5, 1)");
             Exec(db, "INSERT INTO [Transaction] (TransactionNumber, CustomerID) VALUES (42, 0)");

@@ -94,7 +94,7 @@ namespace Tests.HeartlandBO
         }
 
         [Fact]
-        public void TokenAndTipListsShowTheCustomerAndCashier()
+        public void TokenTipAndReceiptListsShowTheirRows()
         {
             BoTestContext ctx = NewContext(_f, "HbLists");
             var db = new SqlDatabase(_f.ConnectionString("HbLists"));
@@ -116,6 +116,13 @@ namespace Tests.HeartlandBO
             borTipTranList tip = Assert.Single(tips);
             Assert.Equal("1", tip.CashierNumber);
             Assert.False(tip.SelectToDeAuth);
+
+            HeartlandDbTests.WriteHistory(db);
+            var receipts = (boReceiptReprintList)ObjectFactory.GetObject(typeof(boReceiptReprintList), ctx);
+            receipts.Load(0);
+            borReceiptReprintList receipt = Assert.Single(receipts);
+            Assert.Equal(42, receipt.TransactionNumber);
+            Assert.Equal("Yes", receipt.SignExist);
         }
 
         [Fact]
