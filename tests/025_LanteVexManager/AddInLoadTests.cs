@@ -14,7 +14,7 @@ namespace Tests.LanteVexManager
         [Fact]
         public void FactoryLoadsTheManagerInItsOwnDomainAndUnloadDropsIt()
         {
-            string bin = Path.GetDirectoryName(typeof(LanteVex.Manager.RmsAddIn).Assembly.Location);
+            string bin = Path.GetDirectoryName(typeof(global::LanteVex.Manager.RmsAddIn).Assembly.Location);
             IRmsAddIn addin = AddInFactory.Create(bin);
             try
             {

@@ -63,12 +63,15 @@ namespace Tests.LanteVexPOS2
         {
             using (var sql = new SqlServerFixture())
             {
+                Tests.LanteVexForms.CoreDatabase.Install(sql.ConnectionString());
                 var gateway = new Gateway();
                 gateway.InitObject();
                 Assert.True(gateway.BuildWithoutHookPrompt(sql.ConnectionString()));
                 Assert.Equal(2, gateway.Status);
                 Assert.True(gateway.Module(100));
                 Assert.Null(gateway.GetText(999, "ERR_HOOK_PENDING"));
+                Assert.Equal("POS Hooks", gateway.GetText(100, "FRM_POS_HOOK"));
+                Assert.Equal("0", gateway.GetData(100, 1));
 
                 // A cashier the store does not know gets an anonymous session.
                 gateway.LogIn("999");

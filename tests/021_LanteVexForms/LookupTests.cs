@@ -1,0 +1,84 @@
+// Compiled once 021 and 025 RmsAddIn leave their <Compile Remove> lists (021 waits on 020's TenderType.IfcCash /
+// IfcCreditCard, ItemType.Service, ItemClassType.General; RmsAddIn on 002 ApplicationBuilder): then drop this guard.
+#if LANTEVEX025
+using System;
+using System.Reflection;
+using System.Windows.Forms;
+using DRADETO.Welvodor.Forms;
+using LanteVex.BO;
+using LanteVex.Forms;
+using LanteVex.Manager;
+using Tests.SqlServer;
+using Xunit;
+
+namespace Tests.LanteVexForms
+{
+    /// <summary>
+    /// The core module's lookups as the POS add-in runs them: built on the store database through 025 RmsAddIn, the
+    /// module's LookupTable opens the pick-list, the user picks a row with OK and the record comes back.
+    /// </summary>
+    public class LookupTests : IDisposable
+    {
+        private readonly SqlServerFixture _sql = new SqlServerFixture();
+        private readonly RmsAddIn _addin = new RmsAddIn();
+        private readonly ModuleContext _core;
+
+        public LookupTests()
+        {
+            using (var c = _sql.Open())
+                new System.Data.SqlClient.SqlCommand("INSERT INTO ItemClass (ItemLookupCode, Description, ClassType) VALUES ('CL1', 'Shirts', 0)", c).ExecuteNonQuery();
+            CoreDatabase.Install(_sql.ConnectionString());
+            Assert.True(_addin.BuildWithoutHook(_sql.ConnectionString(), "POS2"));
+            _addin.LogIn("1:1");
+            var manager = (IModuleManager)typeof(RmsAddIn).GetField("_manager", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(_addin);
+            _core = (ModuleContext)manager[100];
+        }
+
+        public void Dispose()
+        {
+            _addin.Close();
+            _sql.Dispose();
+        }
+
+        private static string Code(object record) => ((DRADETO.Welvodor.Common.ILookupable)record).LookupCode;
+
+        private object Pick(string table, int subtype, string key, bool ok = true)
+        {
+            object found = null;
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms)
+                {
+                    if (f.Modal && f.Visible && f is frmBaseList)
+                    {
+                        timer.Stop();
+                        f.BeginInvoke((Action)(() => ((IButtonControl)f.Controls.Find(ok ? "cmdOK" : "cmdCancel", true)[0]).PerformClick()));
+                        break;
+                    }
+                }
+            };
+            timer.Start();
+            try { found = _core.LookupTable(table, subtype, null, key); }
+            finally { timer.Stop(); timer.Dispose(); }
+            return found;
+        }
+
+        [Fact]
+        public void EachLookupReturnsThePickedRecord()
+        {
+            Assert.Equal("1001", Code(Pick("Item", 0, "1001")));
+            Assert.Equal("C1", Code(Pick("Customer", 0, "C1")));
+            Assert.Equal("SUP1", Code(Pick("Supplier", 0, "SUP1")));
+            Assert.Equal("Cash", Code(Pick("Tender", 0, "Cash")));
+            Assert.Equal("CL1", Code(Pick("ItemClass", 0, "CL1")));
+        }
+
+        [Fact]
+        public void CancelReturnsNothing()
+        {
+            Assert.Null(Pick("Item", 0, "1001", ok: false));
+        }
+    }
+}
+#endif
