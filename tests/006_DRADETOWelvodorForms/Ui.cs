@@ -15,6 +15,7 @@ namespace Tests.WelvodorForms
         public readonly List<string> Messages = new List<string>();
         private readonly Dictionary<Type, Action<Form>> _steps = new Dictionary<Type, Action<Form>>();
         private readonly HashSet<Form> _seen = new HashSet<Form>();
+        private Exception _failed;
 
         public Ui On<T>(Action<T> step) where T : Form
         {
@@ -39,13 +40,19 @@ namespace Tests.WelvodorForms
                     else if (_steps.TryGetValue(f.GetType(), out Action<Form> step))
                     {
                         _seen.Add(f);
-                        f.BeginInvoke((Action)(() => step(f)));
+                        f.BeginInvoke((Action)(() =>
+                        {
+                            // A failed step closes its form, so the test fails instead of waiting on it.
+                            try { step(f); }
+                            catch (Exception ex) { _failed = _failed ?? ex; f.Close(); }
+                        }));
                     }
                 }
             };
             timer.Start();
             try { start(); }
             finally { timer.Stop(); timer.Dispose(); }
+            if (_failed != null) throw new InvalidOperationException("step failed", _failed);
         }
 
         public static T Find<T>(Control form, string name) where T : Control => (T)form.Controls.Find(name, true)[0];
