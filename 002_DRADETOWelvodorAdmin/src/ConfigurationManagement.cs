@@ -68,7 +68,7 @@ namespace DRADETO.Welvodor.Admin
             return ((NameAttribute)Attribute.GetCustomAttribute(section.GetType(), typeof(NameAttribute))).Name;
         }
 
-        private static string GetFileName(string file)
+        internal static string GetFileName(string file)
         {
             if (string.IsNullOrEmpty(file))
             {

@@ -38,7 +38,8 @@ namespace LanteVex.BO
   public enum borItemViewMode
   {
     Base = 0,
-    Full = 1
+    Full = 1,
+    Minimal = Base
   }
 
   public enum borItemEditMode

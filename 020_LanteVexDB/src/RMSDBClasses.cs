@@ -52,6 +52,7 @@ namespace LanteVex.DB
         Matrix = 0,
         Assembly = 1,
         LotMatrix = 2,
+        General = Matrix,
     }
 
     public enum ItemCommissionMode
@@ -87,6 +88,8 @@ namespace LanteVex.DB
         NonInventory = 7,
         Assembly = 8,
         Voucher = 9,
+        Service = NonInventory,
+        NonMerchandise = NonInventory,
     }
 
     public enum TaxSystemEnum
@@ -113,5 +116,7 @@ namespace LanteVex.DB
         Voucher = 8,
         DebitCard = 9,
         POS2009Other = 11,
+        IfcCash = Cash,
+        IfcCreditCard = CreditCard,
     }
 }
