@@ -49,13 +49,14 @@ namespace CYVANO.RMS.Heartland.Forms
             this.Tia = new System.Timers.Timer();
             GC.KeepAlive(this.Tia);
             this.Tia.Interval = 2000.0;
+            this.Tia.SynchronizingObject = this; // the copy updates labels and closes the form: run it on the form's thread
             this.Tia.Enabled = true;
             this.Tia.Elapsed += new ElapsedEventHandler(this.Tia_Elapsed);
             this.Tia.Start();
         }
 
         /// <summary>
-        /// Runs on a thread-pool thread; stopping the timer and removing the handler first keeps
+        /// Runs on the form's thread (SynchronizingObject); stopping the timer and removing the handler first keeps
         /// the copy to one run.
         /// </summary>
         private void Tia_Elapsed(object sender, ElapsedEventArgs e)

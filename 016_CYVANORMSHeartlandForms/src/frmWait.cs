@@ -86,7 +86,6 @@ namespace CYVANO.RMS.Heartland.Forms
                 base.DialogResult = DialogResult.OK;
                 this.Cursor = Cursors.Default;
                 this.Close();
-                base.Dispose();
                 GC.Collect();
             }
             catch (Exception ex)

@@ -169,7 +169,9 @@ namespace CYVANO.RMS.Heartland.Forms
                 else
                 {
                     _PrevAccHistID = id;
-                    _AccHistIDs.Add(Convert.ToString(id));
+                    // a tip adjustment changes a tender already in the sale: voiding that tender takes it back
+                    if (tran.TranCode != TransactionCodes.Adjust && tran.TranCode != TransactionCodes.AdjustByRecordNo)
+                        _AccHistIDs.Add(Convert.ToString(id));
                     _IsCardApproved = "1";
                 }
             }
@@ -682,7 +684,7 @@ namespace CYVANO.RMS.Heartland.Forms
         {
             Settings(ctx);
             Transaction tran = new Transaction();
-            tran.TranType = TransactionTypes.Credit;
+            tran.TranType = TransactionTypes.TokenisationRequest;
             tran.TranCode = TransactionCodes.AuthOnly;
             tran.POS2Info.CustomerID = Int(param);
             tran.POS2Info.RegisterID = _RegisterID;
@@ -703,23 +705,21 @@ namespace CYVANO.RMS.Heartland.Forms
             return result;
         }
 
+        /// <summary>
+        /// The tokenisation request for the customer's card presented at the terminal (frmWait asks for a token
+        /// when EnableToken is set; HeartlandRequest keeps it for the customer). Returns the token's ID, "" when
+        /// none came back.
+        /// </summary>
         private static string Tokenise(ModuleContext ctx, Transaction tran)
         {
-            HeartlandClientConfiguration cfg = Settings(ctx);
-            SqlDatabaseScope scope = Scope(ctx);
             if (tran.POS2Info.CustomerID == 0)
             {
                 MessageBox.Show("Please select a customer first.", TITLE, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return "";
             }
-            string ip = new doDeviceSettings().GetServerAddress(scope, tran.POS2Info.RegisterID);
-            if (string.IsNullOrEmpty(ip) || string.IsNullOrEmpty(cfg.HeartlandGeneral.Port))
-            {
-                MessageBox.Show("Please check Port and Server address information.", TITLE, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            string request, response;
+            if (!Send(ctx, tran, false, out request, out response))
                 return "";
-            }
-            HeartlandRequest req = new HeartlandRequest();
-            req.SendHeartlandRequest(tran, cfg.HeartlandGeneral.Port, ip, cfg.HeartlandGeneral.EnableToken, scope);
             if (tran.TransactionStatus != TransactionStatus.Approved || tran.POS2Info.TokenID == 0)
             {
                 MessageBox.Show("No token: " + tran.POS2Info.Errormessage, TITLE, MessageBoxButtons.OK, MessageBoxIcon.Hand);

@@ -14,8 +14,6 @@ using DRADETO.Welvodor.DB;
 using DRADETO.Welvodor.Forms;
 using LanteVex.AddIn;
 using LanteVex.BO;
-using Tests.HeartlandDB;
-using Tests.MisaRen;
 using Tests.SqlServer;
 using Xunit;
 
@@ -54,15 +52,14 @@ namespace Tests.HeartlandForms
 
         internal static Pos Open(SqlServerFixture sql, int terminalPort, string name, bool device = true)
         {
-            SqlDatabase db = HeartlandDbTests.Installed(sql, name);
+            SqlDatabase db = Store.Installed(sql, name);
             var pos = new Pos { Db = db };
             pos.Exec("INSERT INTO Register (Number, Description) VALUES (1, N'Front')");
             pos.Exec("INSERT INTO Tender (Code, Description) VALUES (N'VI', N'Visa')");
             if (device)
                 pos.Exec("INSERT INTO RRHeartland_RegisterSettings (RegisterID, DeviceConnected, ServerAddress) VALUES (1, 0, N'127.0.0.1')");
 
-            var context = new DesktopContext(sql.ConnectionString(name));
-            context.Logon(new NetworkCredential("1", ""));
+            var context = new PosContext(sql.ConnectionString(name), 1);
             var settings = (boHeartlandConfiguration)ObjectFactory.GetObject(typeof(boHeartlandConfiguration), context);
             settings.Load();
             settings.Port = Convert.ToString(terminalPort);
@@ -148,11 +145,11 @@ namespace Tests.HeartlandForms
             Assert.Equal(TransactionStatus.Approved, tip.TransactionStatus);
             Assert.Equal(3m, tip.Amount.Gratuity);
 
-            // cancelling the sale voids its card tenders; a second cancel finds nothing left
+            // cancelling the sale voids its card tenders (the return and the tipped sale); a second cancel finds nothing left
             Assert.Equal("1", pos.AddIn.Execute(Constants.IsPreviousTransactionExistsToCancel, ""));
             Assert.Equal("1", pos.Run(Constants.PROCESSCANCELTRANSACTION, ""));
             Assert.Equal("1", pos.AddIn.Execute(Constants.ISCANCELPREVIOUSTRANSACTIONS, ""));
-            Assert.Equal(3, pos.Query("SELECT * FROM RRHeartland_AccountHistory WHERE IsVoided = 1").Rows.Count);
+            Assert.Equal(2, pos.Query("SELECT * FROM RRHeartland_AccountHistory WHERE IsVoided = 1").Rows.Count);
             Assert.Equal("0", pos.AddIn.Execute(Constants.IsPreviousTransactionExistsToCancel, ""));
         }
 
@@ -203,7 +200,7 @@ namespace Tests.HeartlandForms
         public void OfflineTransactionsAreSynchronisedToTheStore()
         {
             Pos pos = Open(_sql, _terminal.Port, "HfOnline");
-            SqlDatabase offline = HeartlandDbTests.HostCopy(_sql, "HfOffline");
+            SqlDatabase offline = Store.HostCopy(_sql, "HfOffline");
             pos.AddIn.Execute(Constants.BuildHeartlandServer, _sql.ConnectionString("HfOffline"));
             Assert.Equal("1", pos.AddIn.Execute(Constants.CONNECTHEARTLANDSERVER, ""));
             Assert.Equal("1", pos.AddIn.Execute(Constants.CheckIfRMSHeartlandOfflineSame, _sql.ConnectionString("HfOffline")));
@@ -219,7 +216,10 @@ namespace Tests.HeartlandForms
         public void ModuleIsRefusedWithoutALicence()
         {
             Pos pos = Open(_sql, _terminal.Port, "HfLicence");
-            Assert.False(pos.Module.Validate());
+            bool valid = true;
+            pos.Ui.Run(() => valid = pos.Module.Validate());
+            Assert.False(valid);
+            Assert.Contains(pos.Ui.Messages, m => m.Contains("licence is not valid"));
             Assert.Contains("licence", pos.Module.Fault.Title);
             Assert.Equal(120, pos.Module.Descriptor.Number);
         }

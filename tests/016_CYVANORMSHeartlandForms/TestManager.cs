@@ -7,6 +7,14 @@ using DRADETO.Welvodor.Forms;
 namespace Tests.HeartlandForms
 {
     /// <summary>
+    /// The POS session's context as the add-in's DesktopContextAddIn makes it: logon by the host's "type:id" token.
+    /// </summary>
+    internal sealed class PosContext : LanteVex.BO.DesktopContext
+    {
+        public PosContext(string cs, int cashier) : base(cs) { Logon(cashier, 1); }
+    }
+
+    /// <summary>
     /// The manager side a module context asks for: the POS session's business context and the core module (100),
     /// which the Heartland module depends on.
     /// </summary>

@@ -1,5 +1,5 @@
 // Stand-in for the Heartland payment terminal: the request rules. Each card has an open-to-buy of 500.00
-// that sales, pre-auths and tips use up and returns, voids and gift loads give back. A request is
+// that sales, pre-auths and tips use up and returns, voids and gift loads give back (a voided return takes it again). A request is
 // declined when the card number fails the Luhn check ("14"), ends in 0002 ("05", declined by the issuer),
 // or asks for more than the card has left ("51"); a void or tip adjustment names an earlier TransactionId
 // ("NO MATCH" when unknown). With <RequestToken>1</RequestToken> an approved answer carries a token that
@@ -105,7 +105,8 @@ namespace PaymentTerminal
             long amount = Cents(req, "BaseAmount");
             if (amount <= 0) { Result(res, "ER", "AMOUNT REQUIRED"); return; }
             _used[card] = Used(card) - amount;
-            Approve(res, card, req);
+            string id = Approve(res, card, req);
+            _sales[id] = new Sale { Card = card, Amount = -amount };
             res.Add(new XElement("AuthorizedAmount", amount), new XElement("BalanceAmount", OpenToBuy - _used[card]));
         }
 
@@ -122,7 +123,7 @@ namespace PaymentTerminal
         private void TipAdjust(XElement req, XElement res)
         {
             Sale sale;
-            if (!_sales.TryGetValue((string)req.Element("TransactionId") ?? "", out sale) || sale.Voided || !sale.Credit) { Result(res, "05", "NO MATCH"); return; }
+            if (!_sales.TryGetValue((string)req.Element("TransactionId") ?? "", out sale) || sale.Voided || !sale.Credit || sale.Amount < 0) { Result(res, "05", "NO MATCH"); return; }
             long tip = Cents(req, "TipAmount");
             if (tip < 0) { Result(res, "ER", "INVALID TIP"); return; }
             if (Used(sale.Card) - sale.Tip + tip > OpenToBuy) { Result(res, "51", "INSUFFICIENT FUNDS"); return; }
