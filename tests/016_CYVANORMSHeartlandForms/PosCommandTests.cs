@@ -1,6 +1,3 @@
-// Compiled once 003/005/006/012/015/018/021 are in the build and 016's files leave their <Compile Remove> lists: then
-// drop this guard (BO003 and HEARTLAND13 as in tests/012, HEARTLAND16 for these); until then they would break the build.
-#if BO003 && HEARTLAND13 && HEARTLAND16
 using System;
 using System.Data;
 using System.Net;
@@ -225,4 +222,3 @@ namespace Tests.HeartlandForms
         }
     }
 }
-#endif

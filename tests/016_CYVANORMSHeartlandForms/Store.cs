@@ -1,5 +1,3 @@
-// Compiled with PosCommandTests (same guard).
-#if BO003 && HEARTLAND13 && HEARTLAND16
 using System;
 using System.IO;
 using System.Text.RegularExpressions;
@@ -47,4 +45,3 @@ namespace Tests.HeartlandForms
         }
     }
 }
-#endif

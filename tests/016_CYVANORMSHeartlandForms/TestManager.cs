@@ -1,5 +1,3 @@
-// Compiled with PosCommandTests (same guard).
-#if BO003 && HEARTLAND13 && HEARTLAND16
 using DRADETO.Welvodor.BO;
 using DRADETO.Welvodor.Common;
 using DRADETO.Welvodor.Forms;
@@ -41,4 +39,3 @@ namespace Tests.HeartlandForms
         public T QueryInterface<T>() where T : class => null;
     }
 }
-#endif
