@@ -20,7 +20,10 @@ namespace DRADETO.Welvodor.BO
 		/// </summary>
 		public static int[] GetModules(IBusinessContext ctx)
 		{
-			recSysAppData rec = boSysAppData.Get(ctx, KEY_MODULES);
+			recSysAppData rec;
+			// Before the core module's tables exist (a new database) no list is stored.
+			try { rec = boSysAppData.Get(ctx, KEY_MODULES); }
+			catch (System.Data.SqlClient.SqlException e) when (e.Number == 208) { return null; }
 			if (rec == null || rec.Data == null)
 				return null;
 			List<int> list = new List<int>();

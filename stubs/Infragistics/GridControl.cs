@@ -272,8 +272,10 @@ namespace Infragistics.Win.UltraWinGrid
                     vc.AutoSizeMode = DataGridViewAutoSizeColumnMode.NotSet;
                 }
                 var fit = DisplayLayout.AutoFitStyle;
-                View.AutoSizeColumnsMode = fit == AutoFitStyle.ResizeAllColumns ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
-                if (fit == AutoFitStyle.ExtendLastColumn)
+                // A fixed (frozen) column can't fill (Mono refuses it), so fixed columns keep their widths.
+                bool anyFrozen = Shown().Any(c => c.Frozen);
+                View.AutoSizeColumnsMode = fit == AutoFitStyle.ResizeAllColumns && !anyFrozen ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
+                if (fit == AutoFitStyle.ExtendLastColumn || (fit == AutoFitStyle.ResizeAllColumns && anyFrozen))
                 {
                     var last = Shown().LastOrDefault();
                     if (last != null) last.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;

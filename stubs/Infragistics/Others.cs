@@ -358,8 +358,10 @@ namespace Infragistics.Win.UltraWinTree
 namespace Infragistics.Win.UltraWinTabbedMdi
 {
     /// <summary>Tabbed MDI look of a form's children; the stand-in leaves them as standard MDI windows.</summary>
-    public class UltraTabbedMdiManager : Component
+    public class UltraTabbedMdiManager : Component, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         public UltraTabbedMdiManager() { }
         public UltraTabbedMdiManager(IContainer container) { container?.Add(this); }
         public Form MdiParent { get; set; }

@@ -189,7 +189,7 @@ namespace Infragistics.Win.UltraWinToolbars
         public OptionSetCollection OptionSets { get; } = new OptionSetCollection();
         public Control DockWithinContainer { get => container; set { container = value; Rebuild(); } }
         public Type DockWithinContainerBaseType { get; set; }
-        public int DesignerFlags { get; set; }
+        public uint DesignerFlags { get; set; }
         public bool LockToolbars { get; set; }
         public RuntimeCustomizationOptions RuntimeCustomizationOptions { get; set; }
         public int ShowFullMenusDelay { get; set; }

@@ -1,7 +1,3 @@
-// Compiled once 023 frmMaster/Program leave their <Compile Remove> list (they wait on 002 ApplicationBuilder and
-// DatabaseManager, 018 DescriptorRms and the Infragistics stand-in's DesignerFlags): then drop this guard
-// (DRADETO023).
-#if DRADETO023
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
@@ -135,4 +131,3 @@ namespace Tests.WelvodorManager
         }
     }
 }
-#endif
