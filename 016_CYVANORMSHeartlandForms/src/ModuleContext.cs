@@ -214,13 +214,13 @@ namespace CYVANO.RMS.Heartland.Forms
 
         case frmCardTypeList.FORM_ID:
           frmCardTypeList f1 = FormFactory.CreateCard<frmCardTypeList>(this);
-          if (f1.OpenRecord(CardFormAction.View, 0))
+          if (f1.OpenRecord(CardFormAction.Edit, 0))
               f1.ShowDialog();
           break;
 
         case frmDeviceSettingsCard.FORM_ID:
           frmDeviceSettingsCard f2 = FormFactory.CreateCard<frmDeviceSettingsCard>(this);
-          if (f2.OpenRecord(CardFormAction.View, 0))
+          if (f2.OpenRecord(CardFormAction.Edit, 0))
             f2.ShowDialog();
           break;
 

@@ -293,14 +293,14 @@ namespace CYVANO.RMS.Heartland.Forms
                 _Scope.ExecuteNonQuery(command2);
                 // The form closes itself once the last batch and the empty-receipt update are
                 // done.
-                Close(); base.Dispose();
+                Close();
             }
             catch (Exception ex)
             {
                 System.Windows.Forms.MessageBox.Show(ex.Message, "CYVANO RMS Heartland Payment Processing", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 // After an error the form still closes. Running it again picks up only the rows
                 // that are still Compressed = 0.
-                Close(); base.Dispose();
+                Close();
             }
         }
 
@@ -344,7 +344,7 @@ namespace CYVANO.RMS.Heartland.Forms
         /// <param name="e">The e<see cref="FormClosedEventArgs"/></param>
         private void fmRunCompressReceipt_FormClosed(object sender, FormClosedEventArgs e)
         {
-            Close(); base.Dispose();
+            Close();
         }
 
         /// <summary>

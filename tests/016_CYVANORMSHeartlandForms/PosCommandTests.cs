@@ -51,7 +51,7 @@ namespace Tests.HeartlandForms
         {
             SqlDatabase db = Store.Installed(sql, name);
             var pos = new Pos { Db = db };
-            pos.Exec("INSERT INTO Register (Number, Description) VALUES (1, N'Front')");
+            // register 1 is the host database's own
             pos.Exec("INSERT INTO Tender (Code, Description) VALUES (N'VI', N'Visa')");
             if (device)
                 pos.Exec("INSERT INTO RRHeartland_RegisterSettings (RegisterID, DeviceConnected, ServerAddress) VALUES (1, 0, N'127.0.0.1')");

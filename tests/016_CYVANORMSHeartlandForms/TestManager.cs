@@ -20,20 +20,27 @@ namespace Tests.HeartlandForms
     {
         private readonly IBusinessContext _context;
         private readonly IModuleContext _core;
+        private readonly LookupFormManager _lookup;
+        private readonly CardFormManager _card;
+        private readonly FormSettings _forms;
+        private readonly SettingsFile _settings = SettingsFile.Create(System.IO.Path.GetTempPath(), "HeartlandTests");
 
         public TestManager(IBusinessContext context)
         {
             _context = context;
+            _lookup = new LookupFormManager(this);
+            _card = new CardFormManager(this);
+            _forms = new FormSettings(this);
             _core = new LanteVex.Forms.ModuleBuilder().GetModule(this, "POS2");
         }
 
         public IBusinessContext Context => _context;
         public int CoreNumber => 100;
         public IModuleContext this[int number] => number == 100 ? _core : null;
-        public SettingsFile Settings => null;
-        public FormSettings FormData => null;
-        public CardFormManager CardForm => null;
-        public LookupFormManager LookupForm => null;
+        public SettingsFile Settings => _settings;
+        public FormSettings FormData => _forms;
+        public CardFormManager CardForm => _card;
+        public LookupFormManager LookupForm => _lookup;
         public ILookupable LookupTable(string table, int subtype, ILookupFormRule rule, string code, params int[] modules) => null;
         public IMDIController Controller => null;
         public T QueryInterface<T>() where T : class => null;

@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 
@@ -13,6 +14,7 @@ namespace Tests.HeartlandForms
     internal sealed class Ui
     {
         public readonly List<string> Messages = new List<string>();
+        public readonly List<Exception> Errors = new List<Exception>();
         private readonly Dictionary<Type, Action<Form>> _steps = new Dictionary<Type, Action<Form>>();
         private readonly HashSet<Form> _seen = new HashSet<Form>();
 
@@ -39,7 +41,7 @@ namespace Tests.HeartlandForms
                     else if (_steps.TryGetValue(f.GetType(), out Action<Form> step))
                     {
                         _seen.Add(f);
-                        f.BeginInvoke((Action)(() => step(f)));
+                        f.BeginInvoke((Action)(() => { try { step(f); } catch (Exception ex) { Errors.Add(ex); f.Close(); } }));
                     }
                 }
             };
@@ -53,5 +55,33 @@ namespace Tests.HeartlandForms
         public static void Type(Control form, string name, string text) => Find<Control>(form, name).Text = text;
 
         public static void Click(Control form, string name) => Find<Button>(form, name).PerformClick();
+
+        /// <summary>A toolbar button of the form (the toolbar stand-in's items carry the tool keys).</summary>
+        public static void Tool(Control form, string key) => Descendants(form).OfType<ToolStrip>()
+            .SelectMany(t => t.Items.Cast<ToolStripItem>()).First(i => i.Name == key).PerformClick();
+
+        private static IEnumerable<Control> Descendants(Control c) =>
+            c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(Descendants(x)));
+
+        /// <summary>Types text into a grid cell as the user does (edit, leave the cell): the grid's checks run.</summary>
+        public static void TypeCell(Infragistics.Win.UltraWinGrid.UltraGrid grid, int row, string column, string text)
+        {
+            var view = (DataGridView)typeof(Infragistics.Win.UltraWinGrid.UltraGrid).GetField("View", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(grid);
+            view.Focus();
+            view.CurrentCell = view.Rows[row].Cells[column];
+            view.BeginEdit(true);
+            view.EditingControl.Text = text;
+            view.NotifyCurrentCellDirty(true);
+            view.CurrentCell = view.Rows[row].Cells[view.Columns.Cast<DataGridViewColumn>().First(c => c.Visible && c.Name != column).Index];
+        }
+
+        /// <summary>A screenshot of the display into $SHOTS (when set).</summary>
+        public static void Shot(string name)
+        {
+            string dir = Environment.GetEnvironmentVariable("SHOTS");
+            if (string.IsNullOrEmpty(dir)) return;
+            Application.DoEvents();
+            using (var p = System.Diagnostics.Process.Start("import", "-window root " + System.IO.Path.Combine(dir, name + ".png"))) p.WaitForExit(10000);
+        }
     }
 }
