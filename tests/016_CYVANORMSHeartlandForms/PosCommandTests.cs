@@ -68,7 +68,7 @@ namespace Tests.HeartlandForms
             pos.AddIn = pos.Module.QueryInterface<IPOS2AddIn>();
             pos.AddIn.Execute(Constants.PROCESSINITTRANSACTION, "1");
             // the clerk finishes each result screen
-            pos.Ui.On<frmProcessRequest>(f => Ui.Click(f, "btnFinish"));
+            pos.Ui.On<frmProcessRequest>(f => { Ui.Shot("process-request"); Ui.Click(f, "btnFinish"); });
             return pos;
         }
 
@@ -156,7 +156,7 @@ namespace Tests.HeartlandForms
             Pos pos = Open(_sql, _terminal.Port, "HfToken");
             pos.Exec("INSERT INTO Customer (AccountNumber, FirstName, LastName) VALUES (N'C1', N'Ann', N'Lee')");
             int customer = Convert.ToInt32(pos.Query("SELECT ID FROM Customer WHERE AccountNumber = N'C1'").Rows[0]["ID"]);
-            pos.Ui.On<frmCustomerInfo>(f => Ui.Click(f, "btnToken"));
+            pos.Ui.On<frmCustomerInfo>(f => { Ui.Shot("customer-detail"); Ui.Click(f, "btnToken"); });
             pos.Run(Constants.GetCreditToken, Convert.ToString(customer));
 
             DataRow token = pos.Query("SELECT ID, CardNumber, CardType FROM RRHeartland_CustomerToken").Rows[0];
