@@ -45,7 +45,7 @@ namespace Tests.HeartlandForms
             return bo;
         }
 
-        [Fact(Skip = "stubs/Infragistics EditorButtonControlBase.ApplyAppearance gives the inner TextBox the appearance's BackColor, and a TextBox refuses Color.Transparent (frmConfiguration.2.Designer.cs appearance3/4 of txtLogPath): the screen cannot be created")]
+        [Fact(Skip = "stubs/Infragistics: editor controls refuse Color.Transparent (EditorButtonControlBase BackColor/ApplyAppearance) and UltraDateTimeEditor.Value refuses DateTime.MinValue (RecordLogUpTo unset): the screen cannot be created; past them OK needs access right 70.10.10, so this needs a manager logon")]
         public void ConfigurationOpensEditsAndSaves()
         {
             PosCommandTests.Pos pos = Open("HsConfig");
@@ -56,7 +56,7 @@ namespace Tests.HeartlandForms
             Assert.Empty(pos.Ui.Messages);
         }
 
-        [Fact(Skip = "stubs/Infragistics EditorButtonControlBase.ApplyAppearance gives the inner TextBox the appearance's BackColor, and a TextBox refuses Color.Transparent (frmConfiguration.2.Designer.cs appearance3/4 of txtLogPath): the screen cannot be created")]
+        [Fact(Skip = "stubs/Infragistics: editor controls refuse Color.Transparent (EditorButtonControlBase BackColor/ApplyAppearance) and UltraDateTimeEditor.Value refuses DateTime.MinValue (RecordLogUpTo unset): the screen cannot be created; past them OK needs access right 70.10.10, so this needs a manager logon")]
         public void ConfigurationRefusesMoreRegistersThanTheLicenceAllows()
         {
             PosCommandTests.Pos pos = Open("HsConfigLicence");
