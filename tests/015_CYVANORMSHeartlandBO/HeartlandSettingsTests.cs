@@ -1,6 +1,3 @@
-// Compiled once 015's boHeartlandConfiguration.cs leaves its <Compile Remove> list (it waits on 018
-// borItemViewMode.Minimal and 020 ItemType.NonMerchandise): then drop this guard.
-#if HEARTLAND_SETTINGS
 using System;
 using CYVANO.RMS.Heartland.BO;
 using DRADETO.Welvodor.BO;
@@ -40,4 +37,3 @@ namespace Tests.HeartlandBO
         }
     }
 }
-#endif

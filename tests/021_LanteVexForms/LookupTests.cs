@@ -1,6 +1,3 @@
-// Compiled once 021 and 025 RmsAddIn leave their <Compile Remove> lists (021 waits on 020's TenderType.IfcCash /
-// IfcCreditCard, ItemType.Service, ItemClassType.General; RmsAddIn on 002 ApplicationBuilder): then drop this guard.
-#if LANTEVEX025
 using System;
 using System.Reflection;
 using System.Windows.Forms;
@@ -70,7 +67,7 @@ namespace Tests.LanteVexForms
             Assert.Equal("1001", Code(Pick("Item", 0, "1001")));
             Assert.Equal("C1", Code(Pick("Customer", 0, "C1")));
             Assert.Equal("SUP1", Code(Pick("Supplier", 0, "SUP1")));
-            Assert.Equal("Cash", Code(Pick("Tender", 0, "Cash")));
+            Assert.Equal("CASH", Code(Pick("Tender", 0, "CASH")));
             Assert.Equal("CL1", Code(Pick("ItemClass", 0, "CL1")));
         }
 
@@ -81,4 +78,3 @@ namespace Tests.LanteVexForms
         }
     }
 }
-#endif

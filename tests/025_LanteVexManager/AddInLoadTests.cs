@@ -1,6 +1,3 @@
-// Compiled once 025 RmsAddIn/RmsAddInApp leave their <Compile Remove> list (they wait on 003, 006 and 018): then
-// drop this guard (LANTEVEX025); until then the factory finds no LanteVex.Manager.RmsAddInApp to create.
-#if LANTEVEX025
 using System;
 using System.IO;
 using System.Runtime.Remoting;
@@ -32,4 +29,3 @@ namespace Tests.LanteVexManager
         }
     }
 }
-#endif
