@@ -13,7 +13,7 @@ namespace PosHost
     public static class Program
     {
         const string USAGE =
-            "PosHost gateway --connection CONN [--token CASHIERID] [--register N] [--no-hook] COMMAND...\n" +
+            "PosHost gateway --connection CONN [--token CASHIERID] [--register N] [--no-hook] [--sale SALE] COMMAND...\n" +
             "  Status | Module:N | LogIn:TOKEN | GetText:N:KEY | GetData:N:CMD | Execute:N:CMD[:PARAM] |\n" +
             "  ExecuteWithoutHookPrompt:N:CMD[:PARAM] | ExecuteReceipt:N:CMD:SEQ | ExecuteReceiptWithoutHookPrompt:N:CMD:SEQ |\n" +
             "  ExecuteHoldReceipt:N:CMD:SEQ | SerializeObject:Session|Cashier|Register | Close\n" +
