@@ -10,7 +10,7 @@ using LanteVex.Common;
 using LanteVex.DB;
 using Xunit;
 
-namespace Tests.LanteVex
+namespace Tests.LanteVexBO
 {
     /// <summary>The core module's jobs on a desktop session over the SQL stand-in's host database.</summary>
     public class RmsJobTests : IClassFixture<RmsFixture>

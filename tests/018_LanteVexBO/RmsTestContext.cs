@@ -10,7 +10,7 @@ using LanteVex.DB;
 using CYVANO.User.Rules;
 using Tests.SqlServer;
 
-namespace Tests.LanteVex
+namespace Tests.LanteVexBO
 {
     /// <summary>The desktop session as 025 DesktopContextAddIn builds it: logon by user or alias token "type:id".</summary>
     internal sealed class RmsTestContext : DesktopContext
