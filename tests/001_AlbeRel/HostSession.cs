@@ -22,6 +22,8 @@ namespace Tests.AlbeRel
 
         public static string FindBin(string file)
         {
+            // The copy beside the tests first, so the parts it uses are the ones the tests loaded.
+            if (File.Exists(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, file))) return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, file);
             for (var d = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory); d != null; d = d.Parent)
             {
                 string p = Path.Combine(d.FullName, "bin", file);

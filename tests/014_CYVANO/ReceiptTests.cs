@@ -23,8 +23,7 @@ namespace Tests.CYVANO014
             Directory.CreateDirectory(Output);
             Environment.SetEnvironmentVariable("OPOS_OUTPUT_DIR", Output);
             SetPath(AppDomain.CurrentDomain.BaseDirectory);
-            for (var d = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory); d != null; d = d.Parent)
-                if (File.Exists(Path.Combine(d.FullName, "bin", "OPOS.dll"))) { Assembly.LoadFrom(Path.Combine(d.FullName, "bin", "OPOS.dll")); break; }
+            Assembly.LoadFrom(Tests.AlbeRel.HostSession.FindBin("OPOS.dll"));
             StoreData.StoreName = "Corner Store";
             StoreData.StoreAddress1 = "1 Main St";
             StoreData.StoreAddress2 = "Springfield";
