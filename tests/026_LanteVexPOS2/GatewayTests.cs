@@ -55,7 +55,7 @@ namespace Tests.LanteVexPOS2
 
     public class GatewayLogonTests
     {
-        [Fact(Skip = "BuildWithoutHookPrompt answers false inside the test host only (PosHost and a console get true): under investigation")]
+        [Fact]
         public void ManagerWindowRefusesAnAnonymousSession()
         {
             using (var sql = new SqlServerFixture())
@@ -65,9 +65,14 @@ namespace Tests.LanteVexPOS2
                 gateway.InitObject();
                 Assert.True(gateway.BuildWithoutHookPrompt(sql.ConnectionString()));
                 Assert.Equal(2, gateway.Status);
-                Assert.True(gateway.Module(100));
+                Assert.False(gateway.Module(100));   // the gateway answers Module only for a logged-on session (Status 0)
                 Assert.Null(gateway.GetText(999, "ERR_HOOK_PENDING"));
                 Assert.Equal("POS Hooks", gateway.GetText(100, "FRM_POS_HOOK"));
+
+                // The host logs the cashier on before it asks the modules for data.
+                gateway.LogIn("1");
+                Assert.Equal(0, gateway.Status);
+                Assert.True(gateway.Module(100));
                 Assert.Equal("0", gateway.GetData(100, 1));
 
                 // A cashier the store does not know gets an anonymous session.
