@@ -51,6 +51,7 @@ namespace Infragistics.Win.UltraWinEditors
         readonly Panel buttonPanel = new Panel { Dock = DockStyle.Right, Width = 0 };
         protected EditorButtonControlBase()
         {
+            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
             ButtonsRight.Changed += (s, e) => LayoutButtons();
             Controls.Add(buttonPanel);
             Size = new Size(100, 21);
@@ -85,10 +86,10 @@ namespace Infragistics.Win.UltraWinEditors
         protected virtual void ApplyAppearance()
         {
             if (Inner == null) return;
-            if (appearance.BackColor != Color.Empty) Inner.BackColor = appearance.BackColor;
+            if (appearance.BackColor.A == 255) Inner.BackColor = appearance.BackColor;
             if (appearance.ForeColor != Color.Empty) Inner.ForeColor = appearance.ForeColor;
         }
-        public override Color BackColor { get => base.BackColor; set { base.BackColor = value; if (Inner != null) Inner.BackColor = value; } }
+        public override Color BackColor { get => base.BackColor; set { base.BackColor = value; if (Inner != null && (value.A == 255 || value.IsEmpty)) Inner.BackColor = value; } }
         public override Font Font { get => base.Font; set { base.Font = value; if (Inner != null) Inner.Font = value; } }
         public override bool Focused => Inner != null && Inner.ContainsFocus;
         protected override void OnGotFocus(EventArgs e) { base.OnGotFocus(e); Inner?.Focus(); }
@@ -330,7 +331,7 @@ namespace Infragistics.Win.UltraWinEditors
             get => picker.Checked ? (object)picker.Value : null;
             set
             {
-                if (value == null || value is DBNull) picker.Checked = false;
+                if (value == null || value is DBNull || Convert.ToDateTime(value) < DateTimePicker.MinimumDateTime) picker.Checked = false;
                 else { picker.Value = Convert.ToDateTime(value); picker.Checked = true; }
             }
         }

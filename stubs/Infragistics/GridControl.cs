@@ -467,11 +467,13 @@ namespace Infragistics.Win.UltraWinGrid
                 BeforeExitEditMode?.Invoke(this, exit);
                 if (exit.Cancel) { e.Cancel = true; return; }
             }
-            if (View.IsCurrentCellDirty)
+            // Mono has cleared IsCurrentCellDirty here (and hands the parsed value as FormattedValue): compare with the cell
+            var current = View[e.ColumnIndex, e.RowIndex];
+            if (!Equals(e.FormattedValue, current.FormattedValue) && !Equals(e.FormattedValue, current.Value))
             {
                 var upd = new BeforeCellUpdateEventArgs(cell, NewValue(cell, e.FormattedValue));
                 BeforeCellUpdate?.Invoke(this, upd);
-                if (upd.Cancel) View.CancelEdit();
+                if (upd.Cancel) { View.CancelEdit(); e.Cancel = true; }
             }
             var deact = new CancelEventArgs();
             BeforeCellDeactivate?.Invoke(this, deact);

@@ -28,9 +28,17 @@ namespace Tests.HeartlandForms
 
         public ScreenTests(SqlServerFixture sql, TerminalFixture terminal) { _sql = sql; _terminal = terminal; }
 
-        private PosCommandTests.Pos Open(string name, int registers = 1)
+        private PosCommandTests.Pos Open(string name, int registers = 1, bool manager = false)
         {
             PosCommandTests.Pos pos = PosCommandTests.Open(_sql, _terminal.Port, name);
+            if (manager)
+            {
+                // The manager program logs its user on by name and password (ApplicationHelper.Logon): an administrator
+                // holds every access right (the Configuration screen's OK needs 70.10.10, which the cashier lacks).
+                LanteVex.BO.ContextAccessManagerRms.GetManager((IDatabaseContext)pos.Module.Context);
+                new CYVANO.User.Rules.Users { Number = "100", Name = "Ann Admin", Password = "pw", Privileges = 1 }.Save();
+                ((DRADETO.Welvodor.Common.IContextLogon)pos.Module.Context).Logon(new System.Net.NetworkCredential("100", "pw"));
+            }
             pos.Module.Context.Application.Licenses[120] = new ModuleLicense(120, registers);
             return pos;
         }
@@ -45,10 +53,10 @@ namespace Tests.HeartlandForms
             return bo;
         }
 
-        [Fact(Skip = "stubs/Infragistics: editor controls refuse Color.Transparent (EditorButtonControlBase BackColor/ApplyAppearance) and UltraDateTimeEditor.Value refuses DateTime.MinValue (RecordLogUpTo unset): the screen cannot be created; past them OK needs access right 70.10.10, so this needs a manager logon")]
+        [Fact]
         public void ConfigurationOpensEditsAndSaves()
         {
-            PosCommandTests.Pos pos = Open("HsConfig");
+            PosCommandTests.Pos pos = Open("HsConfig", manager: true);
             pos.Ui.On<frmConfiguration>(f => { Ui.Shot("configuration"); Ui.Type(f, "txtPort", "15100"); Ui.Click(f, "cmdOK"); });
             pos.Ui.Run(() => pos.Module.Execute("F" + frmConfiguration.FORM_ID, ""));
             Assert.Empty(pos.Ui.Errors);
@@ -56,10 +64,10 @@ namespace Tests.HeartlandForms
             Assert.Empty(pos.Ui.Messages);
         }
 
-        [Fact(Skip = "stubs/Infragistics: editor controls refuse Color.Transparent (EditorButtonControlBase BackColor/ApplyAppearance) and UltraDateTimeEditor.Value refuses DateTime.MinValue (RecordLogUpTo unset): the screen cannot be created; past them OK needs access right 70.10.10, so this needs a manager logon")]
+        [Fact]
         public void ConfigurationRefusesMoreRegistersThanTheLicenceAllows()
         {
-            PosCommandTests.Pos pos = Open("HsConfigLicence");
+            PosCommandTests.Pos pos = Open("HsConfigLicence", manager: true);
             pos.Exec("INSERT INTO Register (Number, Description) VALUES (2, N'Back')");
             pos.Exec("INSERT INTO RRHeartland_RegisterSettings (RegisterID, DeviceConnected, ServerAddress) SELECT ID, 0, N'127.0.0.2' FROM Register WHERE Number = 2");
             pos.Ui.On<frmConfiguration>(f => { Ui.Click(f, "cmdOK"); Ui.Click(f, "cmdCancel"); });
@@ -86,7 +94,7 @@ namespace Tests.HeartlandForms
             Assert.Equal("127.0.0.3", pos.Query("SELECT ServerAddress FROM RRHeartland_RegisterSettings WHERE RegisterID = 1").Rows[0][0]);
         }
 
-        [Fact(Skip = "stubs/Infragistics GridControl.View_CellValidating raises BeforeCellUpdate only while IsCurrentCellDirty, which Mono's DataGridView has already cleared there: the module's check never runs")]
+        [Fact]
         public void RegisterSettingsRefuseADuplicateAddress()
         {
             PosCommandTests.Pos pos = Open("HsRegisterDup", 2);
