@@ -11,7 +11,7 @@ namespace DRADETO.Welvodor.Common
 	/// values are trimmed and lose one pair of surrounding quotes, a missing file or key gives
 	/// the default, a null value deletes the key and a null key the section.
 	/// </summary>
-	internal static class IniProfile
+	public static class IniProfile
 	{
 		public static int GetPrivateProfileString(string section, string key, string defaultValue, StringBuilder result, int size, string fileName)
 		{

@@ -37,12 +37,12 @@ namespace CYVANO.User.Rules
 		private static int GetPrivateProfileString(string lpApplicationName, string lpKeyName,
 			string lpDefault, StringBuilder lpReturnedString, int nSize, string lpFileName)
 		{
-			return Win32 ? Win32GetPrivateProfileString(lpApplicationName, lpKeyName, lpDefault, lpReturnedString, nSize, lpFileName) : IniProfile.GetPrivateProfileString(lpApplicationName, lpKeyName, lpDefault, lpReturnedString, nSize, lpFileName);
+			return Win32 ? Win32GetPrivateProfileString(lpApplicationName, lpKeyName, lpDefault, lpReturnedString, nSize, lpFileName) : DRADETO.Welvodor.Common.IniProfile.GetPrivateProfileString(lpApplicationName, lpKeyName, lpDefault, lpReturnedString, nSize, lpFileName);
 		}
 		private static int WritePrivateProfileString(string lpApplicationName,
 			string lpKeyName, string lpString, string lpFileName)
 		{
-			return Win32 ? Win32WritePrivateProfileString(lpApplicationName, lpKeyName, lpString, lpFileName) : IniProfile.WritePrivateProfileString(lpApplicationName, lpKeyName, lpString, lpFileName);
+			return Win32 ? Win32WritePrivateProfileString(lpApplicationName, lpKeyName, lpString, lpFileName) : DRADETO.Welvodor.Common.IniProfile.WritePrivateProfileString(lpApplicationName, lpKeyName, lpString, lpFileName);
 		}
 		/// <summary>
 		/// Constructor
