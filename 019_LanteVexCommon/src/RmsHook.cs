@@ -90,8 +90,8 @@ namespace LanteVex.Common
 
         /// <summary>
         /// Rewrites slots 0..max(oldCount, current count)-1 in place. Surplus slots are blanked
-        /// with empty strings and "0". Only existing subkeys are written and none are created, so
-        /// hooks added beyond the old count get no subkey.
+        /// with empty strings and "0". Missing subkeys are created, so hooks added beyond the old
+        /// count get one.
         /// </summary>
         public void Write()
         {
@@ -105,7 +105,7 @@ namespace LanteVex.Common
             int t = Math.Max(_oldcount, _hooks.Count);
             for (int i = 0; i < t; i++)
             {
-                RegistryKey rk = sm.OpenSubKey(i.ToString("000"), true);
+                RegistryKey rk = sm.CreateSubKey(i.ToString("000"));
                 if (rk != null)
                 {
                     RmsHook h = (i < _hooks.Count ? _hooks[i] : new RmsHook());
