@@ -19,7 +19,7 @@ namespace Infragistics.Win.UltraWinGrid
             BackgroundColor = SystemColors.Window, BorderStyle = BorderStyle.FixedSingle,
         };
         readonly RowsCollection rows = new RowsCollection();
-        object dataSource; string dataMember = ""; IList list; bool initializing, binding, applying, externalSort;
+        object dataSource; string dataMember = ""; IList list; bool initializing, binding, applying, externalSort, reordering, resortPending;
         int lastRow = -1; UltraGridRow pendingUpdate; Control editor;
 
         public UltraGrid()
@@ -186,12 +186,16 @@ namespace Infragistics.Win.UltraWinGrid
                     if (!binding) BeginInvokeOrRun(Bind);
                     break;
                 case ListChangedType.ItemChanged:
+                    if (reordering) break;
                     if (e.NewIndex >= 0 && e.NewIndex < rows.Count && !binding)
                         InitializeRow?.Invoke(this, new InitializeRowEventArgs(rows[e.NewIndex], true));
                     break;
                 default:
                     if (e.ListChangedType == ListChangedType.Reset && !binding && SchemaChanged()) { Bind(); return; }
                     RebuildRows();
+                    // A reloaded list that can't sort itself takes the band's sort again, once the reload is done.
+                    if (e.ListChangedType == ListChangedType.Reset && !resortPending && IsHandleCreated && !(list is IBindingList s && s.SupportsSorting) && DisplayLayout.Bands.Count > 0 && DisplayLayout.Bands[0].SortedColumns.Count > 0)
+                    { resortPending = true; BeginInvoke((Action)(() => { resortPending = false; ApplySort(); })); }
                     break;
             }
         }
@@ -424,6 +428,23 @@ namespace Infragistics.Win.UltraWinGrid
             {
                 if (descs.Length == 0) b.RemoveSort(); else b.ApplySort(descs[0].PropertyDescriptor, descs[0].SortDirection);
             }
+            else SortInPlace(descs);
+        }
+
+        /// <summary>The grid orders the rows of a list that can't sort itself (a plain BindingList): the list is put in that order, the active row kept.</summary>
+        void SortInPlace(ListSortDescription[] descs)
+        {
+            if (list == null || list.IsReadOnly || list.IsFixedSize || descs.Length == 0) return;
+            var items = list.Cast<object>().ToList();
+            var sorted = items.OrderBy(x => x, Comparer<object>.Create((a, b) => descs.Select(d => (d.SortDirection == ListSortDirection.Descending ? -1 : 1)
+                * Comparer.Default.Compare(d.PropertyDescriptor.GetValue(a), d.PropertyDescriptor.GetValue(b))).FirstOrDefault(r => r != 0))).ToList();
+            if (sorted.SequenceEqual(items)) return;
+            var active = ActiveRow?.ListObject;
+            reordering = true;
+            try { for (int i = 0; i < sorted.Count; i++) if (!ReferenceEquals(list[i], sorted[i])) list[i] = sorted[i]; }
+            finally { reordering = false; }
+            RebuildRows();
+            rows.FirstOrDefault(r => ReferenceEquals(r.ListObject, active))?.Activate();
         }
 
         void Editor_TextChanged(object sender, EventArgs e)

@@ -7,6 +7,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using DRADETO.Welvodor.DB;
 using DRADETO.Welvodor.Forms;
+using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolbars;
 using Tests.BO;
@@ -53,14 +54,18 @@ namespace Tests.WelvodorForms
             _mdi.Close();
             _mdi.Dispose();
             if (Directory.Exists(_dir)) Directory.Delete(_dir, true);
+            using (SqlConnection c = _f.Open())
+                new SqlCommand("DELETE FROM RR_LoginData", c).ExecuteNonQuery();   // memorized list data stays with its test
         }
 
-        private frmDeptList OpenFromMenu()
+        private frmDeptList OpenFromMenu() => OpenFromMenu(_app, _mdi);
+
+        private static frmDeptList OpenFromMenu(TestManager app, TestMdi mdi)
         {
             var ui = new Ui();
-            ui.Run(() => { _app.Module.Execute(ModuleAppHelper.CreateFormKey(frmDeptList.FORM_ID), null); Application.DoEvents(); });
+            ui.Run(() => { app.Module.Execute(ModuleAppHelper.CreateFormKey(frmDeptList.FORM_ID), null); Application.DoEvents(); });
             Assert.Empty(ui.Messages);
-            return (frmDeptList)_mdi.MdiChildren.Single();
+            return (frmDeptList)mdi.MdiChildren.Single();
         }
 
         private static void Tool(Form form, string key)
@@ -123,15 +128,73 @@ namespace Tests.WelvodorForms
         }
 
         [Fact]
-        public void MemorizedListSettingsAreStoredForTheUser()
+        public void ClickingAColumnHeaderSortsTheRowsAndARefreshKeepsTheOrder()
         {
             frmDeptList list = OpenFromMenu();
-            new Ui().On<frmListSettings>(f => { f.DialogResult = DialogResult.OK; })
-                    .On<frmListMemorize>(f => { Ui.Find<RadioButton>(f, "optSettings").Checked = true; Ui.Click(f, "cmdSave"); })
-                    .Run(() => Tool(list, "GridSave"));
+            var view = (DataGridView)typeof(UltraGrid).GetField("View", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(list.Grid);
+            Action<string> click = key => typeof(DataGridView).GetMethod("OnColumnHeaderMouseClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(view, new object[] { new DataGridViewCellMouseEventArgs(view.Columns[key].Index, -1, 1, 1, new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0)) });
+            click("Code");                                              // sorted by code already: now descending
+            Assert.Equal(new[] { "MEAT", "FRUIT", "DAIRY", "BAKERY" }, Codes(list));
+            click("Name");
+            Assert.Equal(new[] { "BAKERY", "MEAT", "FRUIT", "DAIRY" }, Codes(list));
+            Tool(list, frmBaseList.TOOL_Refresh);
+            Application.DoEvents();
+            Assert.Equal(new[] { "BAKERY", "MEAT", "FRUIT", "DAIRY" }, Codes(list));
+        }
 
-            using (SqlConnection c = _f.Open())
-                Assert.Equal(1L, Convert.ToInt64(new SqlCommand("SELECT COUNT(*) FROM RR_LoginData WHERE LoginID = 1", c).ExecuteScalar()));
+        [Fact]
+        public void GridMenuExportsTheRowsToExcelAndPdfFiles()
+        {
+            frmDeptList list = OpenFromMenu();
+            Directory.CreateDirectory(_dir);
+            string xls = Path.Combine(_dir, "depts.xls"), pdf = Path.Combine(_dir, "depts.pdf");
+            var ui = new Ui().OnFileDialog(xls);
+            ui.Run(() => Tool(list, "GridExport1"));
+            ui.OnFileDialog(pdf).Run(() => Tool(list, "GridExport2"));
+            // Each written file is then opened with its program; this machine has none (Mono says "Access denied").
+            string sheet = File.ReadAllText(xls), doc = File.ReadAllText(pdf);
+            foreach (string d in new[] { "BAKERY:Bread and cakes", "DAIRY:Milk", "FRUIT:Fruit", "MEAT:Butcher" })
+            {
+                Assert.Contains(">" + d.Split(':')[1] + "</Data>", sheet);
+                Assert.Contains("(" + d.Split(':')[0] + ")", doc);
+            }
+        }
+
+        [Fact]
+        public void ChangedAndMemorizedLayoutAndSettingsComeBackWhenTheProgramOpensTheListAgain()
+        {
+            frmDeptList list = OpenFromMenu();
+            bool filtering = false;
+            Action<string> memorize = what => new Ui().On<frmListMemorize>(f => { Ui.Find<RadioButton>(f, what).Checked = true; Ui.Click(f, "cmdSave"); })
+                                                      .Run(() => Tool(list, "GridSave"));
+            new Ui().On<frmListLayout>(f =>
+            {
+                DataGridViewRow name = Ui.Find<DataGridView>(f, "grdColumns").Rows.Cast<DataGridViewRow>().Single(r => "Name".Equals(r.Cells[0].Value));
+                name.Cells[1].Value = false;                                  // hide the Name column
+                Ui.Click(f, "cmdOK");
+            }).Run(() => Tool(list, "GridView"));
+            memorize("optLayout");
+            new Ui().On<frmListSettings>(f =>
+            {
+                var chk = Ui.Find<CheckBox>(f, "chkFiltering");
+                filtering = chk.Checked = !chk.Checked;
+                Ui.Click(f, "cmdOK");
+            }).Run(() => Tool(list, "GridOpt"));
+            memorize("optSettings");
+
+            var ctx = new BoTestContext(_f.ConnectionString());                // the program started again: nothing cached
+            ctx.Logon(1, "ADM", "Admin", true);
+            SettingsFile settings = FormIniFile.LoadSettings(_dir, "DRADETOTest");
+            using (var mdi = new TestMdi(settings))
+            {
+                mdi.Show();
+                UltraGridLayout again = OpenFromMenu(new TestManager(ctx, mdi, settings), mdi).Grid.DisplayLayout;
+                Assert.True(again.Bands[0].Columns["Name"].Hidden);
+                Assert.False(again.Bands[0].Columns["Code"].Hidden);
+                Assert.Equal(filtering ? DefaultableBoolean.True : DefaultableBoolean.False, again.Override.AllowRowFiltering);
+                mdi.Close();
+            }
         }
 
         [Fact]

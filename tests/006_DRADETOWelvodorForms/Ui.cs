@@ -23,6 +23,20 @@ namespace Tests.WelvodorForms
             return this;
         }
 
+        /// <summary>Answers the next file dialog (Mono's form of a FileDialog) with the path, as if typed and saved.</summary>
+        public Ui OnFileDialog(string path)
+        {
+            _steps[typeof(CommonDialog).GetNestedType("DialogForm", BindingFlags.NonPublic)] = f =>
+            {
+                var dlg = typeof(Form).Assembly.GetType("System.Windows.Forms.CommonDialog+DialogForm").GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+                Field<ComboBox>(dlg, "fileNameComboBox").Text = path;
+                Field<Button>(dlg, "openSaveButton").PerformClick();
+            };
+            return this;
+        }
+
+        private static T Field<T>(object o, string name) => (T)typeof(FileDialog).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+
         public void Run(Action start)
         {
             var timer = new Timer { Interval = 50 };
