@@ -78,7 +78,7 @@ namespace LanteVex.Manager
                         DialogResult = DialogResult.OK;
                         break;
                     case "FileConfig":
-                        ConfigurationManagement.Edit(null, dradetoConfigurationType.Heartland);
+                        ConfigurationManagement.Edit(System.IO.Path.Combine(ApplicationData.Path, RmsAddIn.APP_BASE_NAME + ".exe"), dradetoConfigurationType.Heartland);
                         break;
                     case "PosHook":
                         APP.ManageHooks(true);
