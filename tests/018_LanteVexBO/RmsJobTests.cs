@@ -71,6 +71,51 @@ namespace Tests.LanteVexBO
         }
 
         [Fact]
+        public void LookupDictionariesReadTheirTables()
+        {
+            F.Exec("INSERT INTO AccountType (HQID, Code, Description) VALUES (7, N'NET30', N'Net 30')");
+            F.Exec("INSERT INTO Department (code, Name) VALUES (N'HW', N'Hardware')");
+            F.Exec("INSERT INTO Category (DepartmentID, Code, Name) SELECT ID, N'NAIL', N'Nails' FROM Department WHERE code = N'HW'");
+            F.Exec("INSERT INTO ItemTax (Code, Description) VALUES (N'VAT', N'Sales tax')");
+            F.Exec("INSERT INTO Schedule (Description) VALUES (N'Weekend')");
+            var dict = new DictionaryRms(F.LoggedOn());
+            Assert.Equal(dict.AccountTypes["NET30"].ID, dict.AccountTypes.HQToStore(7));
+            Assert.Equal("Net 30", dict.AccountTypes["NET30"].Name);
+            lorCategory[] nails = dict.Categories.Select(dict.Departments["HW"].ID, true);
+            Assert.Equal(new[] { "0", "NAIL" }, nails.Select(c => c.Code).ToArray());
+            Assert.Equal("Hardware - Nails", nails[1].FullName);
+            Assert.Equal("Sales tax", dict.ItemTaxes["VAT"].Name);
+            Assert.Contains(dict.Schedules.Select(), s => s.Name == "Weekend");
+        }
+
+        [Fact]
+        public void ItemMessageItemClassAndSupplierLookups()
+        {
+            F.Exec("INSERT INTO ItemMessage (Title, Message, AgeLimit) VALUES (N'Age 18', N'Check ID', 18)");
+            F.Exec("INSERT INTO ItemMessage (Title, Message, AgeLimit) VALUES (N'Age 21', N'Check ID twice', 21)");
+            F.Exec("INSERT INTO ItemClass (ItemLookupCode, Description, ClassType) VALUES (N'KIT1', N'Gift kit', 1), (N'SHIRT', N'Shirts', 0)");
+            var ctx = F.LoggedOn();
+            var messages = new boItemMessageList(ctx);
+            messages.Load(0);
+            int id = messages.First(m => m.Title == "AGE 21").ID;   // titles are codes (upper case)
+            Assert.Equal(21, borItemMessage.Get(ctx, id).AgeLimit);
+            Assert.Equal("Check ID", borItemMessage.Get(ctx, "Age 18", true).Message);
+            Assert.Null(borItemMessage.Get(ctx, "Age", false));    // a loose title matching two is no match
+
+            Assert.Equal("Gift kit", borItemClass.Get(ctx, "KIT", false, borItemClassViewMode.Base).Description);
+            var classes = new boItemClassList(ctx);
+            var filters = classes.View.CreateFilters();
+            filters.Add(new rrFilterCondition(classes.View.Table["ClassType"]) { Operator = rrFilterComparisionOperator.Equals, Value = (int)ItemClassType.Assembly });
+            classes.View.CopyFilters(filters);
+            classes.Load(0);
+            Assert.Equal(new[] { "KIT1" }, classes.Select(c => c.ItemLookupCode).ToArray());
+
+            var suppliers = new boSupplierList(ctx);
+            suppliers.Load(0);
+            Assert.Equal("Test Supplier", suppliers.Single(s => s.Code == "SUP1").Name);
+        }
+
+        [Fact]
         public void ItemListFiltersAndPages()
         {
             for (int i = 0; i < 5; i++)
