@@ -16,7 +16,8 @@ namespace Tests.HeartlandForms
     /// <summary>
     /// The tip receipt as the gateway's ExecuteReceipt / ExecuteHoldReceipt reach it (raoHeartlandPOS2, behind the
     /// licence: the module context is made, not validated) with the POS host stand-in's session. The hardware
-    /// configuration names the OPOS printer "Tip"; the OPOS stand-in writes what it prints to a temp folder.
+    /// configuration (the machine's, put back afterwards) names the OPOS printer "Tip"; the OPOS stand-in writes
+    /// what it prints to a temp folder.
     /// </summary>
     public class TipReceiptTests : IClassFixture<SqlServerFixture>, IDisposable
     {
@@ -25,6 +26,7 @@ namespace Tests.HeartlandForms
         private readonly SqlServerFixture _sql;
         private readonly string _output = Path.Combine(Path.GetTempPath(), "tip-" + Guid.NewGuid().ToString("N"));
         private readonly Ui _ui = new Ui();
+        private readonly byte[] _config = File.Exists(Config) ? File.ReadAllBytes(Config) : null;
 
         public TipReceiptTests(SqlServerFixture sql)
         {
@@ -44,7 +46,7 @@ namespace Tests.HeartlandForms
         {
             Environment.SetEnvironmentVariable("OPOS_OUTPUT_DIR", null);
             Directory.Delete(_output, true);
-            File.Delete(Config);
+            if (_config == null) File.Delete(Config); else File.WriteAllBytes(Config, _config);
         }
 
         /// <summary>The module's POS side on a store of its own, and the host session holding the sale.</summary>
