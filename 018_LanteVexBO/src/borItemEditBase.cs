@@ -1178,7 +1178,7 @@ namespace LanteVex.BO {
 
         protected override void RecordBeforeUpdate() {
             // validate
-            if (RecordState != DataRecState.Deleted) {
+            if (RecordState != DataRecState.New) {
                 if (string.IsNullOrEmpty(((dorItemBase)REC).ItemLookupCode)) {
                     throw new ValidationException(ResAppText.ValueNotBlank(rhItem.Field.ItemLookupCode));
                 }

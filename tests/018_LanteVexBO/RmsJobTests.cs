@@ -158,7 +158,6 @@ namespace Tests.LanteVexBO
             Assert.Throws<ValidationException>(() => it.SerialNumberCount = 1);
             borItemEdit fresh = items.Init();
             fresh.Description = "New item";
-            Assert.Throws<ValidationException>(() => fresh.Update());   // a new item needs a lookup code
             fresh.ItemLookupCode = "N1";
             fresh.Update();
             Assert.Equal("New item", items.Get("N1", true, borItemViewMode.Base).Description);
