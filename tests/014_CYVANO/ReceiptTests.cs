@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -44,6 +45,36 @@ namespace Tests.CYVANO014
         public void Dispose()
         {
             Directory.Delete(Output, true);
+        }
+    }
+
+    /// <summary>A test that needs the CUPS queue "Receipt" (.ci/run adds it: a PostScript printer writing each job to
+    /// /tmp/Receipt.ps); skipped where no such queue exists.</summary>
+    public sealed class ReceiptQueueFactAttribute : FactAttribute
+    {
+        private static readonly object Queue = new object();
+
+        public ReceiptQueueFactAttribute()
+        {
+            if (!System.Drawing.Printing.PrinterSettings.InstalledPrinters.Cast<string>().Contains("Receipt"))
+                Skip = "no CUPS queue \"Receipt\" here (Mono prints to a Windows printer through CUPS; .ci/run adds the queue)";
+        }
+
+        /// <summary>Prints (one test at a time) and returns the text of the queue's last job, read with Ghostscript,
+        /// once it holds the expected text (or after 30 s).</summary>
+        public static string Printout(Action print, string expected)
+        {
+            lock (Queue)
+            {
+                File.Delete("/tmp/Receipt.ps");
+                print();
+                string text = "";
+                for (int i = 0; i < 60 && !text.Contains(expected); i++, System.Threading.Thread.Sleep(500))
+                    if (File.Exists("/tmp/Receipt.ps"))
+                        using (Process gs = Process.Start(new ProcessStartInfo("gs", "-q -dNOPAUSE -dBATCH -sDEVICE=txtwrite -sOutputFile=- /tmp/Receipt.ps") { UseShellExecute = false, RedirectStandardOutput = true }))
+                            text = gs.StandardOutput.ReadToEnd();
+                return text;
+            }
         }
     }
 
@@ -95,6 +126,23 @@ namespace Tests.CYVANO014
                 Assert.Equal("RrPaPeRcUt100", job.Last());
             }
             Assert.Contains("SIGNATURE CREDIT CARD HOLDER", doc._ReportXml);
+        }
+
+        [ReceiptQueueFact]
+        public void CardReceipt_PrintsOnWindowsPrinter()
+        {
+            PrintDocument doc = Printer("WinTill", HeartlandReceiptEnum.AutomaticallyPrint);
+            doc.PrintOnWindowsPrinter = true;
+            doc.WindowsPrinterName = "Receipt";
+
+            // Each job replaces the file's text; the customer copy is the last one.
+            string text = ReceiptQueueFactAttribute.Printout(() =>
+                Assert.True(doc.SetPrintData(Response("Force", "42.75", "0.00"), "Swiped", "Force", "JANE DOE", false)), "CUSTOMER COPY");
+
+            Assert.Contains("CUSTOMER COPY", text);
+            Assert.Contains("Corner Store", text);
+            Assert.Contains("42.75", text);
+            Assert.Empty(_fx.Printed("WinTill"));
         }
 
         [Fact]

@@ -1,5 +1,6 @@
 // Stand-in for PerpetuumSoft Report Sharp-Shooter: prints a slot's rendered pages through
 // System.Drawing.Printing (on Mono through CUPS), one sheet per page, honouring a page range.
+using System;
 using System.Drawing.Printing;
 using PerpetuumSoft.Reporting.DOM;
 using PerpetuumSoft.Reporting.Gdi;
@@ -24,7 +25,7 @@ namespace PerpetuumSoft.Reporting.Components
         protected override void OnPrintPage(PrintPageEventArgs e)
         {
             PageCollection pages = Source.Document.Pages;
-            if (_page < pages.Count) PagePainter.Draw(e.Graphics, pages[_page], e.MarginBounds.Left, e.MarginBounds.Top);
+            if (_page < pages.Count) PagePainter.Draw(e.Graphics, pages[_page], e.MarginBounds.Left, e.MarginBounds.Top, Type.GetType("Mono.Runtime") != null ? 0.72f : 1f);
             _page++;
             e.HasMorePages = _page <= _last && _page < pages.Count;
             base.OnPrintPage(e);

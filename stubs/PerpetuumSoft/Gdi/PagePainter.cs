@@ -7,7 +7,9 @@ namespace PerpetuumSoft.Reporting.Gdi
 {
     internal static class PagePainter
     {
-        public static void Draw(Graphics g, Page page, float x, float y)
+        /// <param name="textScale">Scale of the text alone: libgdiplus places text on a printer's PostScript page
+        /// in points, not in the page's 1/100 inch, so printing under Mono passes 0.72.</param>
+        public static void Draw(Graphics g, Page page, float x, float y, float textScale = 1f)
         {
             foreach (ReportControl c in page.Controls)
             {
@@ -16,12 +18,15 @@ namespace PerpetuumSoft.Reporting.Gdi
                 if (c is TextBox t)
                 {
                     using (Font f = t.Font.CreateFont())
-                    using (var sf = new StringFormat())
+                    using (var sf = new StringFormat(StringFormatFlags.NoClip)) // the clip is misplaced there too
                     {
                         int a = (int)t.TextAlign;
                         sf.Alignment = (a & 0x222) != 0 ? StringAlignment.Center : (a & 0x444) != 0 ? StringAlignment.Far : StringAlignment.Near;
                         sf.LineAlignment = a >= 256 ? StringAlignment.Far : a >= 16 ? StringAlignment.Center : StringAlignment.Near;
+                        var state = g.Save();
+                        g.ScaleTransform(textScale, textScale);
                         g.DrawString(t.Text, f, Brushes.Black, r, sf);
+                        g.Restore(state);
                     }
                 }
                 else if (c is Shape)
