@@ -152,7 +152,7 @@ namespace Tests.PR007
         }
 
         [Fact]
-        public void SendMail_MailsThePdfToTheSmtpServer()
+        public async Task SendMail_MailsThePdfToTheSmtpServer()
         {
             var ro = new roItems(_ctx);
             ro.Generate();
@@ -161,8 +161,7 @@ namespace Tests.PR007
             ReportingManager.Create(_ctx).SendMail(new BasicReportSource(ro.GetReport()), ro.Dataset, ro.Header,
                 "boss@localhost", "Items", "Attached", "Items", smtp, "reports@localhost");
 
-            Assert.True(smtp.Message.Wait(30000));
-            string mail = smtp.Message.Result;
+            string mail = await smtp.Message;
             Assert.Contains("Subject: Items", mail);
             Assert.Contains("Items.pdf", mail);
             string[] lines = mail.Split('\n').Select(l => l.TrimEnd('\r')).ToArray();
