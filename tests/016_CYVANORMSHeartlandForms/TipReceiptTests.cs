@@ -76,7 +76,7 @@ namespace Tests.HeartlandForms
             string[] receipt = Printed();
             Assert.Equal("=== receipt, printer \"Tip\", picture \"\"", receipt[0]);
             foreach (string line in new[] { "Sequence: 5", "Transaction: 1001", "Coffee mug 2 20.00", "Tip 1 3.00", "Total: 23.00",
-                                            "Tender 1: 20.00", "Tender 2: 10.00", "Change: 7.00" })
+                                            "Visa: 20.00", "Cash: 10.00", "Change: 7.00" })
                 Assert.Contains(line, receipt.Select(l => string.Join(" ", l.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries))));
             Assert.Single(receipt, l => l.StartsWith("Change:"));
 

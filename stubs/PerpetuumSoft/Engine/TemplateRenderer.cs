@@ -158,6 +158,8 @@ namespace PerpetuumSoft.Reporting.Engine
                 if (o == null) break;
                 if (o is DataRow r)
                 {
+                    DataRelation rel = r.Table.ChildRelations.Cast<DataRelation>().FirstOrDefault(x => x.RelationName == n || x.ChildTable.TableName == n);
+                    if (rel != null) { o = r.GetChildRows(rel).FirstOrDefault(); continue; }   // a field of the row's child table
                     if (!r.Table.Columns.Contains(n)) throw new KeyNotFoundException("No column \"" + n + "\".");
                     o = r[n];
                 }
