@@ -9,7 +9,7 @@
 //     <Page Width=".." Height="..">controls at fixed places</Page>   (what a saved document holds)
 //   </Report>
 // {Source.Field} reads a data source given to ReportManager.DataSources: a DataTable (its current band row,
-// else its first row), a DataSet ({Source.Table.Field}), a DataView, a list or an object's property; ":fmt"
+// else its first row), a DataSet ({Source.Table.Field}; {Source.Table.Child.Field} reads a row's child row), a DataView, a list or an object's property; ":fmt"
 // formats the value; "{{" is a plain "{". If="Path" / IfNot="Path" show a control only when the value is (not)
 // set (not empty, 0 or false); If="Path=text" compares the value with a text.
 using System;
