@@ -157,7 +157,7 @@ namespace Infragistics.Win.UltraWinGrid
         /// <summary>The grid's surface; its ElementFromPoint finds the row and cell under a point.</summary>
         public UIElement UIElement => Owner.Element();
         public void ClearGroupByColumns() { }
-        public void RefreshFilters() { }
+        public void RefreshFilters() => Owner.ApplyFilters();
     }
 
     public class SortedColumnsCollection : IEnumerable<UltraGridColumn>
@@ -366,7 +366,7 @@ namespace Infragistics.Win.UltraWinGrid
         public bool Hidden { get; set; }
         public bool IsDataRow => true;
         public bool IsGroupByRow => false;
-        public bool IsFilteredOut => false;
+        public bool IsFilteredOut => Grid.ViewRow(this)?.Visible == false;
         public bool IsAddRow => ListObject is System.Data.DataRowView v && v.IsNew;
         public bool IsUnmodifiedTemplateAddRow => false;
         public bool IsActiveRow => Grid.ActiveRow == this;

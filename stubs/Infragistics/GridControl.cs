@@ -21,12 +21,17 @@ namespace Infragistics.Win.UltraWinGrid
         readonly RowsCollection rows = new RowsCollection();
         object dataSource; string dataMember = ""; IList list; bool initializing, binding, applying, externalSort, reordering, resortPending;
         int lastRow = -1; UltraGridRow pendingUpdate; Control editor;
+        readonly Panel filterRow = new Panel { Dock = DockStyle.Top, Height = 22, Visible = false };
 
         public UltraGrid()
         {
             DisplayLayout = new UltraGridLayout(this);
             Selected = new Selected(this);
             Controls.Add(View);
+            Controls.Add(filterRow);
+            View.ColumnWidthChanged += (s, e) => LayoutFilterRow();
+            View.Scroll += (s, e) => LayoutFilterRow();
+            View.DataBindingComplete += (s, e) => ApplyFilters();
             View.CellFormatting += View_CellFormatting;
             View.CellParsing += View_CellParsing;
             View.CellValidating += View_CellValidating;
@@ -284,9 +289,37 @@ namespace Infragistics.Win.UltraWinGrid
                     var last = Shown().LastOrDefault();
                     if (last != null) last.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
                 }
+                filterRow.Visible = band.Setting(x => x.AllowRowFiltering, DefaultableBoolean.Default) == DefaultableBoolean.True;
+                LayoutFilterRow();
                 View.Invalidate();
             }
             finally { applying = false; }
+        }
+
+        /// <summary>The filter row: a box over each shown column; a row stays when each of its cells starts with its box's text.</summary>
+        void LayoutFilterRow()
+        {
+            if (!filterRow.Visible) return;
+            int x = (View.RowHeadersVisible ? View.RowHeadersWidth : 0) - View.HorizontalScrollingOffset + 1;
+            var shown = Shown().ToList();
+            foreach (Control box in filterRow.Controls.Cast<Control>().ToList()) if (!shown.Any(c => c.Name == box.Name)) { filterRow.Controls.Remove(box); ApplyFilters(); }
+            foreach (var c in shown)
+            {
+                var box = filterRow.Controls[c.Name] ?? new TextBox { Name = c.Name };
+                if (box.Parent == null) { box.TextChanged += (s, e) => ApplyFilters(); filterRow.Controls.Add(box); }
+                box.SetBounds(x, 0, c.Width, filterRow.Height);
+                x += c.Width;
+            }
+        }
+
+        internal void ApplyFilters()
+        {
+            var boxes = filterRow.Visible ? filterRow.Controls.Cast<Control>().Where(b => b.Text.Length > 0 && View.Columns.Contains(b.Name)).ToList() : new List<Control>();
+            var show = View.Rows.Cast<DataGridViewRow>().Select(r => boxes.All(b => (r.Cells[b.Name].FormattedValue?.ToString() ?? "").StartsWith(b.Text, StringComparison.CurrentCultureIgnoreCase))).ToList();
+            // The row at the list's position can't be hidden (DataGridView): the first kept row becomes current (with none kept, it stays).
+            int cur = View.DataSource == null ? -1 : Manager(dataSource, dataMember, BindingContext)?.Position ?? -1, first = show.IndexOf(true);
+            if (cur >= 0 && cur < show.Count && !show[cur] && first >= 0) { View.Rows[first].Visible = true; View.CurrentCell = View.Rows[first].Cells[Shown().First().Index]; cur = first; }
+            for (int i = 0; i < show.Count; i++) if (View.Rows[i].Visible != show[i] && i != cur) View.Rows[i].Visible = show[i];
         }
 
         /// <summary>The shown columns in display order (Mono's GetFirstColumn finds none).</summary>

@@ -378,7 +378,7 @@ namespace Infragistics.Win.UltraWinProgressBar
 
 namespace Infragistics.Win.UltraWinGrid.ExcelExport
 {
-    /// <summary>Writes the grid's shown columns and rows as an Excel XML spreadsheet.</summary>
+    /// <summary>Writes the grid's shown columns and the rows its filter keeps as an Excel XML spreadsheet.</summary>
     public class UltraGridExcelExporter : Component
     {
         public UltraGridExcelExporter() { }
@@ -389,7 +389,7 @@ namespace Infragistics.Win.UltraWinGrid.ExcelExport
             var cols = grid.VisibleColumns().ToList();
             var sb = new StringBuilder("<?xml version=\"1.0\"?>\n<?mso-application progid=\"Excel.Sheet\"?>\n<Workbook xmlns=\"urn:schemas-microsoft-com:office:spreadsheet\" xmlns:ss=\"urn:schemas-microsoft-com:office:spreadsheet\">\n<Worksheet ss:Name=\"Sheet1\"><Table>\n");
             sb.Append("<Row>").Append(string.Concat(cols.Select(c => $"<Cell><Data ss:Type=\"String\">{X(c.Header.Caption)}</Data></Cell>"))).Append("</Row>\n");
-            foreach (var row in grid.Rows)
+            foreach (var row in grid.Rows.Where(r => !r.IsFilteredOut))
             {
                 sb.Append("<Row>");
                 foreach (var c in cols)
@@ -411,7 +411,7 @@ namespace Infragistics.Win.UltraWinGrid.DocumentExport
 {
     public enum GridExportFileFormat { PDF, XPS }
 
-    /// <summary>Writes the grid's shown columns and rows as a plain PDF table (Helvetica, one line per row).</summary>
+    /// <summary>Writes the grid's shown columns and the rows its filter keeps as a plain PDF table (Helvetica, one line per row).</summary>
     public class UltraGridDocumentExporter : Component
     {
         public UltraGridDocumentExporter() { }
@@ -427,7 +427,7 @@ namespace Infragistics.Win.UltraWinGrid.DocumentExport
             string E(string s) { s = (s ?? "").Replace("\\", "\\\\").Replace("(", "\\(").Replace(")", "\\)"); int max = (int)(cw / 5); return s.Length > max ? s.Substring(0, Math.Max(0, max)) : s; }
             string Line(IEnumerable<string> cells, int y) => string.Concat(cells.Select((t, i) => $"BT /F1 8 Tf {36 + i * cw:0.##} {y} Td ({E(t)}) Tj ET\n"));
             var header = cols.Select(c => c.Header.Caption).ToList();
-            var rows = grid.Rows.Select(r => cols.Select(c => r.Cells[c].Text).ToList()).ToList();
+            var rows = grid.Rows.Where(r => !r.IsFilteredOut).Select(r => cols.Select(c => r.Cells[c].Text).ToList()).ToList();
             var pages = new List<string>();
             for (int start = 0; start == 0 || start < rows.Count; start += per)
             {

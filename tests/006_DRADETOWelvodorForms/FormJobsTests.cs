@@ -144,6 +144,16 @@ namespace Tests.WelvodorForms
         }
 
         [Fact]
+        public void FilterRowTurnedOnInTheListSettingsKeepsTheRowsStartingWithTheTypedText()
+        {
+            frmDeptList list = OpenFromMenu();
+            new Ui().On<frmListSettings>(f => { Ui.Find<CheckBox>(f, "chkFiltering").Checked = true; Ui.Click(f, "cmdOK"); })
+                    .Run(() => Tool(list, "GridOpt"));
+            Ui.Type(list.Grid, "Name", "b");                               // the filter box over the Name column
+            Assert.Equal(new[] { "BAKERY", "MEAT" }, list.Grid.Rows.Where(r => !r.IsFilteredOut).Select(r => (string)r.Cells["Code"].Value).ToArray());
+        }
+
+        [Fact]
         public void GridMenuExportsTheRowsToExcelAndPdfFiles()
         {
             frmDeptList list = OpenFromMenu();
