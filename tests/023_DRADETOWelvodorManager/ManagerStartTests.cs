@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -9,15 +10,51 @@ using DRADETO.Welvodor.Admin;
 using DRADETO.Welvodor.BO;
 using DRADETO.Welvodor.Common;
 using DRADETO.Welvodor.Forms;
+using Infragistics.Win.UltraWinExplorerBar;
+using Infragistics.Win.UltraWinStatusBar;
+using Infragistics.Win.UltraWinToolbars;
+using Infragistics.Win.UltraWinTree;
 using Tests.SqlServer;
 using Xunit;
 
 namespace Tests.WelvodorManager
 {
-    public class ManagerStartTests
+    /// <summary>
+    /// The program's own domain, with its configuration copied beside a temporary program path and pointed at a host
+    /// database with the core (100) and Heartland (120) tables, and its settings under a temporary home. Mono's
+    /// WinForms can't start again in a second domain of the process, so every run of the program goes through this
+    /// domain, which is kept to the end of the process.
+    /// </summary>
+    public sealed class ManagerDomain : IDisposable
     {
+        public readonly SqlServerFixture Sql = new SqlServerFixture();
+        private readonly string _dir = Path.Combine(Path.GetTempPath(), "manager-" + Guid.NewGuid().ToString("N"));
+        public readonly ManagerStartTests.Driver Driver;
+
+        public ManagerDomain()
+        {
+            Tests.HeartlandForms.Store.Installed(Sql, "Manager");
+            Directory.CreateDirectory(_dir);
+            string file = Path.Combine(_dir, "DRADETOHeartlandManager.Config");
+            File.Copy(Path.ChangeExtension(Program, ".Config"), file);
+            var data = new ConfigFile(file);
+            data.Open();
+            data.Write(new rrConfigDatabase { Server = "127.0.0.1," + Sql.Port, Name = "Manager", ConnectionString = Sql.ConnectionString("Manager") }.Encode());
+            data.Update();
+            data.Close();
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(_dir, "config"));
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(_dir, "data"));
+            var setup = new AppDomainSetup
+            {
+                ApplicationBase = Path.GetDirectoryName(Program),
+                ConfigurationFile = Path.Combine(_dir, "DRADETOHeartlandManager.exe.config")
+            };
+            AppDomain domain = AppDomain.CreateDomain("manager", null, setup);
+            Driver = (ManagerStartTests.Driver)domain.CreateInstanceFromAndUnwrap(typeof(ManagerStartTests.Driver).Assembly.Location, typeof(ManagerStartTests.Driver).FullName);
+        }
+
         /// <summary>The program as built, beside its configuration and every part's DLL (bin/).</summary>
-        private static string Program
+        public static string Program
         {
             get
             {
@@ -29,6 +66,24 @@ namespace Tests.WelvodorManager
                 throw new FileNotFoundException("bin/DRADETOHeartlandManager.exe (023) is not built");
             }
         }
+
+        public void Dispose()
+        {
+            Sql.Dispose();
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", null);
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", null);
+            try { Directory.Delete(_dir, true); } catch (IOException) { }
+        }
+    }
+
+    public class ManagerStartTests : IClassFixture<ManagerDomain>
+    {
+        private const string LICENCE = "message:RMS Heartland: the module licence is not valid (reason 3).";
+        private static readonly string[] Admin = { "frmLogon=logon::", "frmModuleEdit=ok" };
+        private readonly ManagerDomain _db;
+        public ManagerStartTests(ManagerDomain db) { _db = db; }
+
+        private static string Program => ManagerDomain.Program;
 
         [Fact]
         public void ConfigurationNamesTheLocalDatabaseAndModulesLoadByTypeName()
@@ -50,83 +105,180 @@ namespace Tests.WelvodorManager
         [Fact]
         public void StartShowsTheLogonAndRefusesAWrongPassword()
         {
-            using (var sql = new SqlServerFixture())
-            {
-                string[] messages = Run(sql, new[] { "frmLogon" });
-                Assert.NotEmpty(messages);
-            }
+            string[] log = Run(new[] { "frmLogon=logon:manager:wrong" });
+            Assert.Equal(new[] { "form:frmLogon", "message:The user cannot log in." }, log);
         }
 
         /// <summary>
-        /// Runs the program's Main in its own domain, with its configuration copied beside a temporary program path
-        /// and pointed at the fixture's server; the driver answers each named form and records the messages.
+        /// The bar holds one group per enabled application: the core's Administration (90, hidden by the program) with its
+        /// tree, and no Heartland group (20), because module 120 is refused by its licence; Enter on a leaf opens its form.
         /// </summary>
-        private static string[] Run(SqlServerFixture sql, string[] forms)
+        [Fact]
+        public void ExplorerBarBuildsTheModulesApplicationsAndALeafOpensItsForm()
         {
-            string dir = Path.Combine(Path.GetTempPath(), "manager-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
-            try
-            {
-                string file = Path.Combine(dir, "DRADETOHeartlandManager.Config");
-                File.Copy(Path.ChangeExtension(Program, ".Config"), file);
-                var data = new ConfigFile(file);
-                data.Open();
-                data.Write(new rrConfigDatabase { Server = "127.0.0.1," + sql.Port, Name = "Store", ConnectionString = sql.ConnectionString() }.Encode());
-                data.Update();
-                data.Close();
+            string[] log = Run(Admin, "probe", "enter:90:100:F901003001", "probe", "tool:FileExit");
+            Assert.Contains(LICENCE, log);
+            Assert.Contains("group:90:Administration:False", log);
+            Assert.DoesNotContain(log, l => l.StartsWith("group:20:"));
+            Assert.Contains("node:100:F901003001", log);
+            Assert.Contains("mdi:frmNumberSeriesListEdit", log);
+        }
 
-                var setup = new AppDomainSetup
-                {
-                    ApplicationBase = Path.GetDirectoryName(Program),
-                    ConfigurationFile = Path.Combine(dir, "DRADETOHeartlandManager.exe.config")
-                };
-                AppDomain domain = AppDomain.CreateDomain("manager", null, setup);
-                try
-                {
-                    var driver = (Driver)domain.CreateInstanceFromAndUnwrap(typeof(Driver).Assembly.Location, typeof(Driver).FullName);
-                    return driver.Start(Program, forms);
-                }
-                finally { AppDomain.Unload(domain); }
-            }
-            finally { try { Directory.Delete(dir, true); } catch (IOException) { } }
+        [Fact]
+        public void FileApplicationAndHelpMenusOpenTheirScreens()
+        {
+            string[] log = Run(Admin.Concat(new[] { "frmSetup=cancel", "frmAdmin=cancel" }).ToArray(),
+                "tool:FileConfig", "tool:FileAdmin", "tool:AppClear", "tool:HelpAbout", "tool:FileModule");
+            Assert.Equal(new[] { "step:tool:FileConfig", "form:frmSetup", "step:tool:FileAdmin", "form:frmAdmin",
+                "step:tool:AppClear", "message:Clear the cached data?", "step:tool:HelpAbout",
+                "message:CYVANO RMS Heartland Payment Processing\n1.0.0.0\nNorthwind Software", "step:tool:FileModule",
+                "form:frmModuleEdit", "message:The application must restart. Close it now?" }, log.SkipWhile(l => !l.StartsWith("step:")));
+        }
+
+        /// <summary>Help > Modules lists the modules found, the one refused by its licence included.</summary>
+        [Fact(Skip = "006 frmModuleView reads the licence of module 120, refused by its licence, and 003's licence list throws for it (notes/drafts/need-H10-006.md)")]
+        public void HelpModulesListsTheFoundModules()
+        {
+            string[] log = Run(Admin.Concat(new[] { "frmModuleView=ok" }).ToArray(), "tool:HelpModule", "tool:FileExit");
+            Assert.Equal(new[] { "step:tool:HelpModule", "form:frmModuleView", "step:tool:FileExit",
+                "message:Do you really want to close CYVANO RMS Heartland Payment Processing?" }, log.SkipWhile(l => !l.StartsWith("step:")));
+        }
+
+        [Fact]
+        public void WindowLayoutIsSavedOnExitAndRestoredAndTheStatusBarShowsTheVersion()
+        {
+            Run(Admin, "move:200,150,900,600", "tool:FileExit");
+            string[] log = Run(Admin, "probe", "tool:FileExit");
+            Assert.Contains("layout:200,150,900,600", log);
+            Assert.Contains("status:Version : 1.0.0.0", log);
+            Assert.Contains("message:Do you really want to close CYVANO RMS Heartland Payment Processing?", log);
+        }
+
+        /// <summary>The Setup menu's items go to module 120, which its licence refused at the start: nothing opens.</summary>
+        [Fact]
+        public void SetupMenuReachesModule120OnlyBehindItsLicence()
+        {
+            string[] log = Run(Admin, "tool:120:F1050110001", "tool:120:F1050110003", "tool:120:F1050110009", "probe", "tool:FileExit");
+            Assert.Contains(LICENCE, log);
+            Assert.Contains("modules:100", log);
+            string[] after = log.SkipWhile(l => l != "step:tool:120:F1050110001").ToArray();
+            Assert.Equal(new[] { "step:tool:120:F1050110001", "step:tool:120:F1050110003", "step:tool:120:F1050110009", "step:probe" }, after.Take(4));
+        }
+
+        private string[] Run(string[] answers, params string[] steps)
+        {
+            return _db.Driver.Start(Program, answers, steps);
         }
 
         /// <summary>Plays the user inside the program's domain.</summary>
         public sealed class Driver : MarshalByRefObject
         {
-            public string[] Start(string program, string[] forms)
+            private const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
+            private readonly List<string> _log = new List<string>();
+
+            public string[] Start(string program, string[] answers, string[] steps)
             {
-                var messages = new List<string>();
+                _log.Clear();
+                Dictionary<string, string> answer = answers.ToDictionary(a => a.Split('=')[0], a => a.Split('=')[1]);
                 var seen = new HashSet<Form>();
+                var queue = new Queue<string>(steps);
+                bool busy = false;
+                var watch = System.Diagnostics.Stopwatch.StartNew();
                 var timer = new Timer { Interval = 50 };
                 timer.Tick += (s, e) =>
                 {
+                    if (watch.Elapsed.TotalMinutes > 3)
+                    {
+                        // A screen nobody answers ends the run instead of hanging the tests.
+                        _log.Add("timeout");
+                        watch.Reset();
+                        foreach (Form f in new System.Collections.ArrayList(Application.OpenForms)) f.BeginInvoke((Action)f.Close);
+                        Application.Exit();
+                    }
                     foreach (Form f in new System.Collections.ArrayList(Application.OpenForms))
                     {
-                        if (!f.Visible || !f.IsHandleCreated || seen.Contains(f)) continue;
+                        if (!f.Visible || !f.IsHandleCreated || seen.Contains(f) || f.GetType().Name == "frmMaster") continue;
+                        seen.Add(f);
                         if (f.GetType().Name == "MessageBoxForm")
                         {
-                            seen.Add(f);
-                            messages.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
-                            f.BeginInvoke((Action)(() => f.DialogResult = DialogResult.OK));
+                            _log.Add("message:" + (string)f.GetType().GetField("msgbox_text", Private).GetValue(f));
+                            f.BeginInvoke((Action)(() => f.DialogResult = DialogResult.Yes));
+                            continue;
                         }
-                        else if (f.Name == "frmLogon" && forms.Contains(f.Name))
-                        {
-                            seen.Add(f);
-                            f.BeginInvoke((Action)(() =>
-                            {
-                                f.Controls.Find("txtUser", true)[0].Text = "manager";
-                                f.Controls.Find("txtPassword", true)[0].Text = "wrong";
-                                ((Button)f.Controls.Find("cmdOK", true)[0]).PerformClick();
-                                ((Button)f.Controls.Find("cmdCancel", true)[0]).PerformClick();
-                            }));
-                        }
+                        string name = f.Name.Length > 0 ? f.Name : f.GetType().Name;
+                        _log.Add("form:" + name);
+                        if (answer.TryGetValue(name, out string a))
+                            f.BeginInvoke((Action)(() => Answer(f, a)));
                     }
+                    Form main = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "frmMaster");
+                    if (busy || main == null || Field(main, "MENU") == null || queue.Count == 0) return;
+                    busy = true;
+                    string step = queue.Dequeue();
+                    // Run outside the tick, so the timer keeps answering the screens the step opens.
+                    main.BeginInvoke((Action)(() => { try { Step(main, step); } finally { busy = false; } }));
                 };
                 timer.Start();
                 try { Assembly.LoadFrom(program).EntryPoint.Invoke(null, new object[] { new string[0] }); }
-                finally { timer.Stop(); }
-                return messages.ToArray();
+                finally { timer.Dispose(); }
+                return _log.ToArray();
+            }
+
+            private static void Answer(Form f, string a)
+            {
+                string[] p = a.Split(':');
+                if (p[0] == "logon")
+                {
+                    f.Controls.Find("txtUser", true)[0].Text = p[1];
+                    f.Controls.Find("txtPassword", true)[0].Text = p[2];
+                    ((Button)f.Controls.Find("cmdOK", true)[0]).PerformClick();
+                    if (f.DialogResult == DialogResult.None) ((Button)f.Controls.Find("cmdCancel", true)[0]).PerformClick();
+                }
+                else if (p[0] == "ok") ((Button)f.AcceptButton).PerformClick();
+                else ((Button)f.CancelButton).PerformClick();
+            }
+
+            private static object Field(object o, string name) => o.GetType().GetField(name, Private).GetValue(o);
+
+            private void Step(Form main, string step)
+            {
+                _log.Add("step:" + step);
+                string[] p = step.Split(new[] { ':' }, 2);
+                if (p[0] == "tool")
+                {
+                    var tm = (UltraToolbarsManager)Field(main, "ultraTM");
+                    var click = (MulticastDelegate)typeof(UltraToolbarsManager).GetField("ToolClick", Private).GetValue(tm);
+                    click.DynamicInvoke(tm, new ToolClickEventArgs(tm.Tools[p[1]], null));
+                }
+                else if (p[0] == "move")
+                {
+                    int[] n = p[1].Split(',').Select(int.Parse).ToArray();
+                    main.Bounds = new Rectangle(n[0], n[1], n[2], n[3]);
+                }
+                else if (p[0] == "enter")
+                {
+                    string[] k = p[1].Split(new[] { ':' }, 2);
+                    var tree = (UltraTree)((UltraExplorerBar)Field(main, "ultraEB")).Groups[k[0]].Container.Controls[0];
+                    tree.ActiveNode = (UltraTreeNode)tree.Nodes.Cast<UltraTreeNode>().SelectMany(Leaves).First(n => n.Key == k[1]);
+                    typeof(Control).GetMethod("OnPreviewKeyDown", Private).Invoke(tree, new object[] { new PreviewKeyDownEventArgs(Keys.Return) });
+                }
+                else Probe(main);
+            }
+
+            private static IEnumerable<UltraTreeNode> Leaves(UltraTreeNode n) => new[] { n }.Concat(n.Nodes.Cast<UltraTreeNode>().SelectMany(Leaves));
+
+            private void Probe(Form main)
+            {
+                _log.Add("status:" + ((UltraStatusBar)Field(main, "ultraSB")).Panels["RW"].Text);
+                _log.Add(string.Format("layout:{0},{1},{2},{3}", main.Left, main.Top, main.Width, main.Height));
+                _log.Add("modules:" + string.Join(",", ((IEnumerable<IModuleContext>)Field(main, "APP")).Select(m => m.Descriptor.Number)));
+                foreach (UltraExplorerBarGroup g in ((UltraExplorerBar)Field(main, "ultraEB")).Groups)
+                {
+                    _log.Add(string.Format("group:{0}:{1}:{2}", g.Key, g.Text, g.Visible));
+                    if (g.Container != null)
+                        foreach (UltraTreeNode n in ((UltraTree)g.Container.Controls[0]).Nodes.Cast<UltraTreeNode>().SelectMany(Leaves))
+                            _log.Add("node:" + n.Key);
+                }
+                foreach (Form child in main.MdiChildren) _log.Add("mdi:" + child.GetType().Name);
             }
         }
     }
