@@ -10,19 +10,19 @@ namespace DRADETO.Welvodor.BO
     {
         private readonly SortedList<int, ModuleDescriptor> _modules;
         private readonly List<int> _access;
-        private readonly Dictionary<int, ModuleLicense> _licenses;
+        private readonly LicenseList _licenses;
 
         public ContextApplicationManager()
         {
             _modules = new SortedList<int, ModuleDescriptor>();
             _access = new List<int>();
-            _licenses = new Dictionary<int, ModuleLicense>();
+            _licenses = new LicenseList();
         }
 
         /// <summary>
-        /// Licences by module number; a module without a licence has no entry.
+        /// Licences by module number; a module without a licence has no entry, and reads as null.
         /// </summary>
-        public IDictionary<int, ModuleLicense> Licenses
+        public LicenseList Licenses
         {
             get { return _licenses; }
         }
@@ -36,6 +36,15 @@ namespace DRADETO.Welvodor.BO
         internal void AddModule(ModuleDescriptor module)
         {
             _modules[module.Key] = module;
+        }
+
+        public class LicenseList : Dictionary<int, ModuleLicense>
+        {
+            public new ModuleLicense this[int module]
+            {
+                get { ModuleLicense license; return TryGetValue(module, out license) ? license : null; }
+                set { base[module] = value; }
+            }
         }
     }
 }

@@ -41,6 +41,7 @@ namespace Infragistics.Win.UltraWinStatusBar
         public UltraStatusBar()
         {
             SizingGrip = false;
+            Font = Control.DefaultFont;   // the status bar draws in the default font, not the menu font
             Panels.Changed += (s, e) => { Items.Clear(); Items.AddRange(Panels.Select(p => (ToolStripItem)p.Label).ToArray()); };
             clock.Tick += (s, e) => { foreach (var p in Panels) p.Tick(); };
         }
