@@ -24,5 +24,20 @@ namespace Tests.LanteVexForms
                 .GetMethod("Execute", new[] { typeof(List<DatabaseAdminScriptBase>), typeof(SqlDatabase) })
                 .Invoke(null, new object[] { new List<DatabaseAdminScriptBase> { script }, db });
         }
+
+        /// <summary>
+        /// An administrator (022's first user, number 100) and the host's cashier mapped to it, as the core module's
+        /// Cashier Logins screen stores it (an RR_LoginAlias row of type 1).
+        /// </summary>
+        public static void MapCashier(string connection, int cashier)
+        {
+            CYVANO.User.Rules.IRRUserManager users = CYVANO.User.Rules.RRUserFactory.GetManager();
+            users.Build(connection, 0);
+            users.Login("", "");
+            new CYVANO.User.Rules.Users { Number = "100", Name = "Ann Admin", Password = "pw", Privileges = 1 }.Save();
+            int login = System.Linq.Enumerable.Single(users.Select(), u => u.Number == "100").ID;
+            new global::LanteVex.DB.doLoginAlias().Insert(new SqlDatabase(connection).DefaultScope,
+                new global::LanteVex.DB.recLoginAlias { Type = 1, ID = cashier, LoginID = login });
+        }
     }
 }
