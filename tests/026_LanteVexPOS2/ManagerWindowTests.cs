@@ -12,7 +12,7 @@ namespace Tests.LanteVexPOS2
 {
     /// <summary>
     /// Execute(0, 0) for a cashier mapped to a login opens the manager window (025 frmAddInMaster); the user opens
-    /// each explorer-bar item and the File, Application and Help menus' screens, then leaves with File > Exit.
+    /// each explorer-bar item and the File, Application and Help menus' screens (Modules lists the Heartland module refused by its licence), then leaves with File > Exit.
     /// </summary>
     public class ManagerWindowTests
     {
@@ -31,7 +31,7 @@ namespace Tests.LanteVexPOS2
             // The menu items as the toolbar raises them (ToolClick with the tool).
             var tm = (UltraToolbarsManager)master.GetType().GetField("ultraTM", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(master);
             MethodInfo click = master.GetType().GetMethod("ultraTM_ToolClick", BindingFlags.NonPublic | BindingFlags.Instance);
-            foreach (string key in new[] { "FileConfig", "AppClear", "HelpAbout", "FileExit" })
+            foreach (string key in new[] { "FileConfig", "AppClear", "HelpAbout", "HelpModule", "FileExit" })
                 click.Invoke(master, new object[] { tm, new ToolClickEventArgs(tm.Tools[key], null) });
         }
 
@@ -88,7 +88,7 @@ namespace Tests.LanteVexPOS2
                     "Clear the cached data?",
                 }, seen.Take(5));
                 Assert.StartsWith("CYVANO RMS AddIn Manager", seen[5]);
-                Assert.Equal(6, seen.Count);
+                Assert.Equal(new[] { "frmModuleView" }, seen.Skip(6));
             }
         }
     }
