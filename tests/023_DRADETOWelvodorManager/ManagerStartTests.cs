@@ -136,7 +136,7 @@ namespace Tests.WelvodorManager
         }
 
         /// <summary>Help > Modules lists the modules found, the one refused by its licence included.</summary>
-        [Fact(Skip = "006 frmModuleView reads the licence of module 120, refused by its licence, and 003's licence list throws for it (notes/drafts/need-H10-006.md)")]
+        [Fact]
         public void HelpModulesListsTheFoundModules()
         {
             string[] log = Run(Admin.Concat(new[] { "frmModuleView=ok" }).ToArray(), "tool:HelpModule", "tool:FileExit");
