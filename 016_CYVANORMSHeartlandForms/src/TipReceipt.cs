@@ -243,11 +243,6 @@ namespace CYVANO.RMS.Heartland.Forms
                 dsData.Tables.Add(dt1);
             }
 
-            // The same for the template's other session tables (header, cashier, tenders).
-            foreach (string table in new string[] { "Transaction", "Cashier", "TenderEntryClass" })
-                if (!dsData.Tables.Contains(table))
-                    dsData.Tables.Add(table).Columns.Add("Id", typeof(int));
-
             // These names must match the data source names used in WOReceipt.rst.
             ReportManager1.DataSources.Add("StoreInfo", dsStoreInfo.Tables[0]);
             ReportManager1.DataSources.Add("TableDATA", dsData);

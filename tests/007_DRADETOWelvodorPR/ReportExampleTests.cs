@@ -6,6 +6,7 @@ using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
+using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using DRADETO.Welvodor.BO;
@@ -73,7 +74,9 @@ namespace Tests.PR007
         public SmtpSink()
         {
             _listener.Start();
-            Message = Task.Run(() =>
+            var done = new TaskCompletionSource<string>();
+            Message = done.Task;
+            new Thread(() =>                                     // its own thread: the pool may be busy
             {
                 using (TcpClient c = _listener.AcceptTcpClient())
                 {
@@ -85,15 +88,15 @@ namespace Tests.PR007
                         if (l.StartsWith("DATA"))
                         {
                             w.WriteLine("354 end with .");
-                            for (string d; (d = r.ReadLine()) != "."; ) data.AppendLine(d);
+                            for (string d; (d = r.ReadLine()) != null && d != "."; ) data.AppendLine(d);
                             w.WriteLine("250 queued");
                         }
                         else w.WriteLine("250 ok");
                     w.WriteLine("221 bye");
                     _listener.Stop();
-                    return data.ToString();
+                    done.SetResult(data.ToString());
                 }
-            });
+            }) { IsBackground = true }.Start();
         }
         public string Server => "127.0.0.1";
         public int Port => ((IPEndPoint)_listener.LocalEndpoint).Port;
@@ -152,7 +155,7 @@ namespace Tests.PR007
         }
 
         [Fact]
-        public async Task SendMail_MailsThePdfToTheSmtpServer()
+        public void SendMail_MailsThePdfToTheSmtpServer()
         {
             var ro = new roItems(_ctx);
             ro.Generate();
@@ -161,7 +164,8 @@ namespace Tests.PR007
             ReportingManager.Create(_ctx).SendMail(new BasicReportSource(ro.GetReport()), ro.Dataset, ro.Header,
                 "boss@localhost", "Items", "Attached", "Items", smtp, "reports@localhost");
 
-            string mail = await smtp.Message;
+            Assert.True(smtp.Message.Wait(30000), "no mail reached the SMTP server");
+            string mail = smtp.Message.Result;
             Assert.Contains("Subject: Items", mail);
             Assert.Contains("Items.pdf", mail);
             string[] lines = mail.Split('\n').Select(l => l.TrimEnd('\r')).ToArray();

@@ -9,7 +9,8 @@
 //     <Page Width=".." Height="..">controls at fixed places</Page>   (what a saved document holds)
 //   </Report>
 // {Source.Field} reads a data source given to ReportManager.DataSources: a DataTable (its current band row,
-// else its first row), a DataSet ({Source.Table.Field}; {Source.Table.Child.Field} reads a row's child row), a DataView, a list or an object's property; ":fmt"
+// else its first row), a DataSet ({Source.Table.Field}, empty where the set lacks the table; {Source.Table.Child.Field}
+// reads a row's child row), a DataView, a list or an object's property; ":fmt"
 // formats the value; "{{" is a plain "{". If="Path" / IfNot="Path" show a control only when the value is (not)
 // set (not empty, 0 or false); If="Path=text" compares the value with a text.
 using System;
@@ -148,8 +149,7 @@ namespace PerpetuumSoft.Reporting.Engine
                 string n = names[i];
                 if (o is DataSet ds)
                 {
-                    if (!ds.Tables.Contains(n)) throw new KeyNotFoundException("No table \"" + n + "\".");
-                    o = ds.Tables[n];
+                    o = ds.Tables.Contains(n) ? ds.Tables[n] : null;   // a table the data set lacks has no rows
                     continue;
                 }
                 if (o is DataTable t) o = t.Rows.Count > 0 ? t.Rows[0] : null;
