@@ -9,6 +9,7 @@ using MisaRen;
 using MisaRen.Business_Logic;
 using MisaRen.Data_Access;
 using MisaRen.KeyGenerator;
+using Tests.WelvodorForms;
 using Xunit;
 
 namespace Tests.MisaRen
