@@ -11,6 +11,7 @@ using DRADETO.Welvodor.DB;
 using DRADETO.Welvodor.Forms;
 using LanteVex.AddIn;
 using LanteVex.BO;
+using Tests.HeartlandDB;
 using Tests.SqlServer;
 using Xunit;
 
@@ -197,7 +198,7 @@ namespace Tests.HeartlandForms
         public void OfflineTransactionsAreSynchronisedToTheStore()
         {
             Pos pos = Open(_sql, _terminal.Port, "HfOnline");
-            SqlDatabase offline = Store.HostCopy(_sql, "HfOffline");
+            SqlDatabase offline = HeartlandDbTests.HostCopy(_sql, "HfOffline");
             pos.AddIn.Execute(Constants.BuildHeartlandServer, _sql.ConnectionString("HfOffline"));
             Assert.Equal("1", pos.AddIn.Execute(Constants.CONNECTHEARTLANDSERVER, ""));
             Assert.Equal("1", pos.AddIn.Execute(Constants.CheckIfRMSHeartlandOfflineSame, _sql.ConnectionString("HfOffline")));
