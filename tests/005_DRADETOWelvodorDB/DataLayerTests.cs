@@ -5,6 +5,7 @@ using System.Data.SqlClient;
 using System.IO;
 using DRADETO.Welvodor.Core;
 using DRADETO.Welvodor.DB;
+using Tests.BO;
 using Tests.SqlServer;
 using Xunit;
 
@@ -22,16 +23,9 @@ namespace Tests.DB
         private SqlDatabase Db(string name)
         {
             File.Copy(Path.Combine(_f.DataFolder, "Store.db"), Path.Combine(_f.DataFolder, name + ".db"), true);
-            var db = new SqlDatabase(_f.ConnectionString(name));
-            foreach (string sql in new[] {
-                "CREATE TABLE RR_AppRole ([ID] [int] IDENTITY(1,1) NOT NULL, [DBTimeStamp] [timestamp] NULL, [AppID] [int] NOT NULL, [Code] [nvarchar](20) NOT NULL, " +
-                    "[Name] [nvarchar](50) NOT NULL DEFAULT (''), [Inactive] [bit] NOT NULL DEFAULT ((0)), [Options] [int] NOT NULL DEFAULT ((0)), [Privileges] [ntext] NULL, [Rules] [ntext] NULL, " +
-                    "CONSTRAINT [PK_RR_AppRole] PRIMARY KEY CLUSTERED ([ID] ASC))",
-                "CREATE TABLE RR_LoginRole ([LoginID] [int] NOT NULL, [AppID] [int] NOT NULL, [RoleID] [int] NOT NULL, CONSTRAINT [PK_RR_LoginRole] PRIMARY KEY CLUSTERED ([LoginID] ASC, [AppID] ASC))",
-                "CREATE TABLE RR_AppData ([ID] [int] NOT NULL, [Number] [tinyint] NOT NULL, [Text] [nvarchar](50) NOT NULL, [Data] [ntext] NULL, " +
-                    "CONSTRAINT [PK_RR_AppData] PRIMARY KEY CLUSTERED ([ID] ASC, [Number] ASC))" })
-                db.ExecuteNonQuery(CommandType.Text, sql);
-            return db;
+            using (var c = _f.Open(name))
+                BoTestContext.CreateSystemTables(c);
+            return new SqlDatabase(_f.ConnectionString(name));
         }
 
         private static SqlCommand Cmd(SqlDatabase db, string sql, params SqlParamValue[] ps)
