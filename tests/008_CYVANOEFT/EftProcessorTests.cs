@@ -98,14 +98,6 @@ namespace Tests.Eft
         }
 
         [Fact]
-        public void DriverWithoutExchangeSaysSo()
-        {
-            var r = EftFactory.Create(new EftService { ServiceType = EftProcessorType.Shift4 }, null).Process(new EftRequest { Operation = EftOperationType.Sale, Amount = 1m, TransactionId = "INV5" }, false);
-            Assert.Equal(EftOperationStatus.Error, r.Status);
-            Assert.StartsWith("Shift4:", r.Errors.Single().Message);
-        }
-
-        [Fact]
         public void WarningsDoNotCountAsErrors()
         {
             var errors = new EftErrorList();

@@ -139,7 +139,7 @@ namespace CYVANO.Eft.Shift4
             foreach (char c in data)
             {
                 sbMessage.Append(c);
-                if (!c.Equals(Common.GetStartText()) && !c.Equals(Common.GetEndText()) && !c.Equals((char)Common.BLOCK_SEPERATOR))
+                if (!c.Equals(Common.GetStartText()) && !c.Equals(Common.ETX) && !c.Equals((char)Common.BLOCK_SEPERATOR))
                 { }
                 else
                 {

@@ -94,19 +94,19 @@ namespace CYVANO.Eft.Shift4
         public const string OptWithdraw = "EBTWITHDRAW";
 
         /// <summary>
-        /// This builds the trailer that ends a message: ETX followed by the LRC placeholder, which
-        /// is a single space.
-        /// </summary>
-        /// <summary>
         /// Separates the data blocks of a message; each block after the header starts with it.
         /// </summary>
         public const int BLOCK_SEPERATOR = FS;
 
-        internal static string GetStartText()
+        internal static char GetStartText()
         {
-            return Common.STX.ToString();
+            return Common.STX;
         }
 
+        /// <summary>
+        /// This builds the trailer that ends a message: ETX followed by the LRC placeholder, which
+        /// is a single space.
+        /// </summary>
         internal static string GetEndText()
         {
             StringBuilder sb = new StringBuilder();

@@ -7,13 +7,14 @@ namespace CYVANO.Eft.TransactionServices
 {
     /// <summary>
     /// The terminal's reply: its response code and text, and on approval ("00") the fields of the
-    /// XML payload that follows the code.
+    /// XML payload that follows the code; TransactionId is the reference a void or return names.
     /// </summary>
     internal class MdbTranServicesSaleTransaction
     {
         public string ResponseCode { get; set; }
         public string ResponseTxt { get; set; }
         public string AuthCode { get; set; }
+        public string TransactionId { get; set; }
         public string CardNumber { get; set; }
         public string CardType { get; set; }
         public decimal Amount { get; set; }
@@ -30,6 +31,7 @@ namespace CYVANO.Eft.TransactionServices
                 var xdocument = XDocument.Parse(data);
                 result.ResponseTxt = Parse("ResponseText", xdocument);
                 result.AuthCode = Parse("AuthCode", xdocument);
+                result.TransactionId = Parse("TransactionId", xdocument);
                 result.CardNumber = Parse("CardNumber", xdocument);
                 result.CardType = Parse("CardType", xdocument);
                 decimal amount;

@@ -4,15 +4,12 @@ using CYVANO.Eft.Contracts;
 namespace CYVANO.Eft.TransactionServices
 {
     /// <summary>
-    /// TransactionServices terminal. BuildMessage frames the request (STX, fields, ETX, LRC) and EftMessage reads the reply, but the code holds no link (serial port or socket) to the terminal.
+    /// TransactionServices terminal: BuildMessage frames the request (STX, fields, ETX, LRC), which
+    /// goes to the terminal at EftService.HostIpAddress and HostPort; EftMessage reads the framed
+    /// reply.
     /// </summary>
     public class TranServicesEft : IEftProcessor
     {
-        /// <summary>
-        /// Why no request reaches the processor from this class.
-        /// </summary>
-        internal const string NotWorking = "TranServices: the code frames terminal messages but holds no link to the terminal, so no request is sent.";
-
         private EftService _service;
 
         internal TranServicesEft(EftService service, IEftController controller)
@@ -32,20 +29,89 @@ namespace CYVANO.Eft.TransactionServices
             return null;
         }
 
-        /// <summary>
-        /// An operation the processor does not offer gets its own message; any other request is
-        /// answered with NotWorking and Status Error.
-        /// </summary>
         public EftResponce Process(EftRequest request, bool interactive)
         {
             EftResponce eftResponse = new EftResponce();
-            if (!IsOperationSupported(request.Operation))
-                eftResponse.Errors.Add(EftErrorSeverity.Critical, ResEftText.Text("OPRNOTSUPPT"));
-            else
-                eftResponse.Errors.Add(EftErrorSeverity.Critical, NotWorking);
-            eftResponse.TransStatus = EftTransactionStatus.UnProcessed;
+            try
+            {
+                if (ValidateRequest(request, eftResponse))
+                {
+                    string reply = FramedLink.Exchange(_service.HostIpAddress, _service.HostPort, new BuildMessage().BuildRequest(request));
+                    // The text between STX and ETX; the LRC after ETX may be any character.
+                    int end = reply.IndexOf('\u0003');
+                    int start = reply.IndexOf('\u0002') + 1;
+                    EftMessage response = EftMessage.UnPack(end < start ? "" : reply.Substring(start, end - start), eftResponse);
+                    HandleResponse(request, eftResponse, response.TranServicesRequest);
+                }
+            }
+            catch (Exception ex)
+            {
+                eftResponse.Errors.Add(EftErrorSeverity.Critical, ex.Message);
+            }
+
             eftResponse.Status = EftOperationStatus.Error;
+            switch (eftResponse.TransStatus)
+            {
+                case EftTransactionStatus.Success:
+                    if (!eftResponse.Errors.Any(true))
+                        eftResponse.Status = EftOperationStatus.Approved;
+                    break;
+                case EftTransactionStatus.Declined:
+                    eftResponse.Status = EftOperationStatus.Declined;
+                    break;
+            }
             return eftResponse;
+        }
+
+        /// <summary>
+        /// "00" approves; offline ("OL") and a communication error ("99") are errors; any other code
+        /// (e.g. "X7", no such record) is a decline.
+        /// </summary>
+        private void HandleResponse(EftRequest request, EftResponce eftResponse, MdbTranServicesSaleTransaction reply)
+        {
+            if (reply == null)
+            {
+                eftResponse.Errors.Add(EftErrorSeverity.Critical, ResEftText.Text("NORESREC"));
+                return;
+            }
+            eftResponse.TransactionId = request.TransactionId;
+            switch (reply.ResponseCode)
+            {
+                case "00":
+                    eftResponse.TransStatus = EftTransactionStatus.Success;
+                    eftResponse.ApprovalCode = reply.AuthCode;
+                    eftResponse.AuthTransId = reply.TransactionId;
+                    eftResponse.ApprovedAmount = request.Operation == EftOperationType.Refund ? -reply.Amount : reply.Amount;
+                    eftResponse.CardType = reply.CardType;
+                    if (reply.CardNumber != null && reply.CardNumber.Length >= 4)
+                        eftResponse.CardReference = reply.CardNumber.Substring(reply.CardNumber.Length - 4);
+                    break;
+                case "OL":
+                case "99":
+                    eftResponse.TransStatus = EftTransactionStatus.Failure;
+                    eftResponse.Errors.Add(EftErrorSeverity.Error, reply.ResponseTxt ?? reply.ResponseCode, reply.ResponseCode);
+                    break;
+                default:
+                    eftResponse.TransStatus = EftTransactionStatus.Declined;
+                    eftResponse.ExtendedCode = reply.ResponseCode;
+                    eftResponse.ExtendedInfo = reply.ResponseTxt;
+                    break;
+            }
+        }
+
+        private bool ValidateRequest(EftRequest request, EftResponce response)
+        {
+            if (!IsOperationSupported(request.Operation))
+            {
+                response.Errors.Add(EftErrorSeverity.Critical, ResEftText.Text("OPRNOTSUPPT"));
+                return false;
+            }
+            if (request.Amount == 0 && request.Operation != EftOperationType.Void && request.Operation != EftOperationType.None)
+            {
+                response.Errors.Add(EftErrorSeverity.Critical, ResEftText.Text("VLDAMTREQ"));
+                return false;
+            }
+            return true;
         }
 
         internal static bool IsOperationSupported(EftOperationType operation)
