@@ -33,16 +33,13 @@ namespace CYVANO.Eft.PceftPos
         }
 
         /// <summary>
-        /// An operation the processor does not offer gets its own message; any other request is
-        /// answered with NotWorking and Status Error.
+        /// Every request is answered with NotWorking and Status Error: the descriptor offers no
+        /// operation, and the message says why.
         /// </summary>
         public EftResponce Process(EftRequest request, bool interactive)
         {
             EftResponce eftResponse = new EftResponce();
-            if (!IsOperationSupported(request.Operation))
-                eftResponse.Errors.Add(EftErrorSeverity.Critical, ResEftText.Text("OPRNOTSUPPT"));
-            else
-                eftResponse.Errors.Add(EftErrorSeverity.Critical, NotWorking);
+            eftResponse.Errors.Add(EftErrorSeverity.Critical, NotWorking);
             eftResponse.TransStatus = EftTransactionStatus.UnProcessed;
             eftResponse.Status = EftOperationStatus.Error;
             return eftResponse;
