@@ -40,6 +40,17 @@ namespace EftStandIns
             return node == null ? "" : node.Value;
         }
 
+        /// <summary>
+        /// The whole answer to a request body: the SOAP envelope around Answer's reply.
+        /// </summary>
+        protected virtual string Reply(string body)
+        {
+            var envelope = XDocument.Parse(body);
+            var operation = envelope.Descendants().First(e => e.Name.LocalName == "Body").Elements().First();
+            return "<soap:Envelope xmlns:soap=\"http://schemas.xmlsoap.org/soap/envelope/\" xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\" xmlns:xsd=\"http://www.w3.org/2001/XMLSchema\"><soap:Body>"
+                + Answer(operation) + "</soap:Body></soap:Envelope>";
+        }
+
         private void Serve()
         {
             while (listener.IsListening)
@@ -53,10 +64,7 @@ namespace EftStandIns
                 string reply;
                 try
                 {
-                    var envelope = XDocument.Parse(body);
-                    var operation = envelope.Descendants().First(e => e.Name.LocalName == "Body").Elements().First();
-                    reply = "<soap:Envelope xmlns:soap=\"http://schemas.xmlsoap.org/soap/envelope/\" xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\" xmlns:xsd=\"http://www.w3.org/2001/XMLSchema\"><soap:Body>"
-                        + Answer(operation) + "</soap:Body></soap:Envelope>";
+                    reply = Reply(body);
                     context.Response.StatusCode = 200;
                 }
                 catch (Exception ex)
