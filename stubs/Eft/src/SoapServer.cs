@@ -25,6 +25,20 @@ namespace EftStandIns
         }
 
         /// <summary>
+        /// Listens on a port that is free on this machine.
+        /// </summary>
+        protected SoapServer() : this(FreePort()) { }
+
+        private static int FreePort()
+        {
+            var probe = new System.Net.Sockets.TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            return port;
+        }
+
+        /// <summary>
         /// Where the service answers; the processor's address setting points here.
         /// </summary>
         public string Url { get; private set; }
