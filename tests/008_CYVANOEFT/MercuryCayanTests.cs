@@ -1,3 +1,4 @@
+using System.Linq;
 using CYVANO.Eft;
 using CYVANO.Eft.Contracts;
 using EftStandIns;
@@ -10,6 +11,27 @@ namespace Tests.Eft
     /// </summary>
     public class MercuryCayanTests
     {
+        [Fact]
+        public void MercurySaleDeclineVoid()
+        {
+            using (var server = new MercuryServer())
+            {
+                var p = EftFactory.Create(new EftService { ServiceType = EftProcessorType.Mercury, HostIpAddress = "127.0.0.1", HostPort = server.Port, MerchantId = "M100", IntegrationType = IntegrationType.RMS }, null);
+                var sale = p.Process(new EftRequest { Operation = EftOperationType.Sale, Amount = 25m, TransactionId = "INV20", TerminalId = "T01" }, false);
+                Assert.Equal(EftOperationStatus.Approved, sale.Status);
+                Assert.Equal(6, sale.ApprovalCode.Length);
+                Assert.Equal(25m, sale.ApprovedAmount);
+                Assert.Equal("INV20", sale.TransactionId);
+                Assert.False(string.IsNullOrEmpty(sale.SecureCardData));
+                var declined = p.Process(new EftRequest { Operation = EftOperationType.Sale, Amount = 100m, TransactionId = "INV21" }, false);
+                Assert.Equal(EftOperationStatus.Declined, declined.Status);
+                Assert.Equal("DECLINED", declined.Errors.Single().Message);
+                var voided = p.Process(new EftRequest { Operation = EftOperationType.Void, Amount = 25m, TransactionId = "INV20", AuthOrderId = sale.AuthOrderId, ProviderDataXml = sale.ProviderDataXml }, false);
+                Assert.Equal(EftOperationStatus.Approved, voided.Status);
+                Assert.Equal(EftOperationStatus.Declined, p.Process(new EftRequest { Operation = EftOperationType.Void, Amount = 25m, TransactionId = "INV20", AuthOrderId = sale.AuthOrderId }, false).Status);
+            }
+        }
+
         [Fact]
         public void CayanSaleDeclineVoid()
         {

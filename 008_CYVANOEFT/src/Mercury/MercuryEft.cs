@@ -1,18 +1,19 @@
 using System;
+using System.IO;
+using System.Net.Sockets;
+using System.Text;
+using System.Xml;
 using CYVANO.Eft.Contracts;
 
 namespace CYVANO.Eft.Mercury
 {
     /// <summary>
-    /// Mercury (Datacap) processor. BuildMessage writes the TStream XML that a Datacap client (its COM control or NETePay) takes, and EftMessage reads its reply; that client is not part of this program and no code hands it the XML.
+    /// Mercury (Datacap) processor. BuildMessage writes the TStream XML for the Datacap client (or
+    /// NETePay), which takes it over TCP at the service's HostIpAddress and HostPort; EftMessage
+    /// reads its reply.
     /// </summary>
     public class MercuryEft : IEftProcessor
     {
-        /// <summary>
-        /// Why no request reaches the processor from this class.
-        /// </summary>
-        internal const string NotWorking = "Mercury: the TStream request is meant for a Datacap client (COM control or NETePay) that is not part of this program, so no request is sent.";
-
         private EftService _service;
 
         internal MercuryEft(EftService service, IEftController controller)
@@ -33,19 +34,141 @@ namespace CYVANO.Eft.Mercury
         }
 
         /// <summary>
-        /// An operation the processor does not offer gets its own message; any other request is
-        /// answered with NotWorking and Status Error.
+        /// Exceptions, a refused connection among them, become Critical errors with Status Error.
         /// </summary>
         public EftResponce Process(EftRequest request, bool interactive)
         {
             EftResponce eftResponse = new EftResponce();
-            if (!IsOperationSupported(request.Operation))
-                eftResponse.Errors.Add(EftErrorSeverity.Critical, ResEftText.Text("OPRNOTSUPPT"));
-            else
-                eftResponse.Errors.Add(EftErrorSeverity.Critical, NotWorking);
             eftResponse.TransStatus = EftTransactionStatus.UnProcessed;
             eftResponse.Status = EftOperationStatus.Error;
+            try
+            {
+                if (!IsOperationSupported(request.Operation))
+                    eftResponse.Errors.Add(EftErrorSeverity.Critical, ResEftText.Text("OPRNOTSUPPT"));
+                else
+                    HandleResponse(request, Send(Pack(request)), eftResponse);
+            }
+            catch (Exception ex)
+            {
+                eftResponse.Errors.Add(EftErrorSeverity.Critical, ex.Message);
+            }
             return eftResponse;
+        }
+
+        /// <summary>
+        /// Device and pad commands and batch operations go as Admin with their headers only;
+        /// anything else as a Transaction with the blocks of its source: prepaid, EBT, check, or for
+        /// cards the token, partial authorisation and, on manual entry, AVS blocks. The request's
+        /// ProviderDataXml (RefData, ProcessData) is read as the provider document.
+        /// </summary>
+        private string Pack(EftRequest request)
+        {
+            XmlDocument doc = string.IsNullOrEmpty(request.ProviderDataXml) ? null : EftCommon.LoadXml(request.ProviderDataXml);
+            EftMessage message = new EftMessage();
+            message.DeviceHeader = BuildMessage.DeviceHeader(request, _service, doc);
+            message.MainHeader = BuildMessage.MainHeader(request, _service);
+            bool admin = Array.IndexOf(new[] { Common.cTranCodeInit, Common.cTranCodeEmvPadReset, Common.cTranCodeEmvParamDownload,
+                Common.cTranCodeBatchClear, Common.cTranCodeBatchSummary, Common.cTranCodeBatchClose, Common.cTranCodeGetSignature },
+                message.DeviceHeader.TranCode) >= 0;
+            if (admin)
+            {
+                if (request.Operation == EftOperationType.BatchClose)
+                    message.BatchSummary = BuildMessage.BatchSummary(request);
+                if (message.DeviceHeader.TranCode == Common.cTranCodeInit)
+                    message.Setup = BuildMessage.DeviceSetup(_service, request);
+            }
+            else
+            {
+                message.TranHeader = BuildMessage.TranHeader(request, _service);
+                message.TranAmount = BuildMessage.TranAmount(request, _service);
+                message.TranInfo = BuildMessage.TranInfo(request, doc);
+                switch (request.Source)
+                {
+                    case EftRequestSource.GiftCard:
+                        message.PrePaid = BuildMessage.PrePaid(request);
+                        break;
+                    case EftRequestSource.EBTCash:
+                    case EftRequestSource.EBTfoodStamp:
+                        message.Ebt = BuildMessage.Ebt(request);
+                        break;
+                    case EftRequestSource.Check:
+                        message.Check = BuildMessage.Check(request);
+                        break;
+                    default:
+                        message.TranToken = BuildMessage.TranToken(request, _service);
+                        if (request.Operation == EftOperationType.Sale || request.Operation == EftOperationType.Authorize)
+                            message.TranPartial = BuildMessage.TranPartial();
+                        if (request.CardEntryType == EftCardEntryMode.Manual)
+                            message.TranAVS = BuildMessage.AVS(request);
+                        break;
+                }
+            }
+            if (message.DeviceHeader.IsNetePay)
+                message.EMV = BuildMessage.EMV(request, _service);
+            return Common.xmlHeader + (admin ? Common.xmlAdminOpen : Common.xmlTranOpen) + message.Pack()
+                + (admin ? Common.xmlAdminClose : Common.xmlTranClose);
+        }
+
+        /// <summary>
+        /// One request a connection: the client reads the TStream up to the end of the sending side
+        /// and answers until it closes.
+        /// </summary>
+        private string Send(string tstream)
+        {
+            using (TcpClient client = new TcpClient(_service.HostIpAddress, _service.HostPort))
+            {
+                NetworkStream stream = client.GetStream();
+                byte[] data = Encoding.UTF8.GetBytes(tstream);
+                stream.Write(data, 0, data.Length);
+                client.Client.Shutdown(SocketShutdown.Send);
+                using (StreamReader reader = new StreamReader(stream, Encoding.UTF8))
+                    return reader.ReadToEnd();
+            }
+        }
+
+        /// <summary>
+        /// CmdStatus names a MercuryStatus: Approved, and Success for device and batch commands,
+        /// approve; Declined declines; anything else is an error with the client's text and return
+        /// code.
+        /// </summary>
+        private void HandleResponse(EftRequest request, string reply, EftResponce eftResponse)
+        {
+            EftMessage message = EftMessage.UnPack(reply, eftResponse, "Mercury");
+            eftResponse.ProviderDataXml = reply;
+            MercuryStatus status;
+            if (!Enum.TryParse(message.CmdResponse.CmdStatus, out status))
+                status = MercuryStatus.Error;
+            switch (status)
+            {
+                case MercuryStatus.Approved:
+                case MercuryStatus.Success:
+                    eftResponse.TransStatus = EftTransactionStatus.Success;
+                    eftResponse.Status = EftOperationStatus.Approved;
+                    eftResponse.TransactionId = message.TranHeader.InvoiceNo;
+                    eftResponse.AuthOrderId = message.TranHeader.RefNo;
+                    eftResponse.AuthTransId = message.TranInfo.RefData;
+                    eftResponse.ApprovalCode = message.TranInfo.AuthCode;
+                    eftResponse.ApprovedAmount = message.TranAmount.Authorize > 0 ? message.TranAmount.Authorize : message.TranAmount.Purchase;
+                    eftResponse.GratuityAmount = message.TranAmount.Gratuity;
+                    eftResponse.CashBackAmount = message.TranAmount.CashBack;
+                    eftResponse.CardBalance = message.TranAmount.Balance;
+                    eftResponse.CardReference = message.MainHeader.AcctNo;
+                    eftResponse.CardType = message.TranHeader.TranType;
+                    eftResponse.SecureCardData = message.TranToken.RecordNo;
+                    eftResponse.SignatureData = message.Signature.Signature;
+                    eftResponse.ReceiptText = message.Receipt.ReceiptData;
+                    eftResponse.SequenceNo = message.EMV.SequenceNo;
+                    break;
+                case MercuryStatus.Declined:
+                    eftResponse.TransStatus = EftTransactionStatus.Declined;
+                    eftResponse.Status = EftOperationStatus.Declined;
+                    eftResponse.Errors.Add(EftErrorSeverity.Error, message.CmdResponse.TextResponse, message.CmdResponse.DSIXReturnCode);
+                    break;
+                default:
+                    eftResponse.TransStatus = EftTransactionStatus.Failure;
+                    eftResponse.Errors.Add(EftErrorSeverity.Critical, message.CmdResponse.TextResponse, message.CmdResponse.DSIXReturnCode);
+                    break;
+            }
         }
 
         internal static bool IsOperationSupported(EftOperationType operation)

@@ -11,37 +11,17 @@ using System.Threading;
 
 namespace EftStandIns
 {
-    public class VeriFoneServer : IDisposable
+    public class VeriFoneServer : TcpServer
     {
-        private readonly TcpListener listener;
         private int sequence;
 
-        public VeriFoneServer(int port)
-        {
-            Port = port;
-            listener = new TcpListener(IPAddress.Loopback, port);
-            listener.Start();
-            new Thread(Serve) { IsBackground = true }.Start();
-        }
+        public VeriFoneServer(int port) : base(port, Encoding.ASCII) { }
 
-        public int Port { get; private set; }
-
-        private void Serve()
+        protected override string Read(NetworkStream stream)
         {
-            while (true)
-            {
-                TcpClient client;
-                try { client = listener.AcceptTcpClient(); }
-                catch (Exception) { return; }
-                using (client)
-                {
-                    var stream = client.GetStream();
-                    var buffer = new byte[4000];
-                    int n = stream.Read(buffer, 0, buffer.Length);
-                    var reply = Encoding.ASCII.GetBytes(Answer(Encoding.ASCII.GetString(buffer, 0, n)));
-                    stream.Write(reply, 0, reply.Length);
-                }
-            }
+            var buffer = new byte[4000];
+            int n = stream.Read(buffer, 0, buffer.Length);
+            return Encoding.GetString(buffer, 0, n);
         }
 
         /// <summary>
@@ -51,7 +31,7 @@ namespace EftStandIns
         /// method, 27 token registration result, 28 token, 29-31 AVS post code, house number and CSC
         /// results (2 = matched).
         /// </summary>
-        private string Answer(string request)
+        protected override string Answer(string request)
         {
             var f = request.TrimEnd('\r', '\n').Split(',');
             var r = new string[31];
@@ -76,11 +56,6 @@ namespace EftStandIns
             r[27] = f[27].Length > 0 ? f[27] : "TKN" + Interlocked.Increment(ref sequence).ToString("000000");
             r[28] = ok ? "2" : "4"; r[29] = ok ? "2" : "4"; r[30] = ok ? "2" : "4";
             return string.Join(",", r) + "\r\n";
-        }
-
-        public void Dispose()
-        {
-            listener.Stop();
         }
     }
 }
