@@ -25,8 +25,9 @@ namespace CYVANO.Eft
                 response.Errors.Add(EftErrorSeverity.Critical, ex.Message);
             }
 
-            // Approved only for a success without errors; anything but a decline is an Error.
-            if (response.TransStatus == EftTransactionStatus.Declined)
+            // Approved only for a success without errors; a decline or referral is Declined, anything
+            // else an Error.
+            if (response.TransStatus == EftTransactionStatus.Declined || response.TransStatus == EftTransactionStatus.Referral)
                 response.Status = EftOperationStatus.Declined;
             else if (response.TransStatus == EftTransactionStatus.Success && !response.Errors.Any(true))
                 response.Status = EftOperationStatus.Approved;

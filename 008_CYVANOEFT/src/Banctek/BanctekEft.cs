@@ -1,8 +1,5 @@
 using System;
-using System.IO;
-using System.Net.Sockets;
 using System.Security;
-using System.Text;
 using System.Xml;
 using CYVANO.Eft.Contracts;
 
@@ -42,7 +39,7 @@ namespace CYVANO.Eft.Banctek
         {
             return EftExchange.Run(IsOperationSupported(request.Operation), eftResponse =>
             {
-                string reply = Send(Pack(request));
+                string reply = StreamLink.Exchange(_service.HostIpAddress, _service.HostPort, Pack(request));
                 if (string.IsNullOrEmpty(reply))
                     eftResponse.Errors.Add(EftErrorSeverity.Critical, ResEftText.Text("NORESREC"));
                 else
@@ -92,21 +89,6 @@ namespace CYVANO.Eft.Banctek
 
             return Common.xmlHeader + (admin ? Common.xmlAdminOpen : Common.xmlTranOpen) + message.Pack()
                 + (admin ? Common.xmlAdminClose : Common.xmlTranClose);
-        }
-
-        private string Send(string message)
-        {
-            using (TcpClient client = new TcpClient())
-            {
-                client.Connect(_service.HostIpAddress, _service.HostPort);
-                using (NetworkStream stream = client.GetStream())
-                {
-                    byte[] data = Encoding.UTF8.GetBytes(message);
-                    stream.Write(data, 0, data.Length);
-                    client.Client.Shutdown(SocketShutdown.Send);
-                    return new StreamReader(stream, Encoding.UTF8).ReadToEnd();
-                }
-            }
         }
 
         /// <summary>

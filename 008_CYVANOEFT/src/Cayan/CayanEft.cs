@@ -36,21 +36,8 @@ namespace CYVANO.Eft.Cayan
         /// </summary>
         public EftResponce Process(EftRequest request, bool interactive)
         {
-            EftResponce eftResponse = new EftResponce();
-            eftResponse.TransStatus = EftTransactionStatus.UnProcessed;
-            eftResponse.Status = EftOperationStatus.Error;
-            try
-            {
-                if (!IsOperationSupported(request.Operation))
-                    eftResponse.Errors.Add(EftErrorSeverity.Critical, ResEftText.Text("OPRNOTSUPPT"));
-                else
-                    HandleResponse(request, SendRequest(request), eftResponse);
-            }
-            catch (Exception ex)
-            {
-                eftResponse.Errors.Add(EftErrorSeverity.Critical, ex.Message);
-            }
-            return eftResponse;
+            return EftExchange.Run(IsOperationSupported(request.Operation), eftResponse =>
+                HandleResponse(request, SendRequest(request), eftResponse));
         }
 
         /// <summary>
@@ -118,7 +105,6 @@ namespace CYVANO.Eft.Cayan
             {
                 case TranStatus.Approved:
                     eftResponse.TransStatus = EftTransactionStatus.Success;
-                    eftResponse.Status = EftOperationStatus.Approved;
                     eftResponse.TransactionId = request.TransactionId;
                     eftResponse.ApprovalCode = result.AuthorizationCode;
                     eftResponse.AuthTransId = result.Token;
@@ -131,7 +117,6 @@ namespace CYVANO.Eft.Cayan
                 case TranStatus.DeclinedDuplicate:
                 case TranStatus.Referral:
                     eftResponse.TransStatus = status == TranStatus.Referral ? EftTransactionStatus.Referral : EftTransactionStatus.Declined;
-                    eftResponse.Status = EftOperationStatus.Declined;
                     eftResponse.Errors.Add(EftErrorSeverity.Error, result.ErrorMessage, result.Status);
                     break;
                 default:

@@ -1,7 +1,4 @@
 using System;
-using System.IO;
-using System.Net.Sockets;
-using System.Text;
 using System.Xml;
 using CYVANO.Eft.Contracts;
 
@@ -38,21 +35,8 @@ namespace CYVANO.Eft.Mercury
         /// </summary>
         public EftResponce Process(EftRequest request, bool interactive)
         {
-            EftResponce eftResponse = new EftResponce();
-            eftResponse.TransStatus = EftTransactionStatus.UnProcessed;
-            eftResponse.Status = EftOperationStatus.Error;
-            try
-            {
-                if (!IsOperationSupported(request.Operation))
-                    eftResponse.Errors.Add(EftErrorSeverity.Critical, ResEftText.Text("OPRNOTSUPPT"));
-                else
-                    HandleResponse(request, Send(Pack(request)), eftResponse);
-            }
-            catch (Exception ex)
-            {
-                eftResponse.Errors.Add(EftErrorSeverity.Critical, ex.Message);
-            }
-            return eftResponse;
+            return EftExchange.Run(IsOperationSupported(request.Operation), eftResponse =>
+                HandleResponse(request, StreamLink.Exchange(_service.HostIpAddress, _service.HostPort, Pack(request)), eftResponse));
         }
 
         /// <summary>
@@ -110,23 +94,6 @@ namespace CYVANO.Eft.Mercury
         }
 
         /// <summary>
-        /// One request a connection: the client reads the TStream up to the end of the sending side
-        /// and answers until it closes.
-        /// </summary>
-        private string Send(string tstream)
-        {
-            using (TcpClient client = new TcpClient(_service.HostIpAddress, _service.HostPort))
-            {
-                NetworkStream stream = client.GetStream();
-                byte[] data = Encoding.UTF8.GetBytes(tstream);
-                stream.Write(data, 0, data.Length);
-                client.Client.Shutdown(SocketShutdown.Send);
-                using (StreamReader reader = new StreamReader(stream, Encoding.UTF8))
-                    return reader.ReadToEnd();
-            }
-        }
-
-        /// <summary>
         /// CmdStatus names a MercuryStatus: Approved, and Success for device and batch commands,
         /// approve; Declined declines; anything else is an error with the client's text and return
         /// code.
@@ -143,7 +110,6 @@ namespace CYVANO.Eft.Mercury
                 case MercuryStatus.Approved:
                 case MercuryStatus.Success:
                     eftResponse.TransStatus = EftTransactionStatus.Success;
-                    eftResponse.Status = EftOperationStatus.Approved;
                     eftResponse.TransactionId = message.TranHeader.InvoiceNo;
                     eftResponse.AuthOrderId = message.TranHeader.RefNo;
                     eftResponse.AuthTransId = message.TranInfo.RefData;
@@ -161,7 +127,6 @@ namespace CYVANO.Eft.Mercury
                     break;
                 case MercuryStatus.Declined:
                     eftResponse.TransStatus = EftTransactionStatus.Declined;
-                    eftResponse.Status = EftOperationStatus.Declined;
                     eftResponse.Errors.Add(EftErrorSeverity.Error, message.CmdResponse.TextResponse, message.CmdResponse.DSIXReturnCode);
                     break;
                 default:

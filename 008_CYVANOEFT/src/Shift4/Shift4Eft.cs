@@ -33,42 +33,23 @@ namespace CYVANO.Eft.Shift4
 
         public EftResponce Process(EftRequest request, bool interactive)
         {
-            EftResponce eftResponse = new EftResponce();
-            try
+            return EftExchange.Run(IsOperationSupported(request.Operation), eftResponse =>
             {
-                if (ValidateRequest(request, eftResponse))
+                if (!ValidateRequest(request, eftResponse))
+                    return;
+                EftMessage message = GenerateRequest(request);
+                if (message == null)
                 {
-                    EftMessage message = GenerateRequest(request);
-                    if (message == null)
-                        eftResponse.Errors.Add(EftErrorSeverity.Critical, ResEftText.Text("NOTVLDREQ"));
-                    else
-                    {
-                        string reply = FramedLink.Exchange(_service.HostIpAddress, _service.HostPort, Encoding.ASCII.GetBytes(message.Pack()));
-                        EftMessage response = EftMessage.UnPack(reply, eftResponse, "Shift4");
-                        if (response == null)
-                            eftResponse.Errors.Add(EftErrorSeverity.Critical, ResEftText.Text("NORESREC"));
-                        else
-                            HandleResponse(request, eftResponse, response);
-                    }
+                    eftResponse.Errors.Add(EftErrorSeverity.Critical, ResEftText.Text("NOTVLDREQ"));
+                    return;
                 }
-            }
-            catch (Exception ex)
-            {
-                eftResponse.Errors.Add(EftErrorSeverity.Critical, ex.Message);
-            }
-
-            eftResponse.Status = EftOperationStatus.Error;
-            switch (eftResponse.TransStatus)
-            {
-                case EftTransactionStatus.Success:
-                    if (!eftResponse.Errors.Any(true))
-                        eftResponse.Status = EftOperationStatus.Approved;
-                    break;
-                case EftTransactionStatus.Declined:
-                    eftResponse.Status = EftOperationStatus.Declined;
-                    break;
-            }
-            return eftResponse;
+                string reply = FramedLink.Exchange(_service.HostIpAddress, _service.HostPort, Encoding.ASCII.GetBytes(message.Pack()));
+                EftMessage response = EftMessage.UnPack(reply, eftResponse, "Shift4");
+                if (response == null)
+                    eftResponse.Errors.Add(EftErrorSeverity.Critical, ResEftText.Text("NORESREC"));
+                else
+                    HandleResponse(request, eftResponse, response);
+            });
         }
 
         /// <summary>
@@ -192,11 +173,6 @@ namespace CYVANO.Eft.Shift4
 
         private bool ValidateRequest(EftRequest request, EftResponce response)
         {
-            if (!IsOperationSupported(request.Operation))
-            {
-                response.Errors.Add(EftErrorSeverity.Critical, ResEftText.Text("OPRNOTSUPPT"));
-                return false;
-            }
             if (request.Operation == EftOperationType.Sale || request.Operation == EftOperationType.Authorize || request.Operation == EftOperationType.Refund)
             {
                 if (string.IsNullOrEmpty(request.TransactionId))

@@ -38,28 +38,14 @@ namespace CYVANO.Eft.Synergy
         /// </summary>
         public EftResponce Process(EftRequest request, bool interactive)
         {
-            EftResponce eftResponse = new EftResponce();
-            try
+            return EftExchange.Run(IsOperationSupported(request.Operation), eftResponse =>
             {
-                string reply = null;
-                if (!IsOperationSupported(request.Operation))
-                    eftResponse.Errors.Add(EftErrorSeverity.Critical, ResEftText.Text("OPRNOTSUPPT"));
-                else if ((reply = SendRequest(request)) == null)
+                string reply = SendRequest(request);
+                if (reply == null)
                     eftResponse.Errors.Add(EftErrorSeverity.Critical, ResEftText.Text("NOTVLDREQ"));
                 else
                     HandleResponse(request, EftMessage.UnPack(reply, eftResponse, request.Operation, _service.IntegrationType, request.Source), eftResponse);
-            }
-            catch (Exception ex)
-            {
-                eftResponse.Errors.Add(EftErrorSeverity.Critical, ex.Message);
-            }
-
-            eftResponse.Status = EftOperationStatus.Error;
-            if (eftResponse.TransStatus == EftTransactionStatus.Success)
-                eftResponse.Status = EftOperationStatus.Approved;
-            else if (eftResponse.TransStatus == EftTransactionStatus.Declined)
-                eftResponse.Status = EftOperationStatus.Declined;
-            return eftResponse;
+            });
         }
 
         /// <summary>

@@ -31,36 +31,17 @@ namespace CYVANO.Eft.TransactionServices
 
         public EftResponce Process(EftRequest request, bool interactive)
         {
-            EftResponce eftResponse = new EftResponce();
-            try
+            return EftExchange.Run(IsOperationSupported(request.Operation), eftResponse =>
             {
-                if (ValidateRequest(request, eftResponse))
-                {
-                    string reply = FramedLink.Exchange(_service.HostIpAddress, _service.HostPort, new BuildMessage().BuildRequest(request));
-                    // The text between STX and ETX; the LRC after ETX may be any character.
-                    int end = reply.IndexOf('\u0003');
-                    int start = reply.IndexOf('\u0002') + 1;
-                    EftMessage response = EftMessage.UnPack(end < start ? "" : reply.Substring(start, end - start), eftResponse);
-                    HandleResponse(request, eftResponse, response.TranServicesRequest);
-                }
-            }
-            catch (Exception ex)
-            {
-                eftResponse.Errors.Add(EftErrorSeverity.Critical, ex.Message);
-            }
-
-            eftResponse.Status = EftOperationStatus.Error;
-            switch (eftResponse.TransStatus)
-            {
-                case EftTransactionStatus.Success:
-                    if (!eftResponse.Errors.Any(true))
-                        eftResponse.Status = EftOperationStatus.Approved;
-                    break;
-                case EftTransactionStatus.Declined:
-                    eftResponse.Status = EftOperationStatus.Declined;
-                    break;
-            }
-            return eftResponse;
+                if (!ValidateRequest(request, eftResponse))
+                    return;
+                string reply = FramedLink.Exchange(_service.HostIpAddress, _service.HostPort, new BuildMessage().BuildRequest(request));
+                // The text between STX and ETX; the LRC after ETX may be any character.
+                int end = reply.IndexOf('\u0003');
+                int start = reply.IndexOf('\u0002') + 1;
+                EftMessage response = EftMessage.UnPack(end < start ? "" : reply.Substring(start, end - start), eftResponse);
+                HandleResponse(request, eftResponse, response.TranServicesRequest);
+            });
         }
 
         /// <summary>
@@ -101,11 +82,6 @@ namespace CYVANO.Eft.TransactionServices
 
         private bool ValidateRequest(EftRequest request, EftResponce response)
         {
-            if (!IsOperationSupported(request.Operation))
-            {
-                response.Errors.Add(EftErrorSeverity.Critical, ResEftText.Text("OPRNOTSUPPT"));
-                return false;
-            }
             if (request.Amount == 0 && request.Operation != EftOperationType.Void && request.Operation != EftOperationType.None)
             {
                 response.Errors.Add(EftErrorSeverity.Critical, ResEftText.Text("VLDAMTREQ"));
