@@ -22,7 +22,7 @@ namespace Tests.Eft
         [Fact]
         public void WorldPaySaleDeclineRefundVoid()
         {
-            using (var server = new WorldPayServer(18431))
+            using (var server = new WorldPayServer(0))
             {
                 Environment.SetEnvironmentVariable("Eft.WorldPay.Url", server.Url);
                 var p = EftFactory.Create(new EftService { ServiceType = EftProcessorType.WorldPay, HostIpAddress = "ACCT", APISerialPassword = "SUB", MerchantId = "PIN" }, null);
@@ -43,7 +43,7 @@ namespace Tests.Eft
         [Fact]
         public void VeriFoneSaleDeclineRefundVoid()
         {
-            using (var server = new VeriFoneServer(18432))
+            using (var server = new VeriFoneServer(0))
             {
                 var p = EftFactory.Create(new EftService { ServiceType = EftProcessorType.VeriFone, IntegrationType = IntegrationType.EnterprisePos, HostIpAddress = "127.0.0.1", HostPort = server.Port, MerchantId = "M1" }, null);
                 var sale = Run(p, EftOperationType.Sale, 20m);

@@ -7,8 +7,6 @@
 // fails as a whole.
 using System.Collections.Generic;
 using System.Globalization;
-using System.Net;
-using System.Net.Sockets;
 using System.Threading;
 using System.Xml.Linq;
 
@@ -19,17 +17,6 @@ namespace EftStandIns
         private readonly Dictionary<string, decimal> preauths = new Dictionary<string, decimal>();
         private readonly Dictionary<string, decimal> payments = new Dictionary<string, decimal>();
         private int transaction = 5000;
-
-        public AusSecurePayServer() : base(FreePort()) { }
-
-        private static int FreePort()
-        {
-            var probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
-            return port;
-        }
 
         /// <summary>
         /// The body is the message itself, with no SOAP envelope.

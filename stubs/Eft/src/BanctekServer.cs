@@ -7,51 +7,21 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
-using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Text;
 using System.Threading;
 using System.Xml.Linq;
 
 namespace EftStandIns
 {
-    public class BanctekServer : IDisposable
+    public class BanctekServer : TcpServer
     {
-        private readonly TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
         private readonly Dictionary<string, decimal> approved = new Dictionary<string, decimal>();
         private int reference = 1000;
 
-        public BanctekServer()
-        {
-            listener.Start();
-            Port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            new Thread(Serve) { IsBackground = true }.Start();
-        }
+        public BanctekServer() : base(0, Encoding.UTF8) { }
 
-        /// <summary>
-        /// The service's HostPort (with HostIpAddress 127.0.0.1) points here.
-        /// </summary>
-        public int Port { get; private set; }
-
-        private void Serve()
-        {
-            while (true)
-            {
-                TcpClient client;
-                try { client = listener.AcceptTcpClient(); }
-                catch (Exception) { return; }
-                using (client)
-                {
-                    var stream = client.GetStream();
-                    var reply = Encoding.UTF8.GetBytes(Answer(new StreamReader(stream, Encoding.UTF8).ReadToEnd()));
-                    stream.Write(reply, 0, reply.Length);
-                }
-            }
-        }
-
-        private string Answer(string request)
+        protected override string Answer(string request)
         {
             XElement stream;
             try { stream = XDocument.Parse(request).Root; }
@@ -106,11 +76,6 @@ namespace EftStandIns
                 new XElement("DSIXReturnCode", status == "Approved" || status == "Success" ? "0" : status == "Declined" ? "1" : "2"),
                 new XElement("CmdStatus", status), new XElement("TextResponse", text)), fields);
             return new XElement("TStream", reply).ToString();
-        }
-
-        public void Dispose()
-        {
-            listener.Stop();
         }
     }
 }

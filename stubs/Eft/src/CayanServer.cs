@@ -57,10 +57,5 @@ namespace EftStandIns
                 + E("ErrorMessage", error)
                 + "</" + op + "Result></" + op + "Response>";
         }
-
-        private static string E(string name, string value)
-        {
-            return "<" + name + ">" + System.Security.SecurityElement.Escape(value) + "</" + name + ">";
-        }
     }
 }

@@ -2,34 +2,20 @@
 // base of the Shift4 host and TransactionServices terminal stand-ins. It reads one request a
 // connection, hands the data between STX and ETX to Answer and sends the answer framed the same way.
 using System;
-using System.IO;
-using System.Net;
 using System.Net.Sockets;
 using System.Text;
-using System.Threading;
 
 namespace EftStandIns
 {
-    public abstract class FramedServer : IDisposable
+    public abstract class FramedServer : TcpServer
     {
-        private const byte STX = 0x02, ETX = 0x03;
-        private readonly TcpListener listener;
+        private const char STX = '\u0002', ETX = '\u0003';
 
         /// <summary>
-        /// Port 0 takes a free port; Port tells which.
+        /// Port 0 takes a free port; Port tells which. Text is Latin-1, one character a byte, so the
+        /// check character passes whatever its value.
         /// </summary>
-        protected FramedServer(int port)
-        {
-            listener = new TcpListener(IPAddress.Loopback, port);
-            listener.Start();
-            Port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            new Thread(Serve) { IsBackground = true }.Start();
-        }
-
-        /// <summary>
-        /// Where it listens on 127.0.0.1; the processor's HostPort.
-        /// </summary>
-        public int Port { get; private set; }
+        protected FramedServer(int port) : base(port, Encoding.GetEncoding(28591)) { }
 
         /// <summary>
         /// Answers the data of one request; intact tells whether its check character matched.
@@ -41,47 +27,28 @@ namespace EftStandIns
         /// </summary>
         protected abstract byte Check(byte[] dataAndEtx);
 
-        private void Serve()
+        /// <summary>
+        /// The request up to its ETX and the check character after it.
+        /// </summary>
+        protected override string Read(NetworkStream stream)
         {
-            while (true)
+            var request = new StringBuilder();
+            int end = -1, b;
+            while (request.Length != end && (b = stream.ReadByte()) >= 0)
             {
-                TcpClient client;
-                try { client = listener.AcceptTcpClient(); }
-                catch (Exception) { return; }
-                using (client)
-                {
-                    try
-                    {
-                        var stream = client.GetStream();
-                        var request = new MemoryStream();
-                        long end = -1;
-                        int b;
-                        while (request.Length != end && (b = stream.ReadByte()) >= 0)
-                        {
-                            request.WriteByte((byte)b);
-                            if (b == ETX && end < 0) end = request.Length + 1;
-                        }
-                        byte[] raw = request.ToArray();
-                        int start = Array.IndexOf(raw, STX) + 1, etx = Array.IndexOf(raw, ETX);
-                        byte[] data = new byte[Math.Max(0, etx + 1 - start)];
-                        Array.Copy(raw, start, data, 0, data.Length);
-                        bool intact = etx >= start && etx + 1 < raw.Length && raw[etx + 1] == Check(data);
-                        string text = data.Length > 0 ? Encoding.ASCII.GetString(data, 0, data.Length - 1) : "";
-                        byte[] body = Encoding.ASCII.GetBytes(Answer(text, intact) + (char)ETX);
-                        byte[] reply = new byte[body.Length + 2];
-                        reply[0] = STX;
-                        body.CopyTo(reply, 1);
-                        reply[reply.Length - 1] = Check(body);
-                        stream.Write(reply, 0, reply.Length);
-                    }
-                    catch (Exception) { }
-                }
+                request.Append((char)b);
+                if (b == ETX && end < 0) end = request.Length + 1;
             }
+            return request.ToString();
         }
 
-        public void Dispose()
+        protected sealed override string Answer(string request)
         {
-            listener.Stop();
+            int start = request.IndexOf(STX) + 1, etx = request.IndexOf(ETX);
+            string data = request.Substring(start, Math.Max(0, etx + 1 - start));
+            bool intact = etx >= start && etx + 1 < request.Length && request[etx + 1] == (char)Check(Encoding.GetBytes(data));
+            string body = Answer(data.Length > 0 ? data.Substring(0, data.Length - 1) : "", intact) + ETX;
+            return STX + body + (char)Check(Encoding.GetBytes(body));
         }
     }
 }

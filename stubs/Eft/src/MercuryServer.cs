@@ -7,9 +7,7 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
-using System.IO;
 using System.Linq;
-using System.Net.Sockets;
 using System.Text;
 using System.Xml.Linq;
 
@@ -21,11 +19,6 @@ namespace EftStandIns
         private int reference = 7000;
 
         public MercuryServer() : base(0, Encoding.UTF8) { }
-
-        protected override string Read(NetworkStream stream)
-        {
-            return new StreamReader(stream, Encoding).ReadToEnd();
-        }
 
         protected override string Answer(string request)
         {

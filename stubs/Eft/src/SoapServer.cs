@@ -15,19 +15,19 @@ namespace EftStandIns
         private readonly HttpListener listener = new HttpListener();
         private readonly Thread thread;
 
+        /// <summary>
+        /// Port 0 takes a port that is free on this machine.
+        /// </summary>
         protected SoapServer(int port)
         {
-            Url = "http://127.0.0.1:" + port + "/";
+            Url = "http://127.0.0.1:" + (port == 0 ? FreePort() : port) + "/";
             listener.Prefixes.Add(Url);
             listener.Start();
             thread = new Thread(Serve) { IsBackground = true };
             thread.Start();
         }
 
-        /// <summary>
-        /// Listens on a port that is free on this machine.
-        /// </summary>
-        protected SoapServer() : this(FreePort()) { }
+        protected SoapServer() : this(0) { }
 
         private static int FreePort()
         {
@@ -52,6 +52,14 @@ namespace EftStandIns
         {
             var node = operation.Descendants().FirstOrDefault(e => e.Name.LocalName == name);
             return node == null ? "" : node.Value;
+        }
+
+        /// <summary>
+        /// One element of a reply, its text escaped.
+        /// </summary>
+        protected static string E(string name, string value)
+        {
+            return "<" + name + ">" + System.Security.SecurityElement.Escape(value) + "</" + name + ">";
         }
 
         /// <summary>

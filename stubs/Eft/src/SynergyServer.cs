@@ -8,8 +8,6 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
-using System.Net;
-using System.Net.Sockets;
 using System.Xml.Linq;
 
 namespace EftStandIns
@@ -18,8 +16,6 @@ namespace EftStandIns
     {
         private readonly Dictionary<string, decimal> balances = new Dictionary<string, decimal>();
         private readonly Dictionary<string, KeyValuePair<string, decimal>> approved = new Dictionary<string, KeyValuePair<string, decimal>>();
-
-        public SynergyServer() : base(FreePort()) { }
 
         protected override string Answer(XElement operation)
         {
@@ -81,20 +77,6 @@ namespace EftStandIns
         private static string Amount(decimal amount)
         {
             return amount.ToString("0.00", CultureInfo.InvariantCulture);
-        }
-
-        private static string E(string name, string value)
-        {
-            return "<" + name + ">" + System.Security.SecurityElement.Escape(value) + "</" + name + ">";
-        }
-
-        private static int FreePort()
-        {
-            var probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
-            return port;
         }
     }
 }

@@ -1,6 +1,8 @@
 // Stand-in: a loopback TCP server taking one request a connection, the base of the processors'
-// TCP server stand-ins. Read takes the request off the connection, Answer gives the reply.
+// TCP server stand-ins. Read takes the request off the connection (by default all of it, up to the
+// end of the sender's side), Answer gives the reply; a request that fails gets no answer.
 using System;
+using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
@@ -13,7 +15,7 @@ namespace EftStandIns
         private readonly TcpListener listener;
 
         /// <summary>
-        /// Port 0 takes a port that is free on this machine.
+        /// Port 0 takes a port that is free on this machine; Port tells which.
         /// </summary>
         protected TcpServer(int port, Encoding encoding)
         {
@@ -24,11 +26,17 @@ namespace EftStandIns
             new Thread(Serve) { IsBackground = true }.Start();
         }
 
+        /// <summary>
+        /// Where it listens on 127.0.0.1; the processor's HostPort.
+        /// </summary>
         public int Port { get; private set; }
 
         protected Encoding Encoding { get; private set; }
 
-        protected abstract string Read(NetworkStream stream);
+        protected virtual string Read(NetworkStream stream)
+        {
+            return new StreamReader(stream, Encoding).ReadToEnd();
+        }
 
         protected abstract string Answer(string request);
 
@@ -41,9 +49,13 @@ namespace EftStandIns
                 catch (Exception) { return; }
                 using (client)
                 {
-                    var stream = client.GetStream();
-                    var reply = Encoding.GetBytes(Answer(Read(stream)));
-                    stream.Write(reply, 0, reply.Length);
+                    try
+                    {
+                        var stream = client.GetStream();
+                        var reply = Encoding.GetBytes(Answer(Read(stream)));
+                        stream.Write(reply, 0, reply.Length);
+                    }
+                    catch (Exception) { }
                 }
             }
         }

@@ -59,10 +59,5 @@ namespace EftStandIns
             foreach (char c in s) if (!char.IsDigit(c)) return false;
             return s.Length > 0;
         }
-
-        private static string E(string name, string value)
-        {
-            return "<" + name + ">" + System.Security.SecurityElement.Escape(value) + "</" + name + ">";
-        }
     }
 }
