@@ -465,26 +465,27 @@ namespace DRADETO.Welvodor.Forms
                     return -1;
 
                 // A descending sort reverses the meaning of the comparison, so each half is chosen
-                // by the column's sort indicator. The upper bound becomes i rather than i - 1, so
-                // the loop narrows until f meets l.
+                // by the column's sort indicator. The bound on the side of the match keeps i (the
+                // probe may be the first row starting with the text), and a descending search
+                // probes the upper middle, so the loop narrows until f meets l.
                 if (r < 0)
                 {
                     if (c.SortIndicator == SortIndicator.Ascending)
                         l = i;
                     else
-                        f = i + 1;
+                        f = i;
                 }
                 else if (r > 0)
                 {
                     if (c.SortIndicator == SortIndicator.Ascending)
                         f = i + 1;
                     else
-                        l = i;
+                        l = i - 1;
                 }
                 else if (r == 0)
                     break;
 
-                i = (f + l) / 2;
+                i = (f + l + (c.SortIndicator == SortIndicator.Ascending ? 0 : 1)) / 2;
                 n = g.Rows[i];
                 // Only a visible data row at the new probe is kept as the result, so the method
                 // returns the last row probed before an exact match or before the range closes,

@@ -128,7 +128,7 @@ namespace Tests.WelvodorForms
         }
 
         [Fact]
-        public void ClickingAColumnHeaderSortsTheRowsAndARefreshKeepsTheOrder()
+        public void ClickingAColumnHeaderSortsTheRowsTheSearchFollowsItAndARefreshKeepsTheOrder()
         {
             frmDeptList list = OpenFromMenu();
             var view = (DataGridView)typeof(UltraGrid).GetField("View", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(list.Grid);
@@ -136,6 +136,8 @@ namespace Tests.WelvodorForms
                 .Invoke(view, new object[] { new DataGridViewCellMouseEventArgs(view.Columns[key].Index, -1, 1, 1, new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0)) });
             click("Code");                                              // sorted by code already: now descending
             Assert.Equal(new[] { "MEAT", "FRUIT", "DAIRY", "BAKERY" }, Codes(list));
+            list.FindByKey("D");                                        // the first row starting with it, not the next one
+            Assert.Equal("DAIRY", list.Grid.ActiveRow.Cells["Code"].Value);
             click("Name");
             Assert.Equal(new[] { "BAKERY", "MEAT", "FRUIT", "DAIRY" }, Codes(list));
             Tool(list, frmBaseList.TOOL_Refresh);
