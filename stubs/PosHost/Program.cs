@@ -67,7 +67,16 @@ namespace PosHost
 
             gateway.InitObject();
             Print("InitObject", "done");
-            bool built = opt.NoHook ? gateway.BuildWithoutHookPrompt(opt.Connection) : gateway.Build(opt.Connection);
+            bool built;
+            try
+            {
+                built = opt.NoHook ? gateway.BuildWithoutHookPrompt(opt.Connection) : gateway.Build(opt.Connection);
+            }
+            catch (Exception ex)
+            {
+                PrintError(opt.NoHook ? "BuildWithoutHookPrompt" : "Build", ex);
+                return 1;
+            }
             Print(opt.NoHook ? "BuildWithoutHookPrompt" : "Build", built);
             if (opt.Token != null)
             {
