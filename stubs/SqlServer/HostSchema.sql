@@ -1,6 +1,6 @@
 -- Stand-in for SQL Server (stubs/SqlServer): the retail host database's schema, only the tables and columns the
--- project's code reads or writes (shared/gaps/SqlDialect.md section 10), in T-SQL as the server takes it, then a few
--- rows so the programs start on it. Created by: SqlServer.exe --create-host <database>
+-- project's code reads or writes, in T-SQL as the server takes it, then a few rows so the programs start on it.
+-- Created by: SqlServer.exe --create-host <database>
 CREATE TABLE Configuration (ID int IDENTITY(1,1) NOT NULL PRIMARY KEY, StoreID int NOT NULL DEFAULT 0,
   StoreName nvarchar(50) NULL, StoreAddress1 nvarchar(50) NULL, StoreAddress2 nvarchar(50) NULL, StoreCity nvarchar(50) NULL,
   StoreState nvarchar(20) NULL, StoreZip nvarchar(15) NULL, StoreCountry nvarchar(20) NULL, StorePhone nvarchar(30) NULL,

@@ -1,5 +1,5 @@
 // Stand-in for SQL Server (stubs/SqlServer): rewrites the T-SQL the project sends into SQLite SQL.
-// Each rule is here because a statement of the project needs it (see shared/gaps/SqlDialect.md).
+// Each rule is here because a statement of the project needs it.
 using System;
 using System.Collections.Generic;
 using System.Linq;
