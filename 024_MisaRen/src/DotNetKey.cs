@@ -127,13 +127,15 @@ namespace MisaRen
                         sqlCmd.CommandText = "UPDATE HQConfiguration SET HQName = @Name, HQAddress1 = @Address1, HQAddress2 = @Address2, HQCity = @City, HQState = @State, HQZip = @Zip, HQCountry = @Country ";
                     else
                         sqlCmd.CommandText = "UPDATE Configuration SET StoreName = @Name, StoreAddress1 = @Address1, StoreAddress2 = @Address2, StoreCity = @City, StoreState = @State, StoreZip = @Zip, StoreCountry = @Country ";
+                    // The caller (WebServiceCaller.FillStoreObj) doubles the address's single quotes for SQL
+                    // literals; as parameters they are stored as typed.
                     sqlCmd.Parameters.AddWithValue("@Name", (object)Name ?? DBNull.Value);
-                    sqlCmd.Parameters.AddWithValue("@Address1", (object)Address1 ?? DBNull.Value);
-                    sqlCmd.Parameters.AddWithValue("@Address2", (object)Address2 ?? DBNull.Value);
-                    sqlCmd.Parameters.AddWithValue("@City", (object)City ?? DBNull.Value);
-                    sqlCmd.Parameters.AddWithValue("@State", (object)State ?? DBNull.Value);
-                    sqlCmd.Parameters.AddWithValue("@Zip", (object)Zip ?? DBNull.Value);
-                    sqlCmd.Parameters.AddWithValue("@Country", (object)Country ?? DBNull.Value);
+                    sqlCmd.Parameters.AddWithValue("@Address1", (object)Address1?.Replace("''", "'") ?? DBNull.Value);
+                    sqlCmd.Parameters.AddWithValue("@Address2", (object)Address2?.Replace("''", "'") ?? DBNull.Value);
+                    sqlCmd.Parameters.AddWithValue("@City", (object)City?.Replace("''", "'") ?? DBNull.Value);
+                    sqlCmd.Parameters.AddWithValue("@State", (object)State?.Replace("''", "'") ?? DBNull.Value);
+                    sqlCmd.Parameters.AddWithValue("@Zip", (object)Zip?.Replace("''", "'") ?? DBNull.Value);
+                    sqlCmd.Parameters.AddWithValue("@Country", (object)Country?.Replace("''", "'") ?? DBNull.Value);
                     sqlCmd.ExecuteNonQuery();
                 }
             }

@@ -44,7 +44,7 @@ namespace Tests.MisaRen
             return new Ui()
                 .On<frmAddress>(d =>
                 {
-                    Ui.Type(d, "txt_Address1", "2 High Street");
+                    Ui.Type(d, "txt_Address1", "2 O'Neil Street");
                     Ui.Type(d, "txt_City", "Shelbyville");
                     Ui.Click(d, "Btn_OK");
                 })
@@ -84,7 +84,7 @@ namespace Tests.MisaRen
 
             Assert.Equal(new[] { "Store Initilization Error! " }, ui.Messages);
             Assert.True(AppKeyExists());
-            Assert.Equal("2 High Street", Scalar("SELECT StoreAddress1 FROM Configuration"));
+            Assert.Equal("2 O'Neil Street", Scalar("SELECT StoreAddress1 FROM Configuration"));
             Assert.Equal("Shelbyville", Scalar("SELECT StoreCity FROM Configuration"));
             Assert.False(Common.shouldIcontinue);
         }
