@@ -100,7 +100,15 @@ namespace AlbeRel
         public static bool MemberExists(object obj, string memberName)
         {
             // A method of a managed (non-COM) object is found by name and not run by the probe.
-            if (obj != null && !obj.GetType().IsCOMObject && obj.GetType().GetMember(memberName, System.Reflection.MemberTypes.Method, System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance).Length > 0) return true;
+            if (obj != null && !obj.GetType().IsCOMObject)
+            {
+                System.Reflection.MemberInfo[] methods = obj.GetType().GetMember(memberName, System.Reflection.MemberTypes.Method,
+                    System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance);
+                if (methods.Length > 0)
+                {
+                    return true;
+                }
+            }
             try
             {
                 // On a COM object the probe reads the member itself, so for a method this call
@@ -126,7 +134,17 @@ namespace AlbeRel
         /// </summary>
         public static bool MemberExists(object obj, string memberName, object[] objArg)
         {
-            if (obj != null && !obj.GetType().IsCOMObject && obj.GetType().GetMember(memberName, System.Reflection.MemberTypes.Method, System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance).Cast<System.Reflection.MethodInfo>().Any(m => m.GetParameters().Length == objArg.Length)) return true;
+            // A method of a managed (non-COM) object is found by name and argument count and not
+            // run by the probe.
+            if (obj != null && !obj.GetType().IsCOMObject)
+            {
+                System.Reflection.MemberInfo[] methods = obj.GetType().GetMember(memberName, System.Reflection.MemberTypes.Method,
+                    System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance);
+                if (methods.Cast<System.Reflection.MethodInfo>().Any(m => m.GetParameters().Length == objArg.Length))
+                {
+                    return true;
+                }
+            }
             try
             {
                 object Value = NewLateBinding.LateGet(obj, null, memberName, objArg, null, null, null);

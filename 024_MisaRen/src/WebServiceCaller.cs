@@ -368,8 +368,19 @@ namespace MisaRen
         {
             ManagementClass mc;
             // WMI is not implemented under Mono: there the first adapter that is up (not loopback) gives the address.
-            try { mc = new ManagementClass("Win32_NetworkAdapterConfiguration"); }
-            catch (NotImplementedException) { foreach (NetworkInterface ni in NetworkInterface.GetAllNetworkInterfaces()) if (ni.OperationalStatus == OperationalStatus.Up && ni.NetworkInterfaceType != NetworkInterfaceType.Loopback) return ni.GetPhysicalAddress().ToString(); return string.Empty; }
+            try
+            {
+                mc = new ManagementClass("Win32_NetworkAdapterConfiguration");
+            }
+            catch (NotImplementedException)
+            {
+                foreach (NetworkInterface ni in NetworkInterface.GetAllNetworkInterfaces())
+                {
+                    if (ni.OperationalStatus == OperationalStatus.Up && ni.NetworkInterfaceType != NetworkInterfaceType.Loopback)
+                        return ni.GetPhysicalAddress().ToString();
+                }
+                return string.Empty;
+            }
             ManagementObjectCollection moc = mc.GetInstances();
             String MacAddress = string.Empty;
             foreach (ManagementObject mo in moc)

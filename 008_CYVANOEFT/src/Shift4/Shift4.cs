@@ -94,10 +94,6 @@ namespace CYVANO.Eft.Shift4
         public const string OptWithdraw = "EBTWITHDRAW";
 
         /// <summary>
-        /// This builds the trailer that ends a message: ETX followed by the LRC placeholder, which
-        /// is a single space.
-        /// </summary>
-        /// <summary>
         /// Separates the data blocks of a message; each block after the header starts with it.
         /// </summary>
         public const int BLOCK_SEPERATOR = FS;
@@ -107,6 +103,10 @@ namespace CYVANO.Eft.Shift4
             return Common.STX.ToString();
         }
 
+        /// <summary>
+        /// This builds the trailer that ends a message: ETX followed by the LRC placeholder, which
+        /// is a single space.
+        /// </summary>
         internal static string GetEndText()
         {
             StringBuilder sb = new StringBuilder();

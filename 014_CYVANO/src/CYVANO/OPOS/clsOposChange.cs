@@ -253,8 +253,25 @@ namespace CYVANO.OPOS
             // PrintList is null and nothing is sent. Where COM is absent (Mono aborts on a CLSID
             // type), a loaded class carrying that Guid stands in.
             Guid clsid = new Guid("45B672E8-0009-4738-AC35-EA507A74E864");
-            Type oposType = Environment.OSVersion.Platform == PlatformID.Win32NT ? Marshal.GetTypeFromCLSID(clsid)
-                : AppDomain.CurrentDomain.GetAssemblies().SelectMany(a => { try { return a.GetTypes(); } catch (ReflectionTypeLoadException e) { return e.Types.Where(t => t != null).ToArray(); } }).FirstOrDefault(t => t.IsClass && t.GUID == clsid);
+            Type oposType;
+            if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+            {
+                oposType = Marshal.GetTypeFromCLSID(clsid);
+            }
+            else
+            {
+                oposType = AppDomain.CurrentDomain.GetAssemblies().SelectMany(a =>
+                {
+                    try
+                    {
+                        return a.GetTypes();
+                    }
+                    catch (ReflectionTypeLoadException e)
+                    {
+                        return e.Types.Where(t => t != null).ToArray();
+                    }
+                }).FirstOrDefault(t => t.IsClass && t.GUID == clsid);
+            }
             _OPOS objReceiptPrinterService = (_OPOS)Activator.CreateInstance(oposType);
 
             if (PrintList != null)
