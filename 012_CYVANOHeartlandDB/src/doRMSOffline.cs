@@ -483,8 +483,9 @@ namespace CYVANO.Heartland.DB
         public void InsertIntoCustomerToken(SqlDatabaseScope scope, DataRow dr)
         {            
             // A row whose LastSync is set is treated as coming from a sync. It is matched to a
-            // local row by ID and updated in place, and it is inserted only when no row has that
-            // ID. A row with a DBNull LastSync always becomes a new row with a new identity.
+            // local row by customer, card type and card number (the IDs of the two databases are
+            // not the same) and updated in place, and it is inserted only when no row matches. A
+            // row with a DBNull LastSync always becomes a new row with a new identity.
             if ( dr["LastSync"] != System.DBNull.Value)
             {                
                 // LastSync is written from @LastUpdated, not from the incoming LastSync, so both
@@ -492,7 +493,7 @@ namespace CYVANO.Heartland.DB
                 SqlCommand cmd1 = scope.Database.GetSqlStringCommand("Update RRHeartland_CustomerToken  Set CashierID =@CashierID , StoreID =@StoreID, CustomerID=@CustomerID, " +
                                                     " CardType=@CardType , CardNumber=@CardNumber , TokenNumber=@TokenNumber, " +
                                                     " ExpDate =@ExpDate , IsDefault =@IsDefault, TokenType =@TokenType , LastUpdated =@LastUpdated , LastSync = @LastUpdated , OfflineID = @OfflineID " +
-                                                    " Where ID =@ID ");
+                                                    " Where CustomerID = @CustomerID And CardType = @CardType And CardNumber = @CardNumber ");
 
                 scope.Database.AddParameter(cmd1, "@ID", Convert.ToInt32(dr["ID"]));
                 scope.Database.AddParameter(cmd1, "@CashierID", Convert.ToInt32(dr["CashierID"]));
@@ -509,8 +510,8 @@ namespace CYVANO.Heartland.DB
                 scope.Database.AddParameter(cmd1, "@TokenType", Convert.ToInt16(dr["TokenType"]));
                 scope.Database.AddParameter(cmd1, "@LastUpdated", Convert.ToDateTime(dr["LastUpdated"]));
                 scope.Database.AddParameter(cmd1, "@OfflineID", Convert.ToInt32(dr["OfflineID"]));
-                // The return value is the count of rows the UPDATE changed. ID is the primary key,
-                // so the count is 0 or 1.
+                // The return value is the count of rows the UPDATE changed: 0 when no local row
+                // holds this card.
                 int nRecords = scope.ExecuteNonQuery(cmd1);
 
                 // When nothing matched, a new row is inserted. It takes the next identity value

@@ -194,20 +194,48 @@ namespace Tests.HeartlandForms
             Assert.Equal("Register 1 has no Heartland device.", refused.POS2Info.Errormessage);
         }
 
+        /// <summary>The module's offline database (55, 56, 53, 50): a copy of the host database.</summary>
+        private SqlDatabase Offline(Pos pos, string name)
+        {
+            SqlDatabase offline = HeartlandDbTests.HostCopy(_sql, name);
+            pos.AddIn.Execute(Constants.BuildHeartlandServer, _sql.ConnectionString(name));
+            Assert.Equal("1", pos.AddIn.Execute(Constants.CONNECTHEARTLANDSERVER, ""));
+            Assert.Equal("1", pos.AddIn.Execute(Constants.CheckIfRMSHeartlandOfflineSame, _sql.ConnectionString(name)));
+            Assert.Equal("1", pos.AddIn.Execute(Constants.ISOFFLINEDATABASECORRECT, ""));
+            return offline;
+        }
+
         [Fact]
         public void OfflineTransactionsAreSynchronisedToTheStore()
         {
             Pos pos = Open(_sql, _terminal.Port, "HfOnline");
-            SqlDatabase offline = HeartlandDbTests.HostCopy(_sql, "HfOffline");
-            pos.AddIn.Execute(Constants.BuildHeartlandServer, _sql.ConnectionString("HfOffline"));
-            Assert.Equal("1", pos.AddIn.Execute(Constants.CONNECTHEARTLANDSERVER, ""));
-            Assert.Equal("1", pos.AddIn.Execute(Constants.CheckIfRMSHeartlandOfflineSame, _sql.ConnectionString("HfOffline")));
-            Assert.Equal("1", pos.AddIn.Execute(Constants.ISOFFLINEDATABASECORRECT, ""));
+            SqlDatabase offline = Offline(pos, "HfOffline");
             offline.DefaultScope.ExecuteNonQuery(offline.GetSqlStringCommand("INSERT INTO RRHeartland_OfflineTransaction (Amount, TransactionRequest) VALUES (9.5, N'<Transaction/>')"));
 
             pos.Run(Constants.SYNCTABLESFROMOFFLINETOONLINE, "");
             Assert.Equal(1, pos.Query("SELECT * FROM RRHeartland_OfflineTransaction WHERE Amount = 9.5").Rows.Count);
             Assert.Equal(0, offline.ExecuteDataSet(offline.GetSqlStringCommand("SELECT * FROM RRHeartland_OfflineTransaction")).Tables[0].Rows.Count);
+        }
+
+        [Fact]
+        public void RepeatedTokenSyncLeavesEachCardOnceOnBothSides()
+        {
+            Pos pos = Open(_sql, _terminal.Port, "HfTokOnline");
+            SqlDatabase offline = Offline(pos, "HfTokOffline");
+            pos.Exec("INSERT INTO RRHeartland_CustomerToken (CustomerID, CardType, CardNumber, TokenNumber) VALUES (1, N'VISA', N'1111', N'TK-ONLINE-1')");
+            offline.DefaultScope.ExecuteNonQuery(offline.GetSqlStringCommand("INSERT INTO RRHeartland_CustomerToken (CustomerID, CardType, CardNumber, TokenNumber) VALUES (2, N'MC', N'5454', N'TK-OFFLINE-2')"));
+
+            pos.Run(Constants.SYNCTABLESFROMONLINETOOFFLINE, "");
+            pos.Run(Constants.SYNCTABLESFROMOFFLINETOONLINE, "");
+            pos.Run(Constants.SYNCTABLESFROMONLINETOOFFLINE, "");
+
+            const string tokens = "SELECT CardNumber, TokenNumber FROM RRHeartland_CustomerToken ORDER BY CardNumber";
+            foreach (DataTable side in new[] { pos.Query(tokens), offline.ExecuteDataSet(offline.GetSqlStringCommand(tokens)).Tables[0] })
+            {
+                Assert.Equal(2, side.Rows.Count);
+                Assert.Equal("1111 TK-ONLINE-1", side.Rows[0]["CardNumber"] + " " + side.Rows[0]["TokenNumber"]);
+                Assert.Equal("5454 TK-OFFLINE-2", side.Rows[1]["CardNumber"] + " " + side.Rows[1]["TokenNumber"]);
+            }
         }
 
         [Fact]
