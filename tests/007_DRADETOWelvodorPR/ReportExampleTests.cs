@@ -167,12 +167,44 @@ namespace Tests.PR007
             Assert.True(smtp.Message.Wait(30000), "no mail reached the SMTP server");
             string mail = smtp.Message.Result;
             Assert.Contains("Subject: Items", mail);
+            AssertItemsPdf(mail);
+        }
+
+        /// <summary>The mail's attachment Items.pdf (base64, up to an empty line or the next MIME part) is the report.</summary>
+        private static void AssertItemsPdf(string mail)
+        {
             Assert.Contains("Items.pdf", mail);
             string[] lines = mail.Split('\n').Select(l => l.TrimEnd('\r')).ToArray();
-            string b64 = string.Concat(lines.Skip(Array.FindIndex(lines, l => l.Contains("filename=Items.pdf"))).SkipWhile(l => l != "").Skip(1).TakeWhile(l => l != ""));
+            string b64 = string.Concat(lines.Skip(Array.FindIndex(lines, l => l.Contains("filename=") && l.Contains("Items.pdf")))
+                .SkipWhile(l => l != "").Skip(1).TakeWhile(l => l != "" && !l.StartsWith("--")));
             string pdf = Encoding.GetEncoding(1252).GetString(Convert.FromBase64String(b64));
             Assert.StartsWith("%PDF", pdf);
             Assert.Contains("(Cheese) Tj", pdf);
+        }
+
+        [Fact]
+        public void ReportDialog_EMailLeavesTheReportInTheOutbox()
+        {
+            string outbox = Path.Combine(Path.GetTempPath(), "outbox-" + Guid.NewGuid().ToString("N"));
+            var module = new TestManager(_ctx, null, FormIniFile.LoadSettings(outbox, "DRADETOTest")).Module;
+            var ui = new Ui().On<DRADETO.Welvodor.PR.frmReport>(f => Ui.Click(f, "cmdEMail"));
+            Environment.SetEnvironmentVariable("MAPI_OUTBOX_DIR", outbox);
+            try
+            {
+                using (var dlg = new DRADETO.Welvodor.PR.frmReport(module))
+                {
+                    dlg.Open(new roItems(_ctx), new ItemOptions());
+                    ui.Run(() => dlg.ShowDialog());
+                    Assert.Equal(DialogResult.OK, dlg.DialogResult);
+                }
+            }
+            finally { Environment.SetEnvironmentVariable("MAPI_OUTBOX_DIR", null); }
+
+            Assert.Empty(ui.Messages);
+            string mail = File.ReadAllText(Directory.GetFiles(outbox, "*.eml").Single());
+            Directory.Delete(outbox, true);
+            Assert.Contains("Subject: Items", mail);
+            AssertItemsPdf(mail);
         }
 
         [Fact]
