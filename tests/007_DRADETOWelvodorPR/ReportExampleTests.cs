@@ -187,7 +187,11 @@ namespace Tests.PR007
         {
             string outbox = Path.Combine(Path.GetTempPath(), "outbox-" + Guid.NewGuid().ToString("N"));
             var module = new TestManager(_ctx, null, FormIniFile.LoadSettings(outbox, "DRADETOTest")).Module;
-            var ui = new Ui().On<DRADETO.Welvodor.PR.frmReport>(f => Ui.Click(f, "cmdEMail"));
+            var ui = new Ui().On<DRADETO.Welvodor.PR.frmReport>(f =>
+            {
+                Ui.Click(f, "cmdEMail");
+                if (f.DialogResult != DialogResult.OK) f.Close();      // after an error the dialog stays open
+            });
             Environment.SetEnvironmentVariable("MAPI_OUTBOX_DIR", outbox);
             try
             {
