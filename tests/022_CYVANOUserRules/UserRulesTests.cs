@@ -17,7 +17,6 @@ namespace Tests.UserRules
     /// </summary>
     public class UserRulesTests : IClassFixture<SqlServerFixture>
     {
-        private const string Blocked = null;
         private readonly SqlServerFixture _f;
         public UserRulesTests(SqlServerFixture f) { _f = f; }
 
@@ -54,7 +53,7 @@ namespace Tests.UserRules
                 return Convert.ToInt32(new SqlCommand(sql, c).ExecuteScalar());
         }
 
-        [Fact(Skip = Blocked)]
+        [Fact]
         public void Build_CreatesTheUserTables_FirstRunAdminOnlyWhileNoUsers()
         {
             string cs = NewDatabase("ur_build");
@@ -74,7 +73,7 @@ namespace Tests.UserRules
             Assert.Null(m.Login("", ""));
         }
 
-        [Fact(Skip = Blocked)]
+        [Fact]
         public void AddUser_ListShowsIt_LogonWithItsPassword_WrongPasswordRefused()
         {
             string cs = NewDatabase("ur_logon");
@@ -96,7 +95,7 @@ namespace Tests.UserRules
             Assert.Equal(listed.ID, Session.Create().LoggedUserId);
         }
 
-        [Fact(Skip = Blocked)]
+        [Fact]
         public void AddUser_EmptyNumberOrName_DuplicateNumber_FirstUserNotAdmin_Refused()
         {
             Bootstrap(NewDatabase("ur_refuse"));
@@ -116,7 +115,7 @@ namespace Tests.UserRules
             Assert.Equal(1, Scalar("ur_refuse", "SELECT COUNT(*) FROM RR_User"));
         }
 
-        [Fact(Skip = Blocked)]
+        [Fact]
         public void ChangePassword_NewOneLogsOn_OldOneRefused()
         {
             IRRUserManager m = Bootstrap(NewDatabase("ur_change"));
@@ -128,7 +127,7 @@ namespace Tests.UserRules
             Assert.Throws<ApplicationException>(() => { m.Login("7", "bad"); m.Change("x"); });
         }
 
-        [Fact(Skip = Blocked)]
+        [Fact]
         public void DeleteUser_SoftDeletes_YouAndTheLastAdminCannotBeDeleted()
         {
             IRRUserManager m = Bootstrap(NewDatabase("ur_delete"));
@@ -152,7 +151,7 @@ namespace Tests.UserRules
             Assert.StartsWith("This is the last user with Administrator rights.", ui.Messages.Last());
         }
 
-        [Fact(Skip = Blocked)]
+        [Fact]
         public void ImportUsers_FromTheHostsCashiers()
         {
             IRRUserManager m = Bootstrap(NewDatabase("ur_import", host: true));
@@ -170,7 +169,7 @@ namespace Tests.UserRules
                 Assert.False(Session.Create().Command.SelectChkImportUsers(c));
         }
 
-        [Fact(Skip = Blocked)]
+        [Fact]
         public void Roles_SaveLoadList_NameUniqueAndOneRightRequired()
         {
             Bootstrap(NewDatabase("ur_roles"));
@@ -194,7 +193,7 @@ namespace Tests.UserRules
             Assert.False(loaded.SetPrivilege(4, loaded.Privileges));
         }
 
-        [Fact(Skip = Blocked)]
+        [Fact]
         public void UsersList_ShowsTheUsers_AddThroughTheCard()
         {
             IRRUserManager m = Bootstrap(NewDatabase("ur_ui"));
