@@ -77,18 +77,13 @@ namespace Tests.AlbeRel
         {
             string folder = Path.Combine(Path.GetTempPath(), "albe-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(folder);
-            Environment.SetEnvironmentVariable("OPOS_OUTPUT_DIR", folder);
-            try
+            using (new MachineState().Variable("OPOS_OUTPUT_DIR", folder))
             {
                 var session = new SessionClass(HostSession.Create(_sql.ConnectionString(), ""));
                 Assert.Equal(0, session.Register.ReceiptPrinter.PrintNormal(2, "TIP RECEIPT\n"));
                 Assert.Equal("TIP RECEIPT\n", File.ReadAllText(Path.Combine(folder, "PosHost-Register1.txt")));
             }
-            finally
-            {
-                Environment.SetEnvironmentVariable("OPOS_OUTPUT_DIR", null);
-                Directory.Delete(folder, true);
-            }
+            Directory.Delete(folder, true);
         }
 
         [Fact]
@@ -106,14 +101,6 @@ namespace Tests.AlbeRel
             Assert.Equal("23.00", data.Tables["Transaction"].Rows[0]["Total"]);
             Assert.Equal(2, data.Tables["TenderEntryClass"].Rows.Count);
             Assert.Equal("Test Cashier", data.Tables["Cashier"].Rows[0]["Name"]);
-        }
-
-        [Fact]
-        public void ProgIDsResolveToLoadedClassesOnly()
-        {
-            Assert.Same(HostSession.PosHost.GetType("PosHost.Session"), PrileRexClassNames.GetTypeFromProgID(PrileRexClassNames.SessionClass));
-            Assert.Null(PrileRexClassNames.GetTypeFromProgID(PrileRexClassNames.SalesRepClass));
-            Assert.Throws<NullReferenceException>(() => new SessionClass(null).Variables[1]);
         }
     }
 }

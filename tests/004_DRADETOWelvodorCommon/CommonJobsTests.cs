@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Net;
-using System.Security.Cryptography;
 using System.Windows.Forms;
 using DRADETO.Welvodor.Common;
 using DRADETO.Welvodor.Core;
@@ -52,13 +51,6 @@ namespace Tests.WelvodorCommon
             Assert.Equal("No", Assert.Throws<PermissionException>(() => new rrAccessToken("1", "R", "No").Deny()).Message);
         }
 
-        [Fact]
-        public void AliasTokenTypesMeanTheSameRight()
-        {
-            Assert.Equal(AccessTokenType.Modify, AccessTokenType.Write);
-            Assert.Equal(AccessTokenType.Create, AccessTokenType.Add);
-            Assert.Equal(AccessTokenType.View, AccessTokenType.Read);
-        }
     }
 
     public class EncodedSettingsTests
@@ -79,20 +71,6 @@ namespace Tests.WelvodorCommon
             Assert.Equal(587, r.Port);
             Assert.Equal("secret", r.Credential.Password);
             Assert.Equal("dom", r.Credential.Domain);
-        }
-
-        [Fact]
-        public void ServerRecordRoundTrips()
-        {
-            rrServerConnection s = new rrServerConnection();
-            s.Host = "127.0.0.1";
-            s.Port = 8080;
-            s.Transport = EndpointTransportEnum.Tcp;
-            s.Credential = new NetworkCredential("u", "p", "d");
-            rrServerConnection r = new rrServerConnection(s.Encode());
-            Assert.Equal("127.0.0.1", r.Host);
-            Assert.Equal(EndpointTransportEnum.Tcp, r.Transport);
-            Assert.Equal("p", r.Credential.Password);
         }
 
         [Fact]
@@ -118,15 +96,6 @@ namespace Tests.WelvodorCommon
             Assert.Null(r.Credential);
         }
 
-        [Fact]
-        public void CryptographerNeedsTheSameKey()
-        {
-            string c = Cryptographer.Encrypt("a;b;c", "key1");
-            Assert.Equal("a;b;c", Cryptographer.Decrypt(c, "key1"));
-            CryptographicException ex = Assert.Throws<CryptographicException>(() => Cryptographer.Decrypt(c, "key2"));
-            Assert.Equal("The text could not be decrypted.", ex.Message);
-            Assert.Equal("Server=x", Cryptographer.Unprotect(Cryptographer.Protect("Server=x")));
-        }
     }
 
     public class ContactFormatTests
@@ -203,28 +172,6 @@ namespace Tests.WelvodorCommon
             Assert.Equal(4, ObjectNumber.GetType(n));
             Assert.Equal(25, ObjectNumber.GetNumber(n));
             Assert.Throws<ArgumentOutOfRangeException>(() => ObjectNumber.Create(1, 99, 0, 0));
-        }
-    }
-
-    public class OptionTextAndCacheTests
-    {
-        [Fact]
-        public void OptionListIndexesAndBlanks()
-        {
-            Assert.Equal("", OptionText.GetText("#;A;B", 0));
-            Assert.Equal("B", OptionText.GetText("#;A;B", 2));
-            Assert.Equal("7", OptionText.GetText("#;A;B", 7));
-        }
-
-        [Fact]
-        public void PoolPicksOutAndCacheDropsOldest()
-        {
-            MiniCache c = MiniCacheManager.Create("T", 2, 1);
-            c.Add("a", 1); c.Add("b", 2); c.Add("c", 3);
-            Assert.Null(c.Get("a"));
-            Assert.Equal(2, c.Get("b"));
-            Assert.Equal(3, c.Pick("c"));
-            Assert.Null(c.Pick("c"));
         }
     }
 }

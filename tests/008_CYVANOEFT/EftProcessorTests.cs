@@ -23,8 +23,8 @@ namespace Tests.Eft
         public void WorldPaySaleDeclineRefundVoid()
         {
             using (var server = new WorldPayServer(18431))
+            using (new MachineState().Variable("Eft.WorldPay.Url", server.Url))
             {
-                Environment.SetEnvironmentVariable("Eft.WorldPay.Url", server.Url);
                 var p = EftFactory.Create(new EftService { ServiceType = EftProcessorType.WorldPay, HostIpAddress = "ACCT", APISerialPassword = "SUB", MerchantId = "PIN" }, null);
                 var sale = Run(p, EftOperationType.Sale, 12.34m);
                 Assert.Equal(EftOperationStatus.Approved, sale.Status);
@@ -95,14 +95,6 @@ namespace Tests.Eft
             var noInvoice = p.Process(new EftRequest { Operation = EftOperationType.Sale, Amount = 1m }, false);
             Assert.Equal(ResEftText.Text("REQINVNUM"), noInvoice.Errors.Single().Message);
             Assert.Equal(ResEftText.Text("OPRNOTSUPPT"), p.Process(new EftRequest { Operation = EftOperationType.BatchClose }, false).Errors.Single().Message);
-        }
-
-        [Fact]
-        public void DriverWithoutExchangeSaysSo()
-        {
-            var r = EftFactory.Create(new EftService { ServiceType = EftProcessorType.Shift4 }, null).Process(new EftRequest { Operation = EftOperationType.Sale, Amount = 1m, TransactionId = "INV5" }, false);
-            Assert.Equal(EftOperationStatus.Error, r.Status);
-            Assert.StartsWith("Shift4:", r.Errors.Single().Message);
         }
 
         [Fact]

@@ -11,17 +11,13 @@ namespace Tests.HeartlandCommon
         public void SessionVariablesAreWrittenAndReadUnderTheModulesKey()
         {
             // the installer makes the key; values under it belong to the module
-            using (RegistryKey k = Registry.LocalMachine.CreateSubKey(CommonHelper.cSessionKey)) { }
-            try
+            using (new MachineState().Key(CommonHelper.cSessionKey))
             {
+                Registry.LocalMachine.CreateSubKey(CommonHelper.cSessionKey).Close();
                 CommonHelper.SetValueAndData(CommonHelper.cSessionKey, "9", "NOTEPAD");
                 Assert.Equal("NOTEPAD", CommonHelper.GetData(CommonHelper.cSessionKey, "9"));
                 Assert.Equal("", CommonHelper.GetData(CommonHelper.cSessionKey + @"\NoSuchKey", "9"));
                 Assert.Equal("", CommonHelper.GetData(CommonHelper.cSessionKey, ""));
-            }
-            finally
-            {
-                using (RegistryKey k = Registry.LocalMachine.OpenSubKey(CommonHelper.cSessionKey, true)) { k.DeleteValue("9", false); }
             }
         }
     }

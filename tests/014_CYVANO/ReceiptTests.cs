@@ -13,16 +13,18 @@ using Xunit;
 namespace Tests.CYVANO014
 {
     /// <summary>Points the install path (registry Path) at the test folder, where 014's templates are copied, sends
-    /// OPOS output to a temp folder and loads the OPOS printer stand-in (bin/OPOS.dll).</summary>
+    /// OPOS output to a temp folder and loads the OPOS printer stand-in (bin/OPOS.dll); puts the key and the
+    /// variable back afterwards.</summary>
     public sealed class ReceiptFixture : IDisposable
     {
         public const string Key = @"SOFTWARE\EvviBex\CYVANO RMS Heartland Payment Processing";
         public readonly string Output = Path.Combine(Path.GetTempPath(), "opos-" + Guid.NewGuid().ToString("N"));
+        private readonly MachineState _machine = new MachineState();
 
         public ReceiptFixture()
         {
             Directory.CreateDirectory(Output);
-            Environment.SetEnvironmentVariable("OPOS_OUTPUT_DIR", Output);
+            _machine.Variable("OPOS_OUTPUT_DIR", Output).Key(Key);
             SetPath(AppDomain.CurrentDomain.BaseDirectory);
             Assembly.LoadFrom(Tests.AlbeRel.HostSession.FindBin("OPOS.dll"));
             StoreData.StoreName = "Corner Store";
@@ -44,6 +46,7 @@ namespace Tests.CYVANO014
 
         public void Dispose()
         {
+            _machine.Dispose();
             Directory.Delete(Output, true);
         }
     }

@@ -6,7 +6,6 @@ using CYVANO.RMS.Heartland.Forms;
 using DRADETO.Welvodor.Admin;
 using DRADETO.Welvodor.Common;
 using LanteVex.AddIn;
-using Microsoft.Win32;
 using Tests.AlbeRel;
 using Tests.SqlServer;
 using Xunit;
@@ -16,8 +15,8 @@ namespace Tests.HeartlandForms
     /// <summary>
     /// The tip receipt as the gateway's ExecuteReceipt / ExecuteHoldReceipt reach it (raoHeartlandPOS2, behind the
     /// licence: the module context is made, not validated) with the POS host stand-in's session. The hardware
-    /// configuration (the machine's, put back afterwards) names the OPOS printer "Tip"; the OPOS stand-in writes
-    /// what it prints to a temp folder.
+    /// configuration names the OPOS printer "Tip"; the OPOS stand-in writes what it prints to a temp folder. The
+    /// machine's configuration file, install path key and OPOS_OUTPUT_DIR are put back afterwards.
     /// </summary>
     public class TipReceiptTests : IClassFixture<SqlServerFixture>, IDisposable
     {
@@ -26,16 +25,15 @@ namespace Tests.HeartlandForms
         private readonly SqlServerFixture _sql;
         private readonly string _output = Path.Combine(Path.GetTempPath(), "tip-" + Guid.NewGuid().ToString("N"));
         private readonly Ui _ui = new Ui();
-        private readonly byte[] _config = File.Exists(Config) ? File.ReadAllBytes(Config) : null;
+        private readonly MachineState _machine = new MachineState();
 
         public TipReceiptTests(SqlServerFixture sql)
         {
             _sql = sql;
             Directory.CreateDirectory(_output);
-            Environment.SetEnvironmentVariable("OPOS_OUTPUT_DIR", _output);
+            _machine.Variable("OPOS_OUTPUT_DIR", _output).Key(Tests.CYVANO014.ReceiptFixture.Key).File(Config);
             Assembly.LoadFrom(HostSession.FindBin("OPOS.dll"));
-            using (RegistryKey k = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\EvviBex\CYVANO RMS Heartland Payment Processing"))
-                k.SetValue("Path", AppDomain.CurrentDomain.BaseDirectory);
+            Tests.CYVANO014.ReceiptFixture.SetPath(AppDomain.CurrentDomain.BaseDirectory);
             var file = new ConfigFile(Config);
             file.Open();
             file.Write(new rrConfigPrinterSettings { IsOPOS = true, PrinterName = "Tip" }.Encode());
@@ -44,9 +42,8 @@ namespace Tests.HeartlandForms
 
         public void Dispose()
         {
-            Environment.SetEnvironmentVariable("OPOS_OUTPUT_DIR", null);
+            _machine.Dispose();
             Directory.Delete(_output, true);
-            if (_config == null) File.Delete(Config); else File.WriteAllBytes(Config, _config);
         }
 
         /// <summary>The module's POS side on a store of its own, and the host session holding the sale.</summary>

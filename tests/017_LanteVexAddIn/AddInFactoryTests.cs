@@ -46,14 +46,10 @@ namespace Tests.LanteVexAddIn
         public void PathComesFromTheConfigBesideTheFactory()
         {
             string config = Path.Combine(Path.GetDirectoryName(typeof(AddInFactory).Assembly.Location), "LanteVexAddIn.config");
-            File.WriteAllText(config, "<?xml version=\"1.0\"?><configuration><path>/opt/store/addin</path><path>/second</path></configuration>");
-            try
+            using (new MachineState().File(config))
             {
+                File.WriteAllText(config, "<?xml version=\"1.0\"?><configuration><path>/opt/store/addin</path><path>/second</path></configuration>");
                 Assert.Equal("/opt/store/addin", AddInFactory.AppPath);
-            }
-            finally
-            {
-                File.Delete(config);
             }
         }
     }

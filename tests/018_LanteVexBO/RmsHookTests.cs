@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Linq;
 using LanteVex.Common;
 using Microsoft.Win32;
@@ -24,8 +23,7 @@ namespace Tests.LanteVexBO
         [Fact]
         public void HooksInstallReadBackAndCheck()
         {
-            Dictionary<string, object> saved = Snapshot();
-            try
+            using (new MachineState().Key(Path))
             {
                 Registry.LocalMachine.DeleteSubKeyTree(Path, false);
                 Assert.False(RmsHookAdaptor.Check());
@@ -53,26 +51,6 @@ namespace Tests.LanteVexBO
                 adaptor.Read();
                 Assert.NotNull(adaptor.Find("Other.Hook"));
             }
-            finally
-            {
-                Registry.LocalMachine.DeleteSubKeyTree(Path, false);
-                foreach (var v in saved)
-                    using (RegistryKey k = Registry.LocalMachine.CreateSubKey(Path + v.Key.Substring(0, v.Key.IndexOf('|'))))
-                        k.SetValue(v.Key.Substring(v.Key.IndexOf('|') + 1), v.Value);
-            }
-        }
-
-        /// <summary>The key's values by "\sub|name" ("|name" for its own), to put back afterwards.</summary>
-        static Dictionary<string, object> Snapshot(RegistryKey k = null, string sub = "", Dictionary<string, object> into = null)
-        {
-            into = into ?? new Dictionary<string, object>();
-            using (k = k ?? Registry.LocalMachine.OpenSubKey(Path))
-            {
-                if (k == null) return into;
-                foreach (string n in k.GetValueNames()) into[sub + "|" + n] = k.GetValue(n);
-                foreach (string s in k.GetSubKeyNames()) Snapshot(k.OpenSubKey(s), sub + "\\" + s, into);
-            }
-            return into;
         }
     }
 }

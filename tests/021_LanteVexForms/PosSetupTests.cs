@@ -16,16 +16,22 @@ namespace Tests.LanteVexForms
     /// <summary>
     /// The POS Setup menu of the standalone host (no POS host type): the hook, button and interface DLL managers
     /// open through the core module's menu keys, save, and what they saved is read back. The Heartland module stands
-    /// as it does behind its licence: it asks for hooks and defines two buttons.
+    /// as it does behind its licence: it asks for hooks and defines two buttons. The host's Hooks key is the one a new
+    /// installation of the host leaves (stubs/PosHost's InstallHost); the machine's own is put back afterwards.
     /// </summary>
     public class PosSetupTests : IDisposable
     {
         private readonly SqlServerFixture _sql = new SqlServerFixture();
         private readonly RmsAddIn _addin = new RmsAddIn();
         private readonly ModuleContext _core;
+        private readonly MachineState _machine = new MachineState();
 
         public PosSetupTests()
         {
+            string hooks = (string)typeof(PosHost.Program).GetField("HOOK_PATH", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            _machine.Key(hooks);
+            Microsoft.Win32.Registry.LocalMachine.DeleteSubKeyTree(hooks, false);
+            typeof(PosHost.Program).GetMethod("InstallHost", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
             // The standalone host's program folder, where the interface DLL lies.
             ApplicationData.Path = System.IO.Path.GetDirectoryName(typeof(RmsAddIn).Assembly.Location);
             CoreDatabase.Install(_sql.ConnectionString());
@@ -43,6 +49,7 @@ namespace Tests.LanteVexForms
         {
             _addin.Close();
             _sql.Dispose();
+            _machine.Dispose();
         }
 
         private static string[] Hooks(Form f) =>

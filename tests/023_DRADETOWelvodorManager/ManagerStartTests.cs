@@ -29,6 +29,7 @@ namespace Tests.WelvodorManager
     {
         public readonly SqlServerFixture Sql = new SqlServerFixture();
         private readonly string _dir = Path.Combine(Path.GetTempPath(), "manager-" + Guid.NewGuid().ToString("N"));
+        private readonly MachineState _machine = new MachineState();
         public readonly ManagerStartTests.Driver Driver;
 
         public ManagerDomain()
@@ -42,8 +43,7 @@ namespace Tests.WelvodorManager
             data.Write(new rrConfigDatabase { Server = "127.0.0.1," + Sql.Port, Name = "Manager", ConnectionString = Sql.ConnectionString("Manager") }.Encode());
             data.Update();
             data.Close();
-            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(_dir, "config"));
-            Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(_dir, "data"));
+            _machine.Variable("XDG_CONFIG_HOME", Path.Combine(_dir, "config")).Variable("XDG_DATA_HOME", Path.Combine(_dir, "data"));
             var setup = new AppDomainSetup
             {
                 ApplicationBase = Path.GetDirectoryName(Program),
@@ -70,8 +70,7 @@ namespace Tests.WelvodorManager
         public void Dispose()
         {
             Sql.Dispose();
-            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", null);
-            Environment.SetEnvironmentVariable("XDG_DATA_HOME", null);
+            _machine.Dispose();
             try { Directory.Delete(_dir, true); } catch (IOException) { }
         }
     }

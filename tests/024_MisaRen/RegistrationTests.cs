@@ -9,7 +9,6 @@ using MisaRen;
 using MisaRen.Business_Logic;
 using MisaRen.Data_Access;
 using MisaRen.KeyGenerator;
-using Tests.WelvodorForms;
 using Xunit;
 
 namespace Tests.MisaRen
@@ -104,15 +103,15 @@ namespace Tests.MisaRen
         public void WebRegister_RefusesAShortCreditKeyThenShowsTheServersRefusal()
         {
             var cs = new SqlConnectionStringBuilder(_f.Sql.ConnectionString());
-            using (var key = Registry.LocalMachine.CreateSubKey(RegistryDB.KeyManagerKey))
+            using (new MachineState().Key(RegistryDB.KeyManagerKey))
             {
-                key.SetValue("Data Source", cs.DataSource);
-                key.SetValue("Initial Catalog", cs.InitialCatalog);
-                key.SetValue("User ID", cs.UserID);
-                key.SetValue("Password", cs.Password);
-            }
-            try
-            {
+                using (var key = Registry.LocalMachine.CreateSubKey(RegistryDB.KeyManagerKey))
+                {
+                    key.SetValue("Data Source", cs.DataSource);
+                    key.SetValue("Initial Catalog", cs.InitialCatalog);
+                    key.SetValue("User ID", cs.UserID);
+                    key.SetValue("Password", cs.Password);
+                }
                 var ui = new Ui().On<WebRegister>(w =>
                 {
                     Ui.Type(w, "txtCreditKey", "SHORT");
@@ -126,10 +125,6 @@ namespace Tests.MisaRen
 
                 Assert.True(shown);
                 Assert.Equal(new[] { "Please enter valid credit key!", "Credit key is not valid!" }, ui.Messages);
-            }
-            finally
-            {
-                Registry.LocalMachine.DeleteSubKeyTree(RegistryDB.KeyManagerKey, false);
             }
         }
 
