@@ -87,9 +87,12 @@ namespace Tests
 
         public static void Type(Control form, string name, string text) => Find<Control>(form, name).Text = text;
 
-        /// <summary>A mouse click: buttons that take no focus (AcceptsFocus = false) ignore PerformClick.</summary>
-        public static void Click(Control form, string name) =>
-            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Find<Button>(form, name), new object[] { EventArgs.Empty });
+        /// <summary>A mouse click, which a disabled button ignores: buttons that take no focus (AcceptsFocus = false) ignore PerformClick.</summary>
+        public static void Click(Control form, string name)
+        {
+            Button b = Find<Button>(form, name);
+            if (b.Enabled) typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(b, new object[] { EventArgs.Empty });
+        }
 
         public static void Check(Control form, string name) => Find<RadioButton>(form, name).Checked = true;
 

@@ -56,7 +56,6 @@ namespace Tests.Admin
             string versions = null;
             var ui = new Ui { Answer = DialogResult.Yes }.On("frmAdmin", f =>
             {
-                Ui.Click(f, "cmdNav");
                 Choose(f, DatabaseAdminActionEnum.Install);
                 Ui.Click(f, "cmdRun");
                 versions = Ui.Find<Control>(f, "txtDbVesion").Text + "/" + Ui.Find<Control>(f, "txtAppVesion").Text;
@@ -80,7 +79,6 @@ namespace Tests.Admin
             File.WriteAllText(file, "-- a user's script\nCREATE TABLE Extra (ID int NOT NULL)\nGO\nINSERT INTO Extra (ID)\nVALUES (7)\n");
             var ui = new Ui().On("frmAdmin", f =>
             {
-                Ui.Click(f, "cmdNav");
                 Choose(f, DatabaseAdminActionEnum.Script);
                 Ui.Type(f, "txtScript", file);
                 Ui.Click(f, "cmdRun");
