@@ -6,23 +6,24 @@ using Microsoft.Win32;
 namespace Tests
 {
     /// <summary>
-    /// What a test changes of the machine (HKLM keys of Mono's file registry, environment variables, files in fixed
+    /// What a test changes of the machine (keys of Mono's file registry, environment variables, files in fixed
     /// folders), noted before the change and put back on Dispose, so no test leans on or leaves another's state.
     /// </summary>
     internal sealed class MachineState : IDisposable
     {
         private readonly List<Action> _restore = new List<Action>();
 
-        /// <summary>An HKLM key with its subkeys and values, or its absence.</summary>
-        public MachineState Key(string path)
+        /// <summary>A registry key (of HKLM unless another root is given) with its subkeys and values, or its absence.</summary>
+        public MachineState Key(string path, RegistryKey root = null)
         {
+            root = root ?? Registry.LocalMachine;
             var saved = new List<(string Sub, string Name, object Value)>();
-            using (RegistryKey k = Registry.LocalMachine.OpenSubKey(path)) Read(k, "", saved);
+            using (RegistryKey k = root.OpenSubKey(path)) Read(k, "", saved);
             _restore.Add(() =>
             {
-                Registry.LocalMachine.DeleteSubKeyTree(path, false);
+                root.DeleteSubKeyTree(path, false);
                 foreach (var v in saved)
-                    using (RegistryKey k = Registry.LocalMachine.CreateSubKey(path + v.Sub))
+                    using (RegistryKey k = root.CreateSubKey(path + v.Sub))
                         if (v.Name != null) k.SetValue(v.Name, v.Value);
             });
             return this;

@@ -94,6 +94,12 @@ namespace Tests.LanteVexForms
         [Fact]
         public void InterfaceDllManagerRegistersTheGatewayAndReadsItBack()
         {
+            // A machine where the gateway is not registered (its own registration is put back afterwards).
+            foreach (string key in new[] { "LanteVexPOS2.Gateway", @"CLSID\{49B9B864-4E78-48BA-B6D1-DBB8AFA4ADE7}" })
+            {
+                _machine.Key(key, Microsoft.Win32.Registry.ClassesRoot);
+                Microsoft.Win32.Registry.ClassesRoot.DeleteSubKeyTree(key, false);
+            }
             var status = new List<string>();
             new Ui().On<frmPOSInterfaceDll>(f =>
             {
