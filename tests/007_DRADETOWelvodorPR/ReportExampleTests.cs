@@ -192,8 +192,7 @@ namespace Tests.PR007
                 Ui.Click(f, "cmdEMail");
                 if (f.DialogResult != DialogResult.OK) f.Close();      // after an error the dialog stays open
             });
-            Environment.SetEnvironmentVariable("MAPI_OUTBOX_DIR", outbox);
-            try
+            using (new MachineState().Variable("MAPI_OUTBOX_DIR", outbox))
             {
                 using (var dlg = new DRADETO.Welvodor.PR.frmReport(module))
                 {
@@ -202,7 +201,6 @@ namespace Tests.PR007
                     Assert.Equal(DialogResult.OK, dlg.DialogResult);
                 }
             }
-            finally { Environment.SetEnvironmentVariable("MAPI_OUTBOX_DIR", null); }
 
             Assert.Empty(ui.Messages);
             string mail = File.ReadAllText(Directory.GetFiles(outbox, "*.eml").Single());

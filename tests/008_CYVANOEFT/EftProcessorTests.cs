@@ -23,8 +23,8 @@ namespace Tests.Eft
         public void WorldPaySaleDeclineRefundVoid()
         {
             using (var server = new WorldPayServer(0))
+            using (new MachineState().Variable("Eft.WorldPay.Url", server.Url))
             {
-                Environment.SetEnvironmentVariable("Eft.WorldPay.Url", server.Url);
                 var p = EftFactory.Create(new EftService { ServiceType = EftProcessorType.WorldPay, HostIpAddress = "ACCT", APISerialPassword = "SUB", MerchantId = "PIN" }, null);
                 var sale = Run(p, EftOperationType.Sale, 12.34m);
                 Assert.Equal(EftOperationStatus.Approved, sale.Status);
