@@ -204,8 +204,8 @@ namespace Infragistics.Win.UltraWinGrid
         internal bool SuspendSort;
         public void ClearGroupByColumns() { }
         public void UnfixAllHeaders() { foreach (var c in Columns) c.Header.Fixed = false; }
-        /// <summary>Rows of this band: band 0's rows in display order (child bands are not shown).</summary>
-        public IEnumerable<UltraGridRow> GetRowEnumerator(GridRowType type) => Index == 0 ? Layout.Owner.Rows.ToList() : Enumerable.Empty<UltraGridRow>();
+        /// <summary>Rows of this band in display order (of a child band, the rows shown: the active row's children).</summary>
+        public IEnumerable<UltraGridRow> GetRowEnumerator(GridRowType type) => Layout.Owner.Rows.ToList();
         internal void SortChanged() { if (!SuspendSort && Index == 0) Layout.Owner.ApplySort(); }
         /// <summary>A band setting: the band's own override, else the layout's.</summary>
         internal T Setting<T>(Func<UltraGridOverride, T> get, T unset) where T : struct
@@ -305,6 +305,7 @@ namespace Infragistics.Win.UltraWinGrid
                 var vc = ViewCell;
                 if (vc != null) vc.Value = value ?? DBNull.Value;
                 else Column.Property.SetValue(Row.ListObject, value);
+                Grid.Changed = Row;
                 Grid.View.InvalidateRow(Row.Index);
             }
         }
@@ -372,7 +373,7 @@ namespace Infragistics.Win.UltraWinGrid
         public bool IsActiveRow => Grid.ActiveRow == this;
         public bool HasChild(bool includeHidden = false) => false;
         /// <summary>True while the row holds an edit not yet written to its data.</summary>
-        public bool DataChanged => (ListObject is System.Data.DataRowView v && (v.IsEdit || v.IsNew)) || (IsActiveRow && Grid.View.IsCurrentRowDirty);
+        public bool DataChanged => (ListObject is System.Data.DataRowView v && (v.IsEdit || v.IsNew)) || Grid.Changed == this || (IsActiveRow && Grid.View.IsCurrentRowDirty);
         public bool Selected
         {
             get { var r = Grid.ViewRow(this); return r != null && r.Selected; }
@@ -382,7 +383,7 @@ namespace Infragistics.Win.UltraWinGrid
         public object GetCellValue(string key) => Cells[key].Value;
         public string GetCellText(UltraGridColumn column) => Cells[column].Text;
         public bool Activate() => Grid.Activate(this, null);
-        public void CancelUpdate() { Grid.View.CancelEdit(); (ListObject as IEditableObject)?.CancelEdit(); Grid.View.Refresh(); }
+        public void CancelUpdate() { Grid.View.CancelEdit(); (ListObject as IEditableObject)?.CancelEdit(); if (Grid.Changed == this) Grid.Changed = null; Grid.View.Refresh(); }
         public bool Update() { Grid.UpdateData(); return true; }
         public void Refresh() => Grid.View.InvalidateRow(Index);
         public void RefreshSortPosition() { }

@@ -21,6 +21,10 @@ namespace Infragistics.Win.UltraWinGrid
         readonly RowsCollection rows = new RowsCollection();
         object dataSource; string dataMember = ""; IList list; bool initializing, binding, applying, externalSort, reordering, resortPending;
         int lastRow = -1; UltraGridRow pendingUpdate; Control editor;
+        /// <summary>The row holding an edit (typed, or a value set from code) not yet committed or cancelled.</summary>
+        internal UltraGridRow Changed;
+        /// <summary>The child band's grid (below this one): the rows of the active row's child list; childActive while it has the focus.</summary>
+        UltraGrid childGrid; PropertyDescriptor childList; bool childActive; int bandIndex;
         readonly Panel filterRow = new Panel { Dock = DockStyle.Top, Height = 22, Visible = false };
 
         public UltraGrid()
@@ -33,7 +37,6 @@ namespace Infragistics.Win.UltraWinGrid
             View.Scroll += (s, e) => LayoutFilterRow();
             View.DataBindingComplete += (s, e) => ApplyFilters();
             View.CellFormatting += View_CellFormatting;
-            View.CellParsing += View_CellParsing;
             View.CellValidating += View_CellValidating;
             View.CellValueChanged += (s, e) => { var c = CellAt(e.RowIndex, e.ColumnIndex); if (c != null) AfterCellUpdate?.Invoke(this, new CellEventArgs(c)); };
             View.EditingControlShowing += (s, e) =>
@@ -41,14 +44,14 @@ namespace Infragistics.Win.UltraWinGrid
                 if (editor != null) editor.TextChanged -= Editor_TextChanged;
                 editor = e.Control; editor.TextChanged += Editor_TextChanged;
             };
-            View.CurrentCellDirtyStateChanged += (s, e) => { if (View.CurrentCell is DataGridViewCheckBoxCell) Editor_TextChanged(s, e); };
+            View.CurrentCellDirtyStateChanged += (s, e) => { if (View.CurrentCell is DataGridViewCheckBoxCell) { Changed = OwnActiveRow; Editor_TextChanged(s, e); } };
             View.RowValidating += View_RowValidating;
-            View.RowValidated += (s, e) => { var r = pendingUpdate; pendingUpdate = null; if (r != null) AfterRowUpdate?.Invoke(this, new RowEventArgs(r)); };
+            View.RowValidated += (s, e) => RaiseAfterRowUpdate();
             View.CurrentCellChanged += (s, e) =>
             {
                 AfterCellActivate?.Invoke(this, EventArgs.Empty);
                 int r = View.CurrentCell?.RowIndex ?? -1;
-                if (r != lastRow) { lastRow = r; AfterRowActivate?.Invoke(this, EventArgs.Empty); }
+                if (r != lastRow) { lastRow = r; ShowChildRows(); AfterRowActivate?.Invoke(this, EventArgs.Empty); }
             };
             View.SelectionChanged += (s, e) => AfterSelectChange?.Invoke(this, new AfterSelectChangeEventArgs(typeof(UltraGridRow)));
             View.CellClick += (s, e) =>
@@ -67,7 +70,7 @@ namespace Infragistics.Win.UltraWinGrid
             View.DoubleClick += (s, e) => OnDoubleClick(e);
             View.MouseDown += (s, e) => OnMouseDown(e);
             View.MouseUp += (s, e) => OnMouseUp(e);
-            View.Enter += (s, e) => OnEnter(e);
+            View.Enter += (s, e) => { childActive = false; OnEnter(e); };
             View.Leave += (s, e) => { if (UpdateMode == UpdateMode.OnRowChangeOrLostFocus || UpdateMode == UpdateMode.OnCellChangeOrLostFocus) UpdateData(); };
         }
 
@@ -132,25 +135,21 @@ namespace Infragistics.Win.UltraWinGrid
                 View.DataSource = null;
                 View.Columns.Clear();
                 rows.List.Clear();
-                lastRow = -1;
+                lastRow = -1; Changed = null;
                 var bands = new List<UltraGridBand>();
                 if (dataSource != null)
                 {
                     var props = ItemProperties(dataMember);
                     var own = props.Cast<PropertyDescriptor>().Where(p => !IsChildList(p)).ToArray();
-                    bands.Add(new UltraGridBand(DisplayLayout, 0, dataMember, new PropertyDescriptorCollection(own)));
-                    var child = props.Cast<PropertyDescriptor>().FirstOrDefault(IsChildList);
-                    if (child != null)
-                    {
-                        var cprops = ItemProperties(string.IsNullOrEmpty(dataMember) ? child.Name : dataMember + "." + child.Name);
-                        bands.Add(new UltraGridBand(DisplayLayout, 1, child.Name, new PropertyDescriptorCollection(cprops.Cast<PropertyDescriptor>().Where(p => !IsChildList(p)).ToArray())));
-                    }
+                    bands.Add(new UltraGridBand(DisplayLayout, bandIndex, dataMember, new PropertyDescriptorCollection(own)));
+                    childList = props.Cast<PropertyDescriptor>().FirstOrDefault(IsChildList);
+                    if (childList != null && bandIndex == 0) bands.Add(ChildBand());
                 }
                 DisplayLayout.Bands.Set(bands);
                 if (dataSource == null) return;
                 foreach (var c in bands[0].Columns)
                 {
-                    DataGridViewColumn vc = c.DataType == typeof(bool) ? (DataGridViewColumn)new DataGridViewCheckBoxColumn() : new DataGridViewTextBoxColumn();
+                    DataGridViewColumn vc = c.DataType == typeof(bool) ? (DataGridViewColumn)new DataGridViewCheckBoxColumn() : new DataGridViewTextBoxColumn { CellTemplate = new TextCell() };
                     vc.Name = c.Key; vc.DataPropertyName = c.Key; vc.HeaderText = c.Key; vc.SortMode = DataGridViewColumnSortMode.Programmatic; vc.ValueType = c.DataType;
                     View.Columns.Add(vc);
                 }
@@ -163,6 +162,45 @@ namespace Infragistics.Win.UltraWinGrid
             }
             finally { binding = false; }
             foreach (var r in rows) InitializeRow?.Invoke(this, new InitializeRowEventArgs(r, false));
+            ShowChildRows();
+        }
+
+        /// <summary>Band 1: the band of a grid shown below this one, bound to the child list of the active row (its events are this grid's).</summary>
+        UltraGridBand ChildBand()
+        {
+            if (childGrid == null)
+            {
+                childGrid = new UltraGrid { Dock = DockStyle.Bottom, Height = 160, bandIndex = 1 };
+                Controls.Add(new Splitter { Dock = DockStyle.Bottom });
+                Controls.Add(childGrid);
+                childGrid.View.Enter += (s, e) => childActive = true;
+                childGrid.InitializeRow += (s, e) => InitializeRow?.Invoke(this, e);
+                childGrid.BeforeRowUpdate += (s, e) => BeforeRowUpdate?.Invoke(this, e);
+                childGrid.AfterRowUpdate += (s, e) => AfterRowUpdate?.Invoke(this, e);
+                childGrid.BeforeRowDeactivate += (s, e) => BeforeRowDeactivate?.Invoke(this, e);
+                childGrid.BeforeCellUpdate += (s, e) => BeforeCellUpdate?.Invoke(this, e);
+                childGrid.AfterCellUpdate += (s, e) => AfterCellUpdate?.Invoke(this, e);
+                childGrid.CellChange += (s, e) => CellChange?.Invoke(this, e);
+                childGrid.Error += (s, e) => Error?.Invoke(this, e);
+                childGrid.KeyDown += (s, e) => OnKeyDown(e);
+            }
+            var item = childList.PropertyType.GetProperty("Item", new[] { typeof(int) })?.PropertyType ?? typeof(object);
+            childGrid.DataSource = Activator.CreateInstance(typeof(BindingList<>).MakeGenericType(item));
+            return childGrid.DisplayLayout.Bands[0];
+        }
+        /// <summary>Shows the active row's child list in the child band's grid (the edit held there is committed first).</summary>
+        void ShowChildRows()
+        {
+            if (childGrid == null || childList == null || binding) return;
+            var parent = OwnActiveRow ?? (rows.Count > 0 ? rows[0] : null);
+            var l = parent?.ListObject == null ? null : childList.GetValue(parent.ListObject) as IList;
+            if (l == null || ReferenceEquals(l, childGrid.dataSource)) return;
+            childGrid.UpdateData();
+            childGrid.dataSource = l;
+            childGrid.binding = true;
+            try { childGrid.View.DataSource = l; childGrid.Hook(childGrid.CurrentList()); childGrid.Changed = null; childGrid.lastRow = -1; }
+            finally { childGrid.binding = false; }
+            childGrid.RebuildRows();
         }
         static bool IsChildList(PropertyDescriptor p) => typeof(IList).IsAssignableFrom(p.PropertyType) || typeof(IListSource).IsAssignableFrom(p.PropertyType);
 
@@ -198,6 +236,7 @@ namespace Infragistics.Win.UltraWinGrid
                 default:
                     if (e.ListChangedType == ListChangedType.Reset && !binding && SchemaChanged()) { Bind(); return; }
                     RebuildRows();
+                    ShowChildRows();
                     // A reloaded list that can't sort itself takes the band's sort again, once the reload is done.
                     if (e.ListChangedType == ListChangedType.Reset && !resortPending && IsHandleCreated && !(list is IBindingList s && s.SupportsSorting) && DisplayLayout.Bands.Count > 0 && DisplayLayout.Bands[0].SortedColumns.Count > 0)
                     { resortPending = true; BeginInvoke((Action)(() => { resortPending = false; ApplySort(); })); }
@@ -324,7 +363,7 @@ namespace Infragistics.Win.UltraWinGrid
 
         /// <summary>The shown columns in display order (Mono's GetFirstColumn finds none).</summary>
         IEnumerable<DataGridViewColumn> Shown() => View.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex);
-        internal DataGridViewColumn ViewColumn(UltraGridColumn c) => c.Band.Index == 0 && View.Columns.Contains(c.Key) ? View.Columns[c.Key] : null;
+        internal DataGridViewColumn ViewColumn(UltraGridColumn c) => c.Band.Layout == DisplayLayout && View.Columns.Contains(c.Key) ? View.Columns[c.Key] : null;
         internal DataGridViewRow ViewRow(UltraGridRow r) { int i = r.Index; return i >= 0 && i < View.Rows.Count ? View.Rows[i] : null; }
         internal DataGridViewCell ViewCell(UltraGridRow r, UltraGridColumn c) { var vr = ViewRow(r); var vc = ViewColumn(c); return vr == null || vc == null ? null : vr.Cells[vc.Index]; }
         UltraGridColumn ColumnOf(int index) => index < 0 || index >= View.Columns.Count || DisplayLayout.Bands.Count == 0 ? null : DisplayLayout.Bands[0].Columns[View.Columns[index].Name];
@@ -333,16 +372,19 @@ namespace Infragistics.Win.UltraWinGrid
         internal IEnumerable<UltraGridColumn> VisibleColumns() =>
             DisplayLayout.Bands.Count == 0 ? Enumerable.Empty<UltraGridColumn>() : DisplayLayout.Bands[0].Columns.Where(c => !c.Hidden).OrderBy(c => ViewColumn(c)?.DisplayIndex ?? c.Index);
 
+        /// <summary>The active row: the child band's while it has the focus.</summary>
         public UltraGridRow ActiveRow
         {
-            get { int r = View.CurrentCell?.RowIndex ?? -1; return r >= 0 && r < rows.Count ? rows[r] : null; }
-            set => Activate(value, null);
+            get => childActive ? childGrid.ActiveRow : OwnActiveRow;
+            set { if (value == null || value.Grid == this) Activate(value, null); else value.Activate(); }
         }
         public UltraGridCell ActiveCell
         {
-            get { var c = View.CurrentCell; return c == null ? null : CellAt(c.RowIndex, c.ColumnIndex); }
-            set => Activate(value?.Row, value?.Column);
+            get => childActive ? childGrid.ActiveCell : OwnActiveCell;
+            set { if (value == null || value.Row.Grid == this) Activate(value?.Row, value?.Column); else value.Activate(); }
         }
+        UltraGridRow OwnActiveRow { get { int r = View.CurrentCell?.RowIndex ?? -1; return r >= 0 && r < rows.Count ? rows[r] : null; } }
+        UltraGridCell OwnActiveCell { get { var c = View.CurrentCell; return c == null ? null : CellAt(c.RowIndex, c.ColumnIndex); } }
         /// <summary>Makes the row (and column, else its first shown cell) current; false when validation kept the old one.</summary>
         internal bool Activate(UltraGridRow row, UltraGridColumn col)
         {
@@ -360,13 +402,32 @@ namespace Infragistics.Win.UltraWinGrid
         }
         public UltraGridRow GetRow(ChildRow which) => rows.Count == 0 ? null : which == ChildRow.First ? rows[0] : rows[rows.Count - 1];
 
-        /// <summary>Ends the edit in progress and writes the current row to the data.</summary>
+        /// <summary>Ends the edit in progress and commits the current row (BeforeRowUpdate first: a cancel keeps it).</summary>
         public void UpdateData()
         {
-            View.EndEdit();
+            childGrid?.UpdateData();
+            if (!View.EndEdit() || OwnActiveRow != null && !CommitRow(OwnActiveRow)) return;
             if (dataSource != null && BindingContext != null)
                 try { BindingContext[dataSource, dataMember].EndCurrentEdit(); } catch (ArgumentException) { }
+            RaiseAfterRowUpdate();
         }
+        /// <summary>Raises BeforeRowUpdate for a row holding changes; false when it was cancelled and the row is kept.</summary>
+        bool CommitRow(UltraGridRow row)
+        {
+            if (!row.DataChanged) return true;
+            var upd = new CancelableRowEventArgs(row);
+            BeforeRowUpdate?.Invoke(this, upd);
+            if (upd.Cancel)
+            {
+                if (RowUpdateCancelAction == RowUpdateCancelAction.RetainDataAndActivation) return false;
+                row.CancelUpdate();
+                return true;
+            }
+            if (Changed == row) Changed = null;
+            pendingUpdate = row;
+            return true;
+        }
+        void RaiseAfterRowUpdate() { var r = pendingUpdate; pendingUpdate = null; if (r != null) AfterRowUpdate?.Invoke(this, new RowEventArgs(r)); }
         public override void Refresh() { View.Refresh(); base.Refresh(); }
 
         public bool PerformAction(UltraGridAction action) => PerformAction(action, false, false);
@@ -482,7 +543,10 @@ namespace Infragistics.Win.UltraWinGrid
 
         void Editor_TextChanged(object sender, EventArgs e)
         {
-            var c = ActiveCell; if (c != null) CellChange?.Invoke(this, new CellEventArgs(c));
+            var c = OwnActiveCell; if (c == null) return;
+            // Text put in the editor that differs from the cell's own is an edit of its row.
+            if (sender != editor || View.CurrentCell != null && editor.Text != Convert.ToString(View.CurrentCell.FormattedValue)) Changed = c.Row;
+            CellChange?.Invoke(this, new CellEventArgs(c));
         }
 
         void View_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
@@ -505,7 +569,7 @@ namespace Infragistics.Win.UltraWinGrid
             else if (a.TextHAlign == HAlign.Center) style.Alignment = DataGridViewContentAlignment.MiddleCenter;
             else if (a.TextHAlign == HAlign.Left) style.Alignment = DataGridViewContentAlignment.MiddleLeft;
         }
-        void View_CellParsing(object sender, DataGridViewCellParsingEventArgs e)
+        internal void Parse(DataGridViewCellParsingEventArgs e)
         {
             var cell = CellAt(e.RowIndex, e.ColumnIndex); if (cell == null) return;
             var vl = cell.ValueList ?? cell.Column.ValueList;
@@ -548,19 +612,7 @@ namespace Infragistics.Win.UltraWinGrid
             var deact = new CancelEventArgs();
             BeforeRowDeactivate?.Invoke(this, deact);
             if (deact.Cancel) { e.Cancel = true; return; }
-            var row = rows[e.RowIndex];
-            if (View.IsCurrentRowDirty || row.DataChanged)
-            {
-                var upd = new CancelableRowEventArgs(row);
-                BeforeRowUpdate?.Invoke(this, upd);
-                if (upd.Cancel)
-                {
-                    if (RowUpdateCancelAction == RowUpdateCancelAction.RetainDataAndActivation) e.Cancel = true;
-                    else row.CancelUpdate();
-                    return;
-                }
-                pendingUpdate = row;
-            }
+            if (!CommitRow(rows[e.RowIndex])) e.Cancel = true;
         }
         void View_DataError(object sender, DataGridViewDataErrorEventArgs e)
         {
@@ -594,6 +646,17 @@ namespace Infragistics.Win.UltraWinGrid
                     return new UIElement(row, cell, row == null ? (object)col : null) { Rect = ClientRectangle };
                 },
             };
+        }
+    }
+
+    /// <summary>A text cell whose typed text is parsed by the grid first (Mono's DataGridView raises no CellParsing).</summary>
+    sealed class TextCell : DataGridViewTextBoxCell
+    {
+        public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle, TypeConverter formattedValueTypeConverter, TypeConverter valueTypeConverter)
+        {
+            var e = new DataGridViewCellParsingEventArgs(RowIndex, ColumnIndex, formattedValue, ValueType, cellStyle);
+            (DataGridView?.Parent as UltraGrid)?.Parse(e);
+            return e.ParsingApplied ? e.Value : base.ParseFormattedValue(formattedValue, cellStyle, formattedValueTypeConverter, valueTypeConverter);
         }
     }
 
