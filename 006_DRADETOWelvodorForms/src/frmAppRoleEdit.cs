@@ -75,12 +75,13 @@ namespace DRADETO.Welvodor.Forms
                 foreach (dorSysAppRole dor in all)
                     if (dor.AppID == appid) list.Add(dor);
             }
+            // The last row is a blank new role to type into (Mono's grid fails adding a row of its own).
+            list.Add(NewRole());
             _roles = new BindingList<dorSysAppRole>(list);
-            _roles.AddingNew += roles_AddingNew;
             grdRoles.DataSource = _roles;
         }
 
-        private void roles_AddingNew(object sender, AddingNewEventArgs e)
+        private dorSysAppRole NewRole()
         {
             dorSysAppRole dor = new dorSysAppRole();
             dor.AppID = _appid;
@@ -88,7 +89,13 @@ namespace DRADETO.Welvodor.Forms
             dor.RecState = DataRecState.Added;
             // A new code is checked for uniqueness within the application.
             dor.SetParam(1);
-            e.NewObject = dor;
+            return dor;
+        }
+
+        /// <summary>A new role nothing was typed into yet.</summary>
+        private static bool IsBlank(dorSysAppRole dor)
+        {
+            return dor.RecState == DataRecState.Added && String.IsNullOrEmpty(dor.Code) && String.IsNullOrEmpty(dor.Name);
         }
 
         private void grdRoles_CellValueChanged(object sender, DataGridViewCellEventArgs e)
@@ -96,6 +103,9 @@ namespace DRADETO.Welvodor.Forms
             if (e.RowIndex < 0 || e.RowIndex >= _roles.Count) return;
             // Bit 1 marks a changed code, which the server checks for uniqueness.
             _roles[e.RowIndex].RegisterChange(grdRoles.Columns[e.ColumnIndex].DataPropertyName == "Code" ? 1 : 0);
+            // Typing into the blank row makes it a role; a new blank row follows.
+            if (e.RowIndex == _roles.Count - 1)
+                BeginInvoke((Action)(() => { if (!IsBlank(_roles[_roles.Count - 1])) _roles.Add(NewRole()); }));
         }
 
         private void grdRoles_UserDeletingRow(object sender, DataGridViewRowCancelEventArgs e)
@@ -109,7 +119,7 @@ namespace DRADETO.Welvodor.Forms
             if (_roles == null) return false;
             if (_removed.Count > 0) return true;
             foreach (dorSysAppRole dor in _roles)
-                if (dor.HasChanges()) return true;
+                if (dor.HasChanges() && !IsBlank(dor)) return true;
             return false;
         }
 
@@ -126,7 +136,7 @@ namespace DRADETO.Welvodor.Forms
                     CTX.Context.Proxy.Post(CTX.Context, typeof(aoSysAppRole), dor, ActionCommand.DELETE, null);
                 _removed.Clear();
                 foreach (dorSysAppRole dor in _roles)
-                    if (dor.HasChanges())
+                    if (dor.HasChanges() && !IsBlank(dor))
                         CTX.Context.Proxy.Post(CTX.Context, typeof(aoSysAppRole), dor, null, null);
             }
             catch (Exception ex)
@@ -192,6 +202,7 @@ namespace DRADETO.Welvodor.Forms
             grdRoles = new DataGridView();
             grdRoles.Name = "grdRoles";
             grdRoles.AutoGenerateColumns = false;
+            grdRoles.AllowUserToAddRows = false;
             grdRoles.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
             grdRoles.Location = new System.Drawing.Point(12, 44);
             grdRoles.Size = new System.Drawing.Size(576, 276);
