@@ -37,11 +37,7 @@ namespace Tests.WelvodorManager
             Directory.CreateDirectory(_dir);
             string file = Path.Combine(_dir, "DRADETOHeartlandManager.Config");
             File.Copy(Path.ChangeExtension(Program, ".Config"), file);
-            var data = new ConfigFile(file);
-            data.Open();
-            data.Write(new rrConfigDatabase { Server = "127.0.0.1," + Sql.Port, Name = "Manager", ConnectionString = Sql.ConnectionString("Manager") }.Encode());
-            data.Update();
-            data.Close();
+            Use("Manager");
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(_dir, "config"));
             Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(_dir, "data"));
             var setup = new AppDomainSetup
@@ -51,6 +47,16 @@ namespace Tests.WelvodorManager
             };
             AppDomain domain = AppDomain.CreateDomain("manager", null, setup);
             Driver = (ManagerStartTests.Driver)domain.CreateInstanceFromAndUnwrap(typeof(ManagerStartTests.Driver).Assembly.Location, typeof(ManagerStartTests.Driver).FullName);
+        }
+
+        /// <summary>Points the program's configuration at a database of the stand-in.</summary>
+        public void Use(string database)
+        {
+            var data = new ConfigFile(Path.Combine(_dir, "DRADETOHeartlandManager.Config"));
+            data.Open();
+            data.Write(new rrConfigDatabase { Server = "127.0.0.1," + Sql.Port, Name = database, ConnectionString = Sql.ConnectionString(database) }.Encode());
+            data.Update();
+            data.Close();
         }
 
         /// <summary>The program as built, beside its configuration and every part's DLL (bin/).</summary>
@@ -76,7 +82,7 @@ namespace Tests.WelvodorManager
         }
     }
 
-    public class ManagerStartTests : IClassFixture<ManagerDomain>
+    public partial class ManagerStartTests : IClassFixture<ManagerDomain>
     {
         private const string LICENCE = "message:RMS Heartland: the module licence is not valid (reason 3).";
         private static readonly string[] Admin = { "frmLogon=logon::", "frmModuleEdit=ok" };
@@ -223,10 +229,11 @@ namespace Tests.WelvodorManager
                 return _log.ToArray();
             }
 
-            private static void Answer(Form f, string a)
+            private void Answer(Form f, string a)
             {
                 string[] p = a.Split(':');
-                if (p[0] == "logon")
+                if (p[0] == "call") Call(p[1], f);
+                else if (p[0] == "logon")
                 {
                     f.Controls.Find("txtUser", true)[0].Text = p[1];
                     f.Controls.Find("txtPassword", true)[0].Text = p[2];
@@ -261,7 +268,15 @@ namespace Tests.WelvodorManager
                     tree.ActiveNode = (UltraTreeNode)tree.Nodes.Cast<UltraTreeNode>().SelectMany(Leaves).First(n => n.Key == k[1]);
                     typeof(Control).GetMethod("OnPreviewKeyDown", Private).Invoke(tree, new object[] { new PreviewKeyDownEventArgs(Keys.Return) });
                 }
+                else if (p[0] == "call") Call(p[1], main);
                 else Probe(main);
+            }
+
+            /// <summary>A step of the test's own (a static method on the form, in this domain), its lines logged.</summary>
+            private void Call(string method, Form f)
+            {
+                try { _log.AddRange((IEnumerable<string>)typeof(ManagerStartTests).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { f })); }
+                catch (TargetInvocationException ex) { _log.Add("error:" + ex.InnerException); }
             }
 
             private static IEnumerable<UltraTreeNode> Leaves(UltraTreeNode n) => new[] { n }.Concat(n.Nodes.Cast<UltraTreeNode>().SelectMany(Leaves));
