@@ -350,7 +350,7 @@ namespace Infragistics.Win.UltraWinGrid
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
     }
 
-    /// <summary>A row of band 0: an item of the bound list, shown at the same index by the standard grid.</summary>
+    /// <summary>A row of its grid's band (0, or a child band's grid): an item of the bound list, shown at the same index by the standard grid.</summary>
     public class UltraGridRow
     {
         internal UltraGridRow(UltraGrid grid, object listObject) { Grid = grid; ListObject = listObject; Cells = new CellsCollection(this); }

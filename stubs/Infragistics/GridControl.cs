@@ -10,7 +10,7 @@ using System.Windows.Forms;
 
 namespace Infragistics.Win.UltraWinGrid
 {
-    /// <summary>A grid of the bound list's rows: band 0 shown by a DataGridView filling the control.</summary>
+    /// <summary>A grid of the bound list's rows: band 0 shown by a DataGridView filling the control, a child band (1) by a grid below it.</summary>
     public class UltraGrid : Control, ISupportInitialize
     {
         internal readonly DataGridView View = new DataGridView
