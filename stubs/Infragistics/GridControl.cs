@@ -45,13 +45,16 @@ namespace Infragistics.Win.UltraWinGrid
                 editor = e.Control; editor.TextChanged += Editor_TextChanged;
             };
             View.CurrentCellDirtyStateChanged += (s, e) => { if (View.CurrentCell is DataGridViewCheckBoxCell) { Changed = OwnActiveRow; Editor_TextChanged(s, e); } };
-            View.RowValidating += View_RowValidating;
-            View.RowValidated += (s, e) => RaiseAfterRowUpdate();
             View.CurrentCellChanged += (s, e) =>
             {
                 AfterCellActivate?.Invoke(this, EventArgs.Empty);
                 int r = View.CurrentCell?.RowIndex ?? -1;
-                if (r != lastRow) { lastRow = r; ShowChildRows(); AfterRowActivate?.Invoke(this, EventArgs.Empty); }
+                if (r == lastRow) return;
+                var left = lastRow >= 0 && lastRow < rows.Count ? rows[lastRow] : null;
+                lastRow = r;
+                if (left != null && !binding) LeaveRow(left);
+                ShowChildRows();
+                AfterRowActivate?.Invoke(this, EventArgs.Empty);
             };
             View.SelectionChanged += (s, e) => AfterSelectChange?.Invoke(this, new AfterSelectChangeEventArgs(typeof(UltraGridRow)));
             View.CellClick += (s, e) =>
@@ -606,13 +609,13 @@ namespace Infragistics.Win.UltraWinGrid
             if (s.Length == 0) return cell.Column.Nullable == Nullable.EmptyString ? (object)"" : DBNull.Value;
             try { return TypeDescriptor.GetConverter(cell.Column.DataType).ConvertFromString(s); } catch (Exception) { return s; }
         }
-        void View_RowValidating(object sender, DataGridViewCellCancelEventArgs e)
+        /// <summary>A row left for another commits its changes (Mono's DataGridView raises no RowValidating): a cancel makes it active again.</summary>
+        void LeaveRow(UltraGridRow row)
         {
-            if (e.RowIndex < 0 || e.RowIndex >= rows.Count) return;
             var deact = new CancelEventArgs();
             BeforeRowDeactivate?.Invoke(this, deact);
-            if (deact.Cancel) { e.Cancel = true; return; }
-            if (!CommitRow(rows[e.RowIndex])) e.Cancel = true;
+            if (deact.Cancel || !CommitRow(row)) { BeginInvokeOrRun(() => row.Activate()); return; }
+            RaiseAfterRowUpdate();
         }
         void View_DataError(object sender, DataGridViewDataErrorEventArgs e)
         {
