@@ -62,6 +62,8 @@ namespace Infragistics.Win.UltraWinGrid
         }
         protected void Set<T>(T value, [CallerMemberName] string name = null) { values[name] = value; Grid?.Apply(); }
         internal bool Has(string name) => values.ContainsKey(name);
+        /// <summary>Takes the settings made on another (the same column of the band bound before).</summary>
+        internal void Keep(GridSettings from) { foreach (var v in from.values) values[v.Key] = v.Value; }
     }
 
     public class UltraGridOverride : GridSettings

@@ -140,11 +140,15 @@ namespace Infragistics.Win.UltraWinGrid
                 rows.List.Clear();
                 lastRow = -1; Changed = null;
                 var bands = new List<UltraGridBand>();
+                var old = DisplayLayout.Bands.Count > 0 ? DisplayLayout.Bands[0] : null;
                 if (dataSource != null)
                 {
                     var props = ItemProperties(dataMember);
                     var own = props.Cast<PropertyDescriptor>().Where(p => !IsChildList(p)).ToArray();
                     bands.Add(new UltraGridBand(DisplayLayout, bandIndex, dataMember, new PropertyDescriptorCollection(own)));
+                    // A new source for the same band keeps its layout: the columns of the same key keep their settings.
+                    if (old != null && old.Key == dataMember)
+                        foreach (var c in bands[0].Columns.Where(c => old.Columns.Exists(c.Key))) { c.Keep(old.Columns[c.Key]); c.Header.Keep(old.Columns[c.Key].Header); }
                     childList = props.Cast<PropertyDescriptor>().FirstOrDefault(IsChildList);
                     if (childList != null && bandIndex == 0) bands.Add(ChildBand());
                 }
@@ -156,8 +160,9 @@ namespace Infragistics.Win.UltraWinGrid
                     vc.Name = c.Key; vc.DataPropertyName = c.Key; vc.HeaderText = c.Key; vc.SortMode = DataGridViewColumnSortMode.Programmatic; vc.ValueType = c.DataType;
                     View.Columns.Add(vc);
                 }
-                View.DataMember = dataMember;
+                // Mono's DataGridView clears DataMember when a shown grid is given a DataSource: the member goes second.
                 View.DataSource = dataSource;
+                View.DataMember = dataMember;
                 Hook(CurrentList());
                 RebuildRows();
                 InitializeLayout?.Invoke(this, new InitializeLayoutEventArgs(DisplayLayout));
