@@ -63,14 +63,14 @@ namespace Infragistics.Win.UltraWinGrid
                 ClickCell?.Invoke(this, new ClickCellEventArgs(c));
                 if (c.Column.Style == ColumnStyle.EditButton || c.Column.Style == ColumnStyle.Button) ClickCellButton?.Invoke(this, new CellEventArgs(c));
             };
-            View.CellDoubleClick += (s, e) => { if (e.RowIndex >= 0 && e.RowIndex < rows.Count) DoubleClickRow?.Invoke(this, new DoubleClickRowEventArgs(rows[e.RowIndex])); };
+            View.CellDoubleClick += (s, e) => { if (e.RowIndex >= 0 && e.RowIndex < rows.Count) Forms.KeepFocus(this, () => DoubleClickRow?.Invoke(this, new DoubleClickRowEventArgs(rows[e.RowIndex]))); };
             View.ColumnHeaderMouseClick += (s, e) => { if (e.Button == MouseButtons.Left) HeaderClicked(ColumnOf(e.ColumnIndex), (ModifierKeys & Keys.Control) != 0); };
             View.DataError += View_DataError;
             View.KeyDown += (s, e) => OnKeyDown(e);
             View.KeyPress += (s, e) => OnKeyPress(e);
             View.KeyUp += (s, e) => OnKeyUp(e);
             View.Click += (s, e) => OnClick(e);
-            View.DoubleClick += (s, e) => OnDoubleClick(e);
+            View.DoubleClick += (s, e) => Forms.KeepFocus(this, () => OnDoubleClick(e));
             View.MouseDown += (s, e) => OnMouseDown(e);
             View.MouseUp += (s, e) => OnMouseUp(e);
             View.Enter += (s, e) => { childActive = false; OnEnter(e); };

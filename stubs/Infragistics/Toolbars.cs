@@ -283,7 +283,7 @@ namespace Infragistics.Win.UltraWinToolbars
                 {
                     item = menu ? (ToolStripItem)new ToolStripMenuItem { ShortcutKeys = (Keys)sp.Shortcut } : new ToolStripButton();
                     var t = tool;
-                    item.Click += (s, e) => ToolClick?.Invoke(this, new ToolClickEventArgs(t, null));
+                    item.Click += (s, e) => Forms.KeepFocus(((ToolStripItem)s).Owner, () => ToolClick?.Invoke(this, new ToolClickEventArgs(t, null)));
                 }
                 item.Name = tool.Key;
                 item.Text = sp.Caption ?? tool.Key;

@@ -50,6 +50,21 @@ namespace Infragistics.Shared
 namespace Infragistics
 {
     internal static class Namespace { }
+
+    internal static class Forms
+    {
+        /// <summary>
+        /// Runs a click of the control's form. A modal window it opened and closed leaves no window with the focus under
+        /// Mono without a window manager (Windows activates the form again): the form's active control takes it back.
+        /// </summary>
+        internal static void KeepFocus(System.Windows.Forms.Control control, Action click)
+        {
+            var form = control?.FindForm();
+            click();
+            if (form != null && form.Visible && !System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Any(f => f.ContainsFocus))
+                form.ActiveControl?.Focus();
+        }
+    }
 }
 
 namespace Infragistics.Win.AppStyling
