@@ -54,10 +54,7 @@ namespace Tests
                     if (f.GetType().Name == "MessageBoxForm")
                     {
                         _seen.Add(f);
-                        Messages.Add((string)Field(f, "msgbox_text"));
-                        // The box's buttons by name (OK, OKCancel, YesNo, YesNoCancel...) hold the answers it offers.
-                        bool offered = Field(f, "msgbox_buttons").ToString().Contains(Answer.ToString());
-                        f.BeginInvoke((Action)(() => { if (offered) f.DialogResult = Answer; else f.Close(); }));
+                        Messages.Add(Box(f, Answer));
                     }
                     else if (f is CYVANO.User.Rules.frmError)
                     {
@@ -68,7 +65,7 @@ namespace Tests
                     else if (_steps.TryGetValue(f.GetType().FullName, out Action<Form> step) || _steps.TryGetValue(f.GetType().Name, out step))
                     {
                         _seen.Add(f);
-                        f.BeginInvoke((Action)(() => { try { step(f); } catch (Exception ex) { Errors.Add(ex); f.Close(); } }));
+                        Do(f, step);
                     }
                 }
             };
@@ -77,8 +74,27 @@ namespace Tests
             try { result = start(); }
             catch (Exception ex) when (Errors.Count > errors) { Errors.Add(ex); result = default(T); }
             finally { timer.Stop(); timer.Dispose(); }
-            if (Errors.Count > errors) throw new AggregateException("a step failed", Errors.Skip(errors));
+            Report(errors);
             return result;
+        }
+
+        /// <summary>Answers the message box with the answer where it has that button, else closes it; returns its text.</summary>
+        public static string Box(Form f, DialogResult answer)
+        {
+            // The box's buttons by name (OK, OKCancel, YesNo, YesNoCancel...) hold the answers it offers.
+            bool offered = Field(f, "msgbox_buttons").ToString().Contains(answer.ToString());
+            f.BeginInvoke((Action)(() => { if (offered) f.DialogResult = answer; else f.Close(); }));
+            return (string)Field(f, "msgbox_text");
+        }
+
+        /// <summary>Runs the step on its form from the message loop: a step that fails closes its form and goes to Errors.</summary>
+        public void Do(Form f, Action<Form> step) =>
+            f.BeginInvoke((Action)(() => { try { step(f); } catch (Exception ex) { Errors.Add(ex); f.Close(); } }));
+
+        /// <summary>Throws, as one, the errors of the steps since the count given.</summary>
+        public void Report(int errors)
+        {
+            if (Errors.Count > errors) throw new AggregateException("a step failed", Errors.Skip(errors));
         }
 
         private static object Field(Form f, string name) => f.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);

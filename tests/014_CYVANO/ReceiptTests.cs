@@ -68,6 +68,7 @@ namespace Tests.CYVANO014
         public static string Printout(Action print, string expected)
         {
             lock (Queue)
+            using (new MachineState().File("/tmp/Receipt.ps"))
             {
                 File.Delete("/tmp/Receipt.ps");
                 print();

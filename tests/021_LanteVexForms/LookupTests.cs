@@ -1,6 +1,5 @@
 using System;
 using System.Reflection;
-using System.Windows.Forms;
 using DRADETO.Welvodor.Forms;
 using LanteVex.BO;
 using LanteVex.Forms;
@@ -39,26 +38,13 @@ namespace Tests.LanteVexForms
 
         private static string Code(object record) => ((DRADETO.Welvodor.Common.ILookupable)record).LookupCode;
 
+        /// <summary>The lookup's pick-list (one list form a table) answered with OK or Cancel.</summary>
         private object Pick(string table, int subtype, string key, bool ok = true)
         {
-            object found = null;
-            var timer = new Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms)
-                {
-                    if (f.Modal && f.Visible && f is frmBaseList)
-                    {
-                        timer.Stop();
-                        f.BeginInvoke((Action)(() => ((IButtonControl)f.Controls.Find(ok ? "cmdOK" : "cmdCancel", true)[0]).PerformClick()));
-                        break;
-                    }
-                }
-            };
-            timer.Start();
-            try { found = _core.LookupTable(table, subtype, null, key); }
-            finally { timer.Stop(); timer.Dispose(); }
-            return found;
+            var ui = new Ui();
+            foreach (string list in new[] { "frmItemList", "frmCustomerList", "frmSupplierList", "frmTenderList", "frmItemClassList" })
+                ui.On(list, f => Ui.Click(f, ok ? "cmdOK" : "cmdCancel"));
+            return ui.Run(() => _core.LookupTable(table, subtype, null, key));
         }
 
         [Fact]

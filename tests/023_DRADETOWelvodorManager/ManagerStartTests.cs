@@ -180,10 +180,12 @@ namespace Tests.WelvodorManager
         {
             private const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
             private readonly List<string> _log = new List<string>();
+            private readonly Ui _ui = new Ui();
 
             public string[] Start(string program, string[] answers, string[] steps)
             {
                 _log.Clear();
+                int errors = _ui.Errors.Count;
                 Dictionary<string, string> answer = answers.ToDictionary(a => a.Split('=')[0], a => a.Split('=')[1]);
                 var seen = new HashSet<Form>();
                 var queue = new Queue<string>(steps);
@@ -194,8 +196,9 @@ namespace Tests.WelvodorManager
                 {
                     if (watch.Elapsed.TotalMinutes > 3)
                     {
-                        // A screen nobody answers ends the run instead of hanging the tests.
+                        // A screen nobody answers ends the run instead of hanging the tests, and fails it.
                         _log.Add("timeout");
+                        _ui.Errors.Add(new TimeoutException("the run took more than 3 minutes: " + string.Join(" | ", _log)));
                         watch.Reset();
                         foreach (Form f in new System.Collections.ArrayList(Application.OpenForms)) f.BeginInvoke((Action)f.Close);
                         Application.Exit();
@@ -206,25 +209,27 @@ namespace Tests.WelvodorManager
                         seen.Add(f);
                         if (f.GetType().Name == "MessageBoxForm")
                         {
-                            _log.Add("message:" + (string)f.GetType().GetField("msgbox_text", Private).GetValue(f));
-                            f.BeginInvoke((Action)(() => f.DialogResult = DialogResult.Yes));
+                            _log.Add("message:" + Ui.Box(f, DialogResult.Yes));
                             continue;
                         }
                         string name = f.Name.Length > 0 ? f.Name : f.GetType().Name;
                         _log.Add("form:" + name);
                         if (answer.TryGetValue(name, out string a))
-                            f.BeginInvoke((Action)(() => Answer(f, a)));
+                            _ui.Do(f, x => Answer(x, a));
                     }
                     Form main = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "frmMaster");
                     if (busy || main == null || Field(main, "MENU") == null || queue.Count == 0) return;
                     busy = true;
                     string step = queue.Dequeue();
-                    // Run outside the tick, so the timer keeps answering the screens the step opens.
-                    main.BeginInvoke((Action)(() => { try { Step(main, step); } finally { busy = false; } }));
+                    // Run outside the tick, so the timer keeps answering the screens the step opens; a step that fails
+                    // (or a screen's answer) closes its form, and the run reports it as Ui.Run does.
+                    _ui.Do(main, m => { try { Step(m, step); } finally { busy = false; } });
                 };
                 timer.Start();
                 try { Assembly.LoadFrom(program).EntryPoint.Invoke(null, new object[] { new string[0] }); }
+                catch (Exception ex) when (_ui.Errors.Count > errors) { _ui.Errors.Add(ex); }
                 finally { timer.Dispose(); }
+                _ui.Report(errors);
                 return _log.ToArray();
             }
 
@@ -234,8 +239,8 @@ namespace Tests.WelvodorManager
                 if (p[0] == "call") Call(p[1], f);
                 else if (p[0] == "logon")
                 {
-                    f.Controls.Find("txtUser", true)[0].Text = p[1];
-                    f.Controls.Find("txtPassword", true)[0].Text = p[2];
+                    Ui.Type(f, "txtUser", p[1]);
+                    Ui.Type(f, "txtPassword", p[2]);
                     ((Button)f.Controls.Find("cmdOK", true)[0]).PerformClick();
                     if (f.DialogResult == DialogResult.None) ((Button)f.Controls.Find("cmdCancel", true)[0]).PerformClick();
                 }
@@ -272,11 +277,8 @@ namespace Tests.WelvodorManager
             }
 
             /// <summary>A step of the test's own (a static method on the form, in this domain), its lines logged.</summary>
-            private void Call(string method, Form f)
-            {
-                try { _log.AddRange((IEnumerable<string>)typeof(ManagerStartTests).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { f })); }
-                catch (TargetInvocationException ex) { _log.Add("error:" + ex.InnerException); }
-            }
+            private void Call(string method, Form f) =>
+                _log.AddRange((IEnumerable<string>)typeof(ManagerStartTests).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { f }));
 
             private static IEnumerable<UltraTreeNode> Leaves(UltraTreeNode n) => new[] { n }.Concat(n.Nodes.Cast<UltraTreeNode>().SelectMany(Leaves));
 

@@ -49,33 +49,19 @@ namespace Tests.LanteVexPOS2
                 Assert.True(gateway.BuildWithoutHookPrompt(sql.ConnectionString()));
                 gateway.LogIn("1");
 
-                var seen = new List<string>();
-                var handled = new HashSet<Form>();
-                var timer = new Timer { Interval = 100 };
-                timer.Tick += (s, e) =>
+                // The window's items, the screens it opens (dialogs cancelled) and the messages it shows, in their order.
+                var ui = new Ui();
+                List<string> seen = ui.Messages;
+                // frmSetup shows the configuration it edits: the installed manager's (its database server).
+                Action<Form> cancel = f =>
                 {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
-                    {
-                        if (!f.Visible || !f.IsHandleCreated || f.IsMdiChild || !handled.Add(f)) continue;
-                        if (f.Name == "frmAddInMaster")
-                            f.BeginInvoke((Action)(() => Open(f, seen)));
-                        else if (f.GetType().Name == "MessageBoxForm")
-                        {
-                            seen.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
-                            f.BeginInvoke((Action)f.Close);
-                        }
-                        else
-                        {
-                            // frmSetup shows the configuration it edits: the installed manager's (its database server).
-                            Control server = f.Controls.Find("txtDbServer", true).FirstOrDefault();
-                            seen.Add(f.GetType().Name + (server == null ? "" : ":" + server.Text));
-                            f.BeginInvoke((Action)(() => f.DialogResult = DialogResult.Cancel));
-                        }
-                    }
+                    Control server = f.Controls.Find("txtDbServer", true).FirstOrDefault();
+                    seen.Add(f.GetType().Name + (server == null ? "" : ":" + server.Text));
+                    f.DialogResult = DialogResult.Cancel;
                 };
-                timer.Start();
-                try { Assert.Null(gateway.Execute(0, 0, "")); }
-                finally { timer.Stop(); timer.Dispose(); gateway.Close(); }
+                ui.On("frmAddInMaster", f => Open(f, seen)).On("frmCommunication", cancel).On("frmSetup", cancel).On("frmModuleView", cancel);
+                try { Assert.Null(ui.Run(() => gateway.Execute(0, 0, ""))); }
+                finally { gateway.Close(); }
 
                 string server = System.Xml.Linq.XDocument.Load(System.IO.Path.Combine(RmsAddInPath, "DRADETOHeartlandManager.Config"))
                     .Root.Element("database").Attribute("server").Value;
