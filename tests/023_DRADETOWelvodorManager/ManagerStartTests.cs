@@ -218,7 +218,8 @@ namespace Tests.WelvodorManager
                             _ui.Do(f, x => Answer(x, a));
                     }
                     Form main = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "frmMaster");
-                    if (busy || main == null || Field(main, "MENU") == null || queue.Count == 0) return;
+                    // After a failure no further step runs: the form it closed ends the run.
+                    if (busy || main == null || Field(main, "MENU") == null || queue.Count == 0 || _ui.Errors.Count > errors) return;
                     busy = true;
                     string step = queue.Dequeue();
                     // Run outside the tick, so the timer keeps answering the screens the step opens; a step that fails
