@@ -18,6 +18,8 @@ namespace Tests.LanteVexForms
         private readonly SqlServerFixture _sql = new SqlServerFixture();
         private readonly RmsAddIn _addin = new RmsAddIn();
         private readonly ModuleContext _core;
+        // The manager saves its settings for the user on Close.
+        private readonly MachineState _machine = new MachineState().File(System.IO.Path.Combine(ApplicationData.DataPath, "DRADETORMS.config"));
 
         public LookupTests()
         {
@@ -33,6 +35,7 @@ namespace Tests.LanteVexForms
         public void Dispose()
         {
             _addin.Close();
+            _machine.Dispose();
             _sql.Dispose();
         }
 

@@ -40,6 +40,8 @@ namespace Tests.LanteVexPOS2
         [Fact]
         public void MappedCashierOpensTheManagerWindowAndItsScreens()
         {
+            // The manager saves its settings for the user on Close.
+            using (new MachineState().File(System.IO.Path.Combine(DRADETO.Welvodor.Forms.ApplicationData.DataPath, "DRADETOHeartlandManager.config")))
             using (var sql = new SqlServerFixture())
             {
                 Tests.LanteVexForms.CoreDatabase.Install(sql.ConnectionString());
