@@ -1,6 +1,5 @@
 using System;
 using System.Reflection;
-using System.Windows.Forms;
 using DRADETO.Welvodor.Forms;
 using LanteVex.BO;
 using LanteVex.Forms;
@@ -19,6 +18,8 @@ namespace Tests.LanteVexForms
         private readonly SqlServerFixture _sql = new SqlServerFixture();
         private readonly RmsAddIn _addin = new RmsAddIn();
         private readonly ModuleContext _core;
+        // The manager saves its settings for the user on Close.
+        private readonly MachineState _machine = new MachineState().File(System.IO.Path.Combine(ApplicationData.DataPath, "DRADETORMS.config"));
 
         public LookupTests()
         {
@@ -34,31 +35,19 @@ namespace Tests.LanteVexForms
         public void Dispose()
         {
             _addin.Close();
+            _machine.Dispose();
             _sql.Dispose();
         }
 
         private static string Code(object record) => ((DRADETO.Welvodor.Common.ILookupable)record).LookupCode;
 
+        /// <summary>The lookup's pick-list (one list form a table) answered with OK or Cancel.</summary>
         private object Pick(string table, int subtype, string key, bool ok = true)
         {
-            object found = null;
-            var timer = new Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms)
-                {
-                    if (f.Modal && f.Visible && f is frmBaseList)
-                    {
-                        timer.Stop();
-                        f.BeginInvoke((Action)(() => ((IButtonControl)f.Controls.Find(ok ? "cmdOK" : "cmdCancel", true)[0]).PerformClick()));
-                        break;
-                    }
-                }
-            };
-            timer.Start();
-            try { found = _core.LookupTable(table, subtype, null, key); }
-            finally { timer.Stop(); timer.Dispose(); }
-            return found;
+            var ui = new Ui();
+            foreach (string list in new[] { "frmItemList", "frmCustomerList", "frmSupplierList", "frmTenderList", "frmItemClassList" })
+                ui.On(list, f => Ui.Click(f, ok ? "cmdOK" : "cmdCancel"));
+            return ui.Run(() => _core.LookupTable(table, subtype, null, key));
         }
 
         [Fact]
