@@ -13,7 +13,7 @@ namespace Tests.Eft
         [Fact]
         public void BanctekSaleDeclineVoid()
         {
-            using (var server = new BanctekServer())
+            using (var server = new DatacapServer())
             {
                 var p = EftFactory.Create(new EftService { ServiceType = EftProcessorType.Banctek, HostIpAddress = "127.0.0.1", HostPort = server.Port, MerchantId = "M1", GlobalMerchantId = "PAD1" }, null);
                 var sale = p.Process(new EftRequest { Operation = EftOperationType.Sale, Amount = 12.34m, TransactionId = "INV1", TerminalId = "1", CardType = EftCardType.CreditCard }, false);

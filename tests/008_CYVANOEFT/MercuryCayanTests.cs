@@ -14,7 +14,7 @@ namespace Tests.Eft
         [Fact]
         public void MercurySaleDeclineVoid()
         {
-            using (var server = new MercuryServer())
+            using (var server = new DatacapServer())
             {
                 var p = EftFactory.Create(new EftService { ServiceType = EftProcessorType.Mercury, HostIpAddress = "127.0.0.1", HostPort = server.Port, MerchantId = "M100", IntegrationType = IntegrationType.RMS }, null);
                 var sale = p.Process(new EftRequest { Operation = EftOperationType.Sale, Amount = 25m, TransactionId = "INV20", TerminalId = "T01" }, false);

@@ -1,9 +1,10 @@
-// Stand-in for the Datacap client program (with NETePay and the card reader behind it) on
-// 127.0.0.1: takes one TStream XML request a connection, up to the end of the sending side, and
-// answers with a TStream holding a CmdResponse and the Transaction fields MercuryEft reads. The
-// card reader gives a test card. Sales, pre-auths and returns are approved or declined by amount (see
-// Approval); a void (a TranCode with "Void") is approved when its RefNo is one this server approved;
-// device, pad and batch commands succeed.
+// Stand-in for the Datacap-style client program (with NETePay, the processor and the card reader
+// behind it) that Mercury's and Banctek's TStream requests go to, on 127.0.0.1 (a free port): takes
+// one TStream XML request a connection, up to the end of the sending side, and answers with a TStream
+// holding a CmdResponse and the Transaction fields MercuryEft and BanctekEft read. The card reader
+// gives a test card. Sales, pre-auths and returns are approved or declined by amount (see Approval);
+// a void (a TranCode with "Void") is approved when its RefNo is one this server approved and has not
+// voided; device, pad and batch commands succeed.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -13,19 +14,19 @@ using System.Xml.Linq;
 
 namespace EftStandIns
 {
-    public class MercuryServer : TcpServer
+    public class DatacapServer : TcpServer
     {
         private readonly Dictionary<string, decimal> approved = new Dictionary<string, decimal>();
         private int reference = 7000;
 
-        public MercuryServer() : base(0, Encoding.UTF8) { }
+        public DatacapServer() : base(0, Encoding.UTF8) { }
 
         protected override string Answer(string request)
         {
             XDocument doc;
             try { doc = XDocument.Parse(request); }
             catch (Exception) { return Reply("Error", "Invalid TStream", ""); }
-            Func<string, string> value = name => { var e = doc.Descendants(name).FirstOrDefault(); return e == null ? "" : e.Value; };
+            Func<string, string> value = name => { var e = doc.Descendants(name).FirstOrDefault(); return e == null ? "" : e.Value.Trim(); };
             string tranCode = value("TranCode");
             if (tranCode.Length == 0)
                 return Reply("Error", "No TranCode", "");
@@ -59,7 +60,7 @@ namespace EftStandIns
                 + E("TranCode", tranCode) + E("AuthCode", ok ? Approval.Code(amount) : "")
                 + E("InvoiceNo", value("InvoiceNo")) + E("RefNo", ok ? refNo : value("RefNo"))
                 + E("Amount", E("Purchase", amount.ToString("0.00", CultureInfo.InvariantCulture)) + (value("Authorize").Length > 0 ? E("Authorize", amount.ToString("0.00", CultureInfo.InvariantCulture)) : ""))
-                + E("AcqRefData", ok ? "R" + refNo : "")
+                + E("AcqRefData", ok ? "R" + refNo : "") + E("ProcessData", ok ? "|" + tranCode + "|" + refNo : "")
                 + E("RecordNo", ok && record == "RecordNumberRequested" ? "TKN" + refNo : record);
             return Reply(status, ok ? "AP" : tranCode.Contains("Void") ? "RefNo not found" : "DECLINED", fields);
         }
