@@ -40,6 +40,54 @@ namespace Tests.Eft
             }
         }
 
+        /// <summary>EnterprisePos sends WorldPay's operations to the local ATS SecurePost component.</summary>
+        [Fact]
+        public void WorldPayDeviceModeSaleDeclineVoid()
+        {
+            var p = EftFactory.Create(new EftService { ServiceType = EftProcessorType.WorldPay, IntegrationType = IntegrationType.EnterprisePos }, null);
+            Func<EftOperationType, decimal, string, EftResponce> run = (op, amount, auth) => p.Process(new EftRequest { Operation = op, Amount = amount,
+                TransactionId = "INV5", CardNumber = "4111111111111111", ExpiryDate = "1230", SecurityCode = "123", AuthTransId = auth }, false);
+            var sale = run(EftOperationType.Sale, 12.34m, null);
+            Assert.Equal(EftOperationStatus.Approved, sale.Status);
+            Assert.Equal(6, sale.ApprovalCode.Length);
+            Assert.Equal(12.34m, sale.ApprovedAmount);
+            Assert.Equal("1111", sale.CardReference);
+            Assert.Equal("Visa", sale.CardType);
+            Assert.Equal("31/12/2030", sale.SecureDataExpiry);
+            Assert.Equal(EftCvvResultCode.Success, sale.CvvResult);
+            Assert.Equal(EftOperationStatus.Declined, run(EftOperationType.Sale, 100m, null).Status);
+            Assert.Equal(EftOperationStatus.Approved, run(EftOperationType.Void, 0m, sale.AuthTransId).Status);
+            Assert.Equal(EftOperationStatus.Declined, run(EftOperationType.Void, 0m, sale.AuthTransId).Status);
+        }
+
+        /// <summary>A gift card command carries only the operation: the card and amount are typed at the component's window.</summary>
+        [Fact]
+        public void WorldPayDeviceModeGiftCardTypedAtTheComponent()
+        {
+            var p = EftFactory.Create(new EftService { ServiceType = EftProcessorType.WorldPay, IntegrationType = IntegrationType.EnterprisePos }, null);
+            var typed = new System.Collections.Generic.Queue<string>(new[] { "50", "20", "40", null });
+            var ui = new Ui().On("ATSSecurePostLib.CardEntryForm", f =>
+            {
+                string amount = typed.Dequeue();
+                Ui.Type(f, "Account", "6000222233334444");
+                Ui.Type(f, "Amount", amount ?? "");
+                Ui.Click(f, amount == null ? "Cancel" : "OK");
+            });
+            Func<EftOperationType, EftResponce> run = op => ui.Run(() => p.Process(new EftRequest { Operation = op, Source = EftRequestSource.GiftCard, Amount = 1m, TransactionId = "INV6" }, false));
+            var credit = run(EftOperationType.Refund);
+            Assert.Equal(EftOperationStatus.Approved, credit.Status);
+            Assert.Equal(50m, credit.CardBalance);
+            var spend = run(EftOperationType.Sale);
+            Assert.Equal(EftOperationStatus.Approved, spend.Status);
+            Assert.Equal(20m, spend.ApprovedAmount);
+            Assert.Equal(30m, spend.CardBalance);
+            var over = run(EftOperationType.Sale);
+            Assert.Equal(EftOperationStatus.Declined, over.Status);
+            Assert.Equal("Insufficient balance: 30.00", over.Errors.Single().Message);
+            Assert.Equal(EftOperationStatus.Declined, run(EftOperationType.Sale).Status);
+            Assert.Empty(typed);
+        }
+
         [Fact]
         public void VeriFoneSaleDeclineRefundVoid()
         {

@@ -15,9 +15,8 @@ namespace Tests.Eft
         public void GiftCardSaleDeclineVoid()
         {
             using (var server = new SynergyServer())
-            using (new MachineState().Variable("Eft.Synergy.Url", server.Url))
             {
-                var p = EftFactory.Create(new EftService { ServiceType = EftProcessorType.Synergy, UserId = "user", Password = "pw", MerchantId = "M1" }, null);
+                var p = EftFactory.Create(new EftService { ServiceType = EftProcessorType.Synergy, PostURL = server.Url, UserId = "user", Password = "pw", MerchantId = "M1" }, null);
                 Func<EftOperationType, decimal, string, EftResponce> run = (op, amount, auth) => p.Process(new EftRequest { Operation = op, Source = EftRequestSource.GiftCard, CardNumber = "6000111122223333", Amount = amount, TransactionId = "INV1", StaffId = "7", AuthTransId = auth }, false);
                 var sale = run(EftOperationType.Sale, 12.34m, null);
                 Assert.Equal(EftOperationStatus.Approved, sale.Status);

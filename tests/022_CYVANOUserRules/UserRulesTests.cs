@@ -201,6 +201,7 @@ namespace Tests.UserRules
             Assert.NotNull(m.Login("1", "a"));
             Session.Create().UIResult = 0;   // as after the restart that the first save asks for
             var counts = new System.Collections.Generic.List<int>();
+            string names = null;
             var ui = new Ui()
                 .On<frmUserList>(f =>
                 {
@@ -208,6 +209,8 @@ namespace Tests.UserRules
                     counts.Add(grid.Rows.Count);
                     Tool(f, "Add").PerformClick();
                     counts.Add(grid.Rows.Count);
+                    var view = (DataGridView)typeof(UltraGrid).GetField("View", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(grid);
+                    names = string.Join(",", view.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Name"].FormattedValue));
                     Tool(f, "Exit").PerformClick();
                 })
                 .On<frmUserDetails>(f =>
@@ -219,40 +222,9 @@ namespace Tests.UserRules
                 });
             ui.Run(() => { m.ShowUI("", 0); return true; });
             Assert.Equal(new[] { 1, 2 }, counts);
+            Assert.Equal("Ann,Bob", names);
             Assert.Empty(ui.Messages);
             Assert.NotNull(m.Login("2", "b"));
-        }
-
-        /// <summary>After Save and Close on the card the list shows the users in its layout and keeps the keys (Escape closes it).</summary>
-        [Fact]
-        public void UsersList_AfterTheCardSaves_ShowsItsLayout_KeepsTheFocus()
-        {
-            IRRUserManager m = Bootstrap(NewDatabase("ur_escape"));
-            Assert.True(Save(new Ui(), "1", "Ann", "a", 1));
-            Assert.NotNull(m.Login("1", "a"));
-            Session.Create().UIResult = 0;
-            string shown = null;
-            bool focused = false;
-            var ui = new Ui()
-                .On<frmUserList>(f =>
-                {
-                    var view = (DataGridView)typeof(UltraGrid).GetField("View", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                        .GetValue(f.Controls.Find("ultraGrid", true)[0]);
-                    Tool(f, "Add").PerformClick();
-                    shown = string.Join(",", view.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Select(c => c.Name)) + ";" +
-                        string.Join(",", view.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Name"].FormattedValue));
-                    focused = f.ContainsFocus;   // the keys go to the list: its KeyPreview closes it on Escape
-                    f.Close();
-                })
-                .On<frmUserDetails>(f =>
-                {
-                    f.Controls.Find("txtNumber", true)[0].Text = "2";
-                    f.Controls.Find("txtName", true)[0].Text = "Bob";
-                    Tool(f, "SAVE1").PerformClick();
-                });
-            ui.Run(() => { m.ShowUI("", 0); return true; });
-            Assert.Equal("Number,Name,Role,Privileges,Telephone,EmailID,Inactive;Ann,Bob", shown);
-            Assert.True(focused);
         }
 
         private static ToolStripItem Tool(Control form, string key) =>

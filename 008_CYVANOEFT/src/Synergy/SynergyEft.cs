@@ -49,9 +49,9 @@ namespace CYVANO.Eft.Synergy
         }
 
         /// <summary>
-        /// Gift card requests only: the service address is PostURL (or the setting Eft.Synergy.Url),
-        /// the credentials UserId and Password, the merchant MerchantId; the clerk is the request's
-        /// StaffId and the check number its TransactionId. A void names the AuthNumber of the sale.
+        /// Gift card requests only: the service address is PostURL, the credentials UserId and
+        /// Password, the merchant MerchantId; the clerk is the request's StaffId and the check number
+        /// its TransactionId. A void names the AuthNumber of the sale.
         /// Returns null for a request with no service operation.
         /// </summary>
         private string SendRequest(EftRequest request)
@@ -81,7 +81,7 @@ namespace CYVANO.Eft.Synergy
             if (call == null)
                 return null;
 
-            var url = EftSettings.Address("Eft.Synergy.Url", _service.PostURL);
+            var url = _service.PostURL;
             var synergy = new SynergyServiceClient(
                 new BasicHttpBinding() { Security = { Mode = url.StartsWith("https") ? BasicHttpSecurityMode.Transport : BasicHttpSecurityMode.None } },
                 new EndpointAddress(url));
