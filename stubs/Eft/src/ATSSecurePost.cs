@@ -38,7 +38,7 @@ namespace ATSSecurePostLib
                     return Failure("Cancelled at the card-entry window");
                 if (askAccount && account.Length == 0 || spend && amount <= 0)
                     return Failure("No card number or amount was entered");
-                string id = (++history).ToString(), orderId = field("Invoice").Length > 0 ? field("Invoice") : "ORD" + id, type = gift ? "Gift" : CardType(account);
+                string id = (++history).ToString(), orderId = field("Invoice").Length > 0 ? field("Invoice") : "ORD" + id, type = gift ? "Gift" : Approval.Brand(account);
                 decimal balance = 0;
                 if (gift)
                 {
@@ -83,10 +83,6 @@ namespace ATSSecurePostLib
         /// <summary>The card number typed, else the one on the track (";4111...=2512" or "%B4111...^NAME^2512").</summary>
         private static string Pan(string account, string track) =>
             account.Length > 0 ? account : new string(track.TrimStart('%', 'B', ';').TakeWhile(char.IsDigit).ToArray());
-
-        private static string CardType(string account) =>
-            account.StartsWith("4") ? "Visa" : account.StartsWith("5") ? "Mastercard" : account.StartsWith("34") || account.StartsWith("37") ? "Amex"
-            : account.StartsWith("6") ? "Discover" : "Credit";
     }
 
     /// <summary>The component's card-entry window: the card number and the amount a command didn't carry.</summary>

@@ -1,4 +1,4 @@
-// Stand-in: the approval rule shared by the processors' server stand-ins.
+// Stand-in: the approval rule and card types shared by the processors' stand-ins.
 namespace EftStandIns
 {
     /// <summary>
@@ -21,6 +21,21 @@ namespace EftStandIns
         {
             int n = System.Threading.Interlocked.Increment(ref counter);
             return ((int)(System.Math.Abs(amount) * 100) % 1000).ToString("000") + (n % 1000).ToString("000");
+        }
+
+        /// <summary>
+        /// The card type of the card number's first digit, as the processors' descriptors list them.
+        /// </summary>
+        public static string Brand(string card)
+        {
+            switch (card.Length > 0 ? card[0] : ' ')
+            {
+                case '3': return "Amex";
+                case '4': return "Visa";
+                case '5': return "Mastercard";
+                case '6': return "Discover";
+                default: return "";
+            }
         }
 
         static int counter;

@@ -55,23 +55,8 @@ namespace EftStandIns
             return op + "|00|<Transaction><ResponseText>APPROVED</ResponseText><AuthCode>" + Approval.Code(amount)
                 + "</AuthCode><TransactionId>" + reference + "</TransactionId><CardNumber>"
                 + new string('X', System.Math.Max(0, card.Length - 4)) + card.Substring(System.Math.Max(0, card.Length - 4))
-                + "</CardNumber><CardType>" + Brand() + "</CardType><Amount>" + amount.ToString("0.00", CultureInfo.InvariantCulture)
+                + "</CardNumber><CardType>" + Approval.Brand(card) + "</CardType><Amount>" + amount.ToString("0.00", CultureInfo.InvariantCulture)
                 + "</Amount></Transaction>";
-        }
-
-        /// <summary>
-        /// The card type of the card number's first digit, as the descriptor lists them.
-        /// </summary>
-        private string Brand()
-        {
-            switch (card.Length > 0 ? card[0] : ' ')
-            {
-                case '3': return "Amex";
-                case '4': return "Visa";
-                case '5': return "Mastercard";
-                case '6': return "Discover";
-                default: return "";
-            }
         }
     }
 }
