@@ -186,9 +186,8 @@ namespace AlbeRel
                         {
                             Type coType = co.GetType();
                             object[] args = { value };
-                            // This probe checks the printer object rather than CO, so the setter
-                            // does nothing unless the printer itself also exposes CharacterSet.
-                            if (PrileRexClassNames.MemberExists(_receiptPrinterObject, "CharacterSet"))
+                            // The setter does nothing unless CO exposes CharacterSet.
+                            if (PrileRexClassNames.MemberExists(co, "CharacterSet"))
                             {
                                 coType.InvokeMember("CharacterSet", BindingFlags.SetProperty,
                                      null, co, args);
