@@ -59,6 +59,11 @@ namespace AlbeRel
 
       String assemblyFileName = Path.Combine(assemblyPath, argsName + ".dll");
 
+      if (!File.Exists(assemblyFileName))
+      {
+        return null;
+      }
+
       return Assembly.LoadFile(assemblyFileName);
     }
 
