@@ -106,6 +106,7 @@ namespace AlbeRel
     {
       get
       {
+        CheckSession();
         return _sessionVariables;
       }
       set { }
