@@ -103,8 +103,8 @@ namespace DRADETO.Welvodor.Admin
                             if (xml.NodeType == XmlNodeType.Element && xml.Name == SECTION_NAME)
                             {
                                 // GetAttribute returns null for a missing attribute, so an absent
-                                // host replaces "localhost" with null.
-                                Host = xml.GetAttribute("host");
+                                // host keeps the "localhost" default.
+                                Host = xml.GetAttribute("host") ?? Host;
 
                                 string field = xml.GetAttribute("port");
                                 if (string.IsNullOrEmpty(field) == false)
