@@ -36,7 +36,8 @@ namespace DRADETO.Welvodor.BO
 				for (int i = 0; i < rec.List.Length; i++)
 					_list.Add(CreateRec(rec.List[i]));
 			}
-			UpdateState(rec.Pages, rec.CurrentPage);
+			if (rec != null)
+				UpdateState(rec.Pages, rec.CurrentPage);
 		}
 
 		public override bool Resync(int key)
