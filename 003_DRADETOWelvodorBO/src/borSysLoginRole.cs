@@ -126,7 +126,7 @@ namespace DRADETO.Welvodor.BO
 				if (REC.RoleID != 0)
 				{
 					// Role may be null when the ID is not in the dictionary.
-					return Role.Code;
+					return Role != null ? Role.Code : string.Empty;
 				}
 				return string.Empty;
 			}
@@ -157,7 +157,7 @@ namespace DRADETO.Welvodor.BO
 				if (REC.RoleID != 0)
 				{
 					// Role may be null when the ID is not in the dictionary.
-					return Role.Name;
+					return Role != null ? Role.Name : null;
 				}
 				return null;
 			}
