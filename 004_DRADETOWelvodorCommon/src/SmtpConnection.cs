@@ -64,14 +64,14 @@ namespace DRADETO.Welvodor.Common
 							string x = Cryptographer.Decrypt(r.Credential, DataKey);
 							if (!string.IsNullOrEmpty(x))
 							{
-								// The decrypted text holds user;password;domain. A semicolon
-								// inside the password would split it in the wrong place.
+								// The decrypted text holds user;password;domain. The password is
+								// everything between the first and the last semicolon.
 								string[] p = x.Split(';');
 								if (p != null)
 								{
 									if (p.Length > 0) Credential.UserName = p[0];
-									if (p.Length > 1) Credential.Password = p[1];
-									if (p.Length > 2) Credential.Domain = p[2];
+									if (p.Length > 1) Credential.Password = p.Length > 2 ? string.Join(";", p, 1, p.Length - 2) : p[1];
+									if (p.Length > 2) Credential.Domain = p[p.Length - 1];
 								}
 							}
 						}
