@@ -489,8 +489,10 @@ namespace DRADETO.Welvodor.Common
 			{
 				for (int i=0; i < objDataTable.Columns.Count; i++)
 				{
-					// Every cell is turned into text first; a DBNull cell becomes an empty string,
-					// and an empty string is stored back.
+					// Every cell is turned into text first and stored back; a DBNull cell is left
+					// as it is.
+					if (objRow[i] == DBNull.Value)
+						continue;
 					objRow[i] = TranslateString(objRow[i].ToString());
 				}
 			}
