@@ -49,11 +49,11 @@ namespace DRADETO.Welvodor.Common
 								}
 								if (parts.Length > 1)
 								{
-									Credential.Password = parts[1];
+									Credential.Password = parts.Length > 2 ? string.Join(";", parts, 1, parts.Length - 2) : parts[1];
 								}
 								if (parts.Length > 2)
 								{
-									Credential.Domain = parts[2];
+									Credential.Domain = parts[parts.Length - 1];
 								}
 							}
 						}
