@@ -1328,11 +1328,11 @@ namespace DRADETO.Welvodor.DB
 			// An ID of 0, an unknown ID or an inactive series gives null, and no row is updated.
 			if (ID != 0)
 			{
-                // Reads the row under a SERIALIZABLE hint so that, inside the caller's
+                // Reads the row under UPDLOCK and SERIALIZABLE hints so that, inside the caller's
                 // transaction, the row stays locked until the UPDATE below writes the new
                 // LastUsed. Two callers drawing from the same series therefore cannot read the
                 // same value and hand out the same number.
-                cmd = scope.Database.GetSqlStringCommand("SELECT Prefix, NoOfDigit, LastUsed FROM " + tableName + " WITH (SERIALIZABLE) WHERE (ID = @ID) AND (Inactive = 0)");
+                cmd = scope.Database.GetSqlStringCommand("SELECT Prefix, NoOfDigit, LastUsed FROM " + tableName + " WITH (UPDLOCK, SERIALIZABLE) WHERE (ID = @ID) AND (Inactive = 0)");
                 scope.Database.AddParameter(cmd, "@ID", ID);
                 using (SqlDataReader dr = scope.ExecuteReader(cmd))
                 {
