@@ -181,7 +181,9 @@ namespace DRADETO.Welvodor.DB
                 }
                 else
                 {
-                    Thread.FreeNamedDataSlot(SLOT_NAME + _db.Name);
+                    Thread.SetData(
+                        Thread.GetNamedDataSlot(SLOT_NAME + _db.Name),
+                        null);
                 }
             }
         }
