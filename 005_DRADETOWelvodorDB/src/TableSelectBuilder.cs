@@ -261,8 +261,6 @@ namespace DRADETO.Welvodor.DB
 
             StringBuilder subsel = new StringBuilder();
             bool paging = _query.MaxRecords > 0;
-            if (paging)
-                subsel.AppendFormat("SET ROWCOUNT {0} ; ", _query.MaxRecords);
             subsel.AppendFormat("SELECT A.[{0}] ", rel.PrimaryKey);
             subsel.AppendFormat("FROM {0} AS A ", _table);
             if (paging && !string.IsNullOrEmpty(_query.TableIndex))
@@ -270,10 +268,10 @@ namespace DRADETO.Welvodor.DB
             subsel.Append(_tqb.Join);
             if (!string.IsNullOrEmpty(_tqb.Filter))
                 subsel.AppendFormat("WHERE {0} ", _tqb.Filter);
-            if (paging)
-                subsel.Append("; SET ROWCOUNT 0");
 
             StringBuilder sb = new StringBuilder();
+            if (paging)
+                sb.AppendFormat("SET ROWCOUNT {0} ; ", _query.MaxRecords);
             sb.AppendFormat("SELECT {0} ", select.Select);
             sb.AppendFormat("FROM {0} AS A {1} ", SQLQuery.WrapTableName(query.Name), select.Join);
             switch (rel.Type)
@@ -303,6 +301,8 @@ namespace DRADETO.Welvodor.DB
                 sb.AppendFormat("ORDER BY A.[{0}] ", rel.ForeignKey);
             else
                 sb.AppendFormat("ORDER BY A.[{0}], {1} ", rel.ForeignKey, ord);
+            if (paging)
+                sb.Append("; SET ROWCOUNT 0");
 
             _cmd.CommandText = sb.ToString();
 
@@ -367,10 +367,10 @@ namespace DRADETO.Welvodor.DB
             string ord = select.Order;
             if (string.IsNullOrEmpty(ord))
                 ord = SQLQuery.BuildOrder(_query.SortOrder);
-            // ROW_NUMBER requires an ORDER BY, so column ordinal 1 is the fallback when no order
+            // ROW_NUMBER requires an ORDER BY, so the key column is the fallback when no order
             // is given at all.
             if (string.IsNullOrEmpty(ord))
-                ord = "1";
+                ord = "A.[" + key + "]";
 
             _tqb.Build();
 
