@@ -260,7 +260,7 @@ namespace DRADETO.Welvodor.DB
 				// The role row is removed only if its timestamp still matches; after that, the
 				// LoginRole rows that point to this role in its application are deleted.
 				sqlCmdDel = scope.Database.GetSqlStringCommand("DELETE FROM " + GetTableName(scope) + 
-					" WHERE (ID = @ID) AND (DBTimeStamp = @TimeStamp); DELETE FROM " + doSysLoginRole.GetTableName(scope) +
+					" WHERE (ID = @ID) AND (DBTimeStamp = @TimeStamp); IF @@ROWCOUNT > 0 DELETE FROM " + doSysLoginRole.GetTableName(scope) +
 					" WHERE (AppID = @AppID) AND (RoleID = @ID)");
 				sqlCmdDel.Parameters.AddRange(new SqlParameter[] { 
 					new SqlParameter("@ID", SqlDbType.Int),			
