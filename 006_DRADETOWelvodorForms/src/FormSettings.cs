@@ -102,10 +102,13 @@ namespace DRADETO.Welvodor.Forms
 
             case 3: // list layout
               layout = (rrListLayout)ObjectEncoder.TryParse(rec.Data, typeof(rrListLayout));
-              // Insert at rec.Number needs rows in ascending number order with no gaps; a number
-              // above the current count throws ArgumentOutOfRangeException.
+              // Each layout goes into the slot given by rec.Number; unused slots below it stay null.
               if (layout != null)
-                ls.Insert(rec.Number, layout);
+              {
+                while (ls.Count <= rec.Number)
+                  ls.Add(null);
+                ls[rec.Number] = layout;
+              }
               break;
           }
         }
