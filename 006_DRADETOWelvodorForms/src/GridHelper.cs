@@ -483,7 +483,10 @@ namespace DRADETO.Welvodor.Forms
                         l = i - 1;
                 }
                 else if (r == 0)
+                {
+                    o = i;
                     break;
+                }
 
                 i = (f + l + (c.SortIndicator == SortIndicator.Ascending ? 0 : 1)) / 2;
                 n = g.Rows[i];
