@@ -98,6 +98,7 @@ namespace DRADETO.Welvodor.Forms
             this.uGrid.BeforeExitEditMode += new Infragistics.Win.UltraWinGrid.BeforeExitEditModeEventHandler(this.uGrid_BeforeExitEditMode);
             this.uGrid.AfterCellUpdate += new Infragistics.Win.UltraWinGrid.CellEventHandler(this.uGrid_AfterCellUpdate);
             this.uGrid.CellListSelect += new Infragistics.Win.UltraWinGrid.CellEventHandler(uGrid_CellListSelect);
+            this.uGrid.CellChange += new Infragistics.Win.UltraWinGrid.CellEventHandler(this.uGrid_CellChange);
             // 
             // RrAdvGrid
             // 
