@@ -236,11 +236,11 @@ namespace DRADETO.Welvodor.Forms
             
 			
 			bool lookup = false;
-			// Only plain non-date columns get a lookup list; combo columns and other types are
+			// Combo columns and plain non-date columns get a lookup list; other types are
 			// skipped without adding a combo item.
 			switch (column.Type)
 			{
-				case rrTableColumnType.Combo: lookup = false; break;
+				case rrTableColumnType.Combo: lookup = true; break;
 				case rrTableColumnType.Column: lookup = (column.SubType != rrTableColumnSubType.Date); break;
 			}
                 
