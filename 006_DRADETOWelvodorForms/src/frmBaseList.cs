@@ -1315,7 +1315,18 @@ namespace DRADETO.Welvodor.Forms
             {
                 // Every subscriber receives the item and the parameter string passed to Open.
                 // DynamicInvoke wraps exceptions in TargetInvocationException.
-                del.DynamicInvoke(item, _lookupParam);
+                try
+                {
+                    del.DynamicInvoke(item, _lookupParam);
+                }
+                catch (System.Reflection.TargetInvocationException ex)
+                {
+                    if (ex.InnerException is CancelException)
+                    {
+                        throw ex.InnerException;
+                    }
+                    throw;
+                }
             }
 
             return true;
