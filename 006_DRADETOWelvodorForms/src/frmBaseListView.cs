@@ -141,6 +141,9 @@ namespace DRADETO.Welvodor.Forms
 					// If current is gone too, the neighbour picked before resync becomes active.
 					if (this.ListGrid.ActiveRow == null)
 						this.ListGrid.ActiveRow	= stepRow;
+
+					if (this.ListGrid.ActiveRow != null)
+						key	= GridHelper.GetDataRowKey(this.ListGrid.ActiveRow);
 				}
 			}
 			catch (Exception ex)
