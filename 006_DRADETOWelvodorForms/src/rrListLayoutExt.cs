@@ -178,6 +178,11 @@ namespace DRADETO.Welvodor.Forms
             var column = band.Columns[col];
             var tag = column.Tag as rrGridColumnTag;
             if (tag == null) return;
+            if (!tag._inited)
+            {
+                tag._inited = true;
+                tag._visible = !column.Hidden;
+            }
             tag._active = value;
             column.Hidden = !tag._visible || !tag._active;
         }
