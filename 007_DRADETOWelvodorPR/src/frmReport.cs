@@ -119,6 +119,7 @@ namespace DRADETO.Welvodor.PR
             // switch back to.
             cmdDesign.Visible = visible && (_source.Customized || !_source.HasDefault);
             chkCustomTemplate.Enabled = visible && _source.HasDefault;
+            chkCustomTemplate.CheckedChanged -= chkCustomTemplate_CheckedChanged;
             chkCustomTemplate.Checked = _source.Customized;
             // Subscribed after the initial Checked value is set, so loading the state does not
             // trigger the create or delete prompt.
