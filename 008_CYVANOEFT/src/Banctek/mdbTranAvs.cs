@@ -36,7 +36,7 @@ namespace CYVANO.Eft.Banctek
         {
             // CVVData follows the closing AVS tag, as its sibling rather than its child. A null
             // property gives an empty element, because string concatenation treats null as empty.
-            string strRet = "<AVS>\n" + "<Address>" + Address + "</Address>\n" + "<Zip>" + Zip + "</Zip>\n" + "</AVS>\n" + "<CVVData>" + CvvData + "</CVVData>\n";
+            string strRet = "<AVS>\n" + "<Address>" + System.Security.SecurityElement.Escape(Address) + "</Address>\n" + "<Zip>" + System.Security.SecurityElement.Escape(Zip) + "</Zip>\n" + "</AVS>\n" + "<CVVData>" + System.Security.SecurityElement.Escape(CvvData) + "</CVVData>\n";
 
             return strRet;
         }
