@@ -37,7 +37,7 @@ namespace CYVANO.Eft.Heartland
         {
             // Entries are separated by semicolons, and several brands appear in more than one
             // spelling, so either form is matched.
-            get { return "Amex;Visa;Mastercard;American E;Maestro;Diners;Visa Debit;VisaDebitJCB;Visa CPC;VisaCPC;EDC/Maestro;EDCMaestro"; }
+            get { return "Amex;Visa;Mastercard;American E;Maestro;Diners;Visa Debit;VisaDebit;JCB;Visa CPC;VisaCPC;EDC/Maestro;EDCMaestro"; }
         }
 
         public override String CreditCardCurrencies(String creditCardType)
