@@ -31,12 +31,11 @@ namespace CYVANO.Eft.Mercury
             if (!string.IsNullOrEmpty(AcctNo))
                data = data + "<Account><AcctNo>" + AcctNo + "</AcctNo></Account>\n";
 
-            // OperatorID is always written as the literal "test"; the OperatorId property is not
-            // used by Pack.
+            // OperatorID is written from the OperatorId property.
             data = data + 
             "<TerminalName>" + TerminalName + "</TerminalName>\n" +
             "<ShiftID>" + ShiftId + "</ShiftID>\n" +
-            "<OperatorID>test</OperatorID>\n";
+            "<OperatorID>" + OperatorId + "</OperatorID>\n";
 
             // Memo is always written, so a null Memo produces an empty Memo element.
             data = data + "<Memo>" + Memo + "</Memo>\n" ;
