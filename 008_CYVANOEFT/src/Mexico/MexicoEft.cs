@@ -92,7 +92,7 @@ namespace CYVANO.Eft.Mexico
 
                 EftTransaction.cpIntegraEMV.dbgSetTimeOut("10");
 
-                if (request.Operation == EftOperationType.Sale)
+                if (request.Operation == EftOperationType.Sale || request.Operation == EftOperationType.Authorize)
                 {
                     URL = EftTransaction.Url;
                     EftTransaction.cpIntegraEMV.dbgSetUrl(ref URL);
@@ -105,7 +105,7 @@ namespace CYVANO.Eft.Mexico
                     // sale can be sent.
                     if (EftTransaction.cpIntegraEMV.chkPp_CdError == "")
                     {
-                        if (request.Operation == EftOperationType.Sale)
+                        if (request.Operation == EftOperationType.Sale || request.Operation == EftOperationType.Authorize)
                         {
                             string bandaType = "11";
                             var strTan = EftTransaction.cpIntegraEMV.dbgGetMerchantBanda(ref bandaType);
@@ -127,7 +127,7 @@ namespace CYVANO.Eft.Mexico
                 }
                 else
                 {
-                    // Any operation other than Sale is sent as a cancellation with the sign and
+                    // Any operation other than Sale or Authorize is sent as a cancellation with the sign and
                     // separators removed, so -1,234.50 is sent as 1234.50.
                     string amt = request.Amount.ToString().Replace("-", "");
                     EftTransaction.cpIntegraEMV.sndCancelacion(EftTransaction.cpIntegraEMV.dbgGetUser(), EftTransaction.cpIntegraEMV.dbgGetPass(), request.TransactionId, EftTransaction.cpIntegraEMV.dbgGetId_Company(), EftTransaction.cpIntegraEMV.dbgGetId_Branch(), EftTransaction.cpIntegraEMV.dbgGetCountry(), amt.Replace(",", ""), request.AuthTransId, request.AuthOrderId);
