@@ -693,11 +693,11 @@ namespace CYVANO.Eft.Shift4
             try
             {
                 // Product descriptions are split on '^' starting after the 3-character block code.
-                // IndexOf returns -1 when a separator is missing, so iPos2 and iPos3 then search
-                // again from position 0 rather than failing.
+                // IndexOf returns -1 when a separator is missing, and every later position is then
+                // left at -1 as well.
                 int iPos1 = data.IndexOf(Common.PS, 3);
-                int iPos2 = data.IndexOf(Common.PS, iPos1 + 1);
-                int iPos3 = data.IndexOf(Common.PS, iPos2 + 1);
+                int iPos2 = iPos1 < 0 ? -1 : data.IndexOf(Common.PS, iPos1 + 1);
+                int iPos3 = iPos2 < 0 ? -1 : data.IndexOf(Common.PS, iPos2 + 1);
                 ret.ProductDescription = new string[4];
                 // The iPos1 > 0 test alone would accept a separator at index 1 or 2, inside the
                 // block code, and Substring would then get a negative length and throw. That
@@ -708,10 +708,9 @@ namespace CYVANO.Eft.Shift4
                     ret.ProductDescription[1] = data.Substring(iPos1 + 1, iPos2 - (iPos1 + 1));
                 if (iPos3 > 0)
                     ret.ProductDescription[2] = data.Substring(iPos2 + 1, iPos3 - (iPos2 + 1));
-                // When no third separator exists iPos3 is -1, so this takes everything after
-                // position 0, block code included, as the fourth description. When the data ends
-                // on '^', Substring yields an empty string here.
-                if(data.Length > iPos3)
+                // When no third separator exists iPos3 is -1, and the fourth description is left
+                // unset. When the data ends on '^', Substring yields an empty string here.
+                if(iPos3 > 0 && data.Length > iPos3)
                     ret.ProductDescription[3] = data.Substring(iPos3 + 1, data.Length - (iPos3 + 1)).Replace("\r\n", "");
             }
             catch (Exception ex)
