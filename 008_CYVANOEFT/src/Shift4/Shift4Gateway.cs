@@ -32,10 +32,10 @@ namespace CYVANO.Eft.Shift4
             if (!string.IsNullOrEmpty(cardData) && (cardData.Contains(startOfToken) || cardData.Contains(startOfTokent)))
             {
                 // Takes the text between the two-character marker and the first '^'. With
-                // "%TVS12^x" the token is "VS12" and the card type is its first four characters.
-                // No '^', or fewer than four token characters, throws.
+                // "%TVS12^x" the token is "VS12" and the card type is its first two characters.
+                // No '^', or fewer than two token characters, throws.
                 strTkn = cardData.Substring(2, cardData.IndexOf('^') - 2);
-                strCardType = strTkn.Substring(0, 4);
+                strCardType = strTkn.Substring(0, 2);
                 return new EftCardToken(strTkn, strCardType);
             }
             else return null;
