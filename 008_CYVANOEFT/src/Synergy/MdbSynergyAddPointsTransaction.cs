@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Linq;
 using System.Xml.Linq;
 
@@ -114,43 +115,43 @@ namespace CYVANO.Eft.Synergy
                     // Dashes are dropped, so "1234-5678" becomes "12345678", and an absent card
                     // number gives "0".
                     result.CardNumber = Parse("CardNumber", xdocument).Replace("-", "");
-                    // Numbers convert with the current culture, so the decimal separator must
-                    // match it. Non-numeric text throws FormatException.
-                    result.GiftCardBalance = Convert.ToDecimal(Parse("GiftCardBalance", xdocument));
-                    result.CustomerOwes = Convert.ToDecimal(Parse("CustomerOwes", xdocument));
+                    // Numbers convert with the invariant culture, so the decimal separator is a
+                    // dot. Non-numeric text throws FormatException.
+                    result.GiftCardBalance = Convert.ToDecimal(Parse("GiftCardBalance", xdocument), CultureInfo.InvariantCulture);
+                    result.CustomerOwes = Convert.ToDecimal(Parse("CustomerOwes", xdocument), CultureInfo.InvariantCulture);
                     // Int32 fields need whole-number text, so "3.0" throws.
                     result.Clerk = Convert.ToInt32(Parse("Clerk", xdocument));
-                    result.PointsEarned = Convert.ToDecimal(Parse("PointsEarned", xdocument));
-                    result.TotalPoints = Convert.ToDecimal(Parse("TotalPoints", xdocument));
-                    result.RewardCashBalance = Convert.ToDecimal(Parse("RewardCashBalance", xdocument));
-                    result.PointsNeeded = Convert.ToDecimal(Parse("PointsNeeded", xdocument));
-                    result.NextReward = Convert.ToDecimal(Parse("NextReward", xdocument));
-                    result.TotalSaved = Convert.ToDecimal(Parse("TotalSaved", xdocument));
-                    result.TotalVisits = Convert.ToDecimal(Parse("TotalVisits", xdocument));
+                    result.PointsEarned = Convert.ToDecimal(Parse("PointsEarned", xdocument), CultureInfo.InvariantCulture);
+                    result.TotalPoints = Convert.ToDecimal(Parse("TotalPoints", xdocument), CultureInfo.InvariantCulture);
+                    result.RewardCashBalance = Convert.ToDecimal(Parse("RewardCashBalance", xdocument), CultureInfo.InvariantCulture);
+                    result.PointsNeeded = Convert.ToDecimal(Parse("PointsNeeded", xdocument), CultureInfo.InvariantCulture);
+                    result.NextReward = Convert.ToDecimal(Parse("NextReward", xdocument), CultureInfo.InvariantCulture);
+                    result.TotalSaved = Convert.ToDecimal(Parse("TotalSaved", xdocument), CultureInfo.InvariantCulture);
+                    result.TotalVisits = Convert.ToDecimal(Parse("TotalVisits", xdocument), CultureInfo.InvariantCulture);
                     result.ClientNumber = Convert.ToInt32(Parse("ClientNumber", xdocument));
                     // Any value but "0" counts as registered. An absent element gives false, and
                     // "Y" gives true.
                     result.Registered = Parse("Registered", xdocument) == "0" ? false : true;
                     result.CustomReceiptMessages = Parse("CustomReceiptMessages", xdocument);
                     result.Check = Parse("Check", xdocument);
-                    result.DiscountAmount = Convert.ToDecimal(Parse("DiscountAmount", xdocument));
-                    result.DiscountPercentage = Convert.ToDecimal(Parse("DiscountPercentage", xdocument));
-                    result.SaleAmount = Convert.ToDecimal(Parse("SaleAmount", xdocument));
-                    result.NextDiscount = Convert.ToDecimal(Parse("NextDiscount", xdocument));
+                    result.DiscountAmount = Convert.ToDecimal(Parse("DiscountAmount", xdocument), CultureInfo.InvariantCulture);
+                    result.DiscountPercentage = Convert.ToDecimal(Parse("DiscountPercentage", xdocument), CultureInfo.InvariantCulture);
+                    result.SaleAmount = Convert.ToDecimal(Parse("SaleAmount", xdocument), CultureInfo.InvariantCulture);
+                    result.NextDiscount = Convert.ToDecimal(Parse("NextDiscount", xdocument), CultureInfo.InvariantCulture);
                     result.VIPVisits = Convert.ToInt32(Parse("VIPVisits", xdocument));
                     result.Reward = Parse("Reward", xdocument);
                     result.PrizeEarned = Parse("PrizeEarned", xdocument);
                     result.ReturnBy = Parse("ReturnBy", xdocument);
-                    result.MinAvail = Convert.ToDecimal(Parse("MinAvail", xdocument));
-                    result.TotalAvail = Convert.ToDecimal(Parse("TotalAvail", xdocument));
-                    result.CouponAmt = Convert.ToDecimal(Parse("CouponAmt", xdocument));
-                    result.RewardUsed = Convert.ToDecimal(Parse("RewardUsed", xdocument));
-                    result.RewardAvailable = Convert.ToDecimal(Parse("RewardAvailable", xdocument));
-                    result.RewardCashEarned = Convert.ToDecimal(Parse("RewardCashEarned", xdocument));
-                    result.PointsRedeemed = Convert.ToDecimal(Parse("PointsRedeemed", xdocument));
-                    result.AmountDonated = Convert.ToDecimal(Parse("AmountDonated", xdocument));
-                    result.DonationPercentage = Convert.ToDecimal(Parse("DonationPercentage", xdocument));
-                    result.TotalDonated = Convert.ToDecimal(Parse("TotalDonated", xdocument));
+                    result.MinAvail = Convert.ToDecimal(Parse("MinAvail", xdocument), CultureInfo.InvariantCulture);
+                    result.TotalAvail = Convert.ToDecimal(Parse("TotalAvail", xdocument), CultureInfo.InvariantCulture);
+                    result.CouponAmt = Convert.ToDecimal(Parse("CouponAmt", xdocument), CultureInfo.InvariantCulture);
+                    result.RewardUsed = Convert.ToDecimal(Parse("RewardUsed", xdocument), CultureInfo.InvariantCulture);
+                    result.RewardAvailable = Convert.ToDecimal(Parse("RewardAvailable", xdocument), CultureInfo.InvariantCulture);
+                    result.RewardCashEarned = Convert.ToDecimal(Parse("RewardCashEarned", xdocument), CultureInfo.InvariantCulture);
+                    result.PointsRedeemed = Convert.ToDecimal(Parse("PointsRedeemed", xdocument), CultureInfo.InvariantCulture);
+                    result.AmountDonated = Convert.ToDecimal(Parse("AmountDonated", xdocument), CultureInfo.InvariantCulture);
+                    result.DonationPercentage = Convert.ToDecimal(Parse("DonationPercentage", xdocument), CultureInfo.InvariantCulture);
+                    result.TotalDonated = Convert.ToDecimal(Parse("TotalDonated", xdocument), CultureInfo.InvariantCulture);
                 }
                 else
                 {
