@@ -128,7 +128,12 @@ namespace CYVANO.Eft.Synergy
                 {
                     // Descendants here includes the root itself, so a root named Response is
                     // matched too.
-                    eftResponse.Errors.Add(EftErrorSeverity.Error, xdocument.Descendants("Response").Attributes("Error").FirstOrDefault().Value, xdocument.Descendants("Response").Attributes("Status").FirstOrDefault().Value);
+                    if (!xdocument.Descendants("Response").Attributes("Error").Any())
+                    {
+                        obj.status = (string)xdocument.Descendants("Response").Attributes("Status").FirstOrDefault();
+                        obj.Approved = (string)xdocument.Descendants("Response").Attributes("Approved").FirstOrDefault();
+                    }
+                    else eftResponse.Errors.Add(EftErrorSeverity.Error, xdocument.Descendants("Response").Attributes("Error").FirstOrDefault().Value, xdocument.Descendants("Response").Attributes("Status").FirstOrDefault().Value);
                 }
                 return obj;
 
@@ -267,7 +272,7 @@ namespace CYVANO.Eft.Synergy
                     if (xdocument.Root.Descendants("Response").Attributes("Error").Count() == 0)
                     {
                         obj.status = xdocument.Root.Descendants("Response").Attributes("Status").FirstOrDefault().Value;
-                        obj.Approved = xdocument.Root.Descendants("Response").Attributes("Referral").FirstOrDefault().Value;
+                        obj.Approved = (string)xdocument.Root.Descendants("Response").Attributes("Approved").FirstOrDefault();
                         obj.Description = xdocument.Root.Descendants("Response").Attributes("Description").FirstOrDefault().Value;
                     }
                     else eftResponse.Errors.Add(EftErrorSeverity.Error, xdocument.Root.Descendants("Response").Attributes("Error").FirstOrDefault().Value, xdocument.Root.Descendants("Response").Attributes("Status").FirstOrDefault().Value);
