@@ -97,10 +97,10 @@ namespace CYVANO.Eft.TransactionServices
                         decimal gratuity = eftReq.GratuityAmount;
                         DataToSent += "|";
                         // The trailing field is written only when a gratuity exists, and it holds
-                        // the amount, not the gratuity.
+                        // the gratuity.
                         if (gratuity > 0)
                         {
-                            DataToSent += amount.ToString("0.00");
+                            DataToSent += gratuity.ToString("0.00");
                         }
                     }
                     break;
