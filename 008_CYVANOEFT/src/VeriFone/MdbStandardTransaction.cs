@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.Reflection;
+using System.Globalization;
 using CYVANO.Eft.Utils;
 
 namespace CYVANO.Eft.VeriFone
@@ -69,8 +70,8 @@ namespace CYVANO.Eft.VeriFone
         public string StartDate { get; set; }
 
         /// <summary>
-        /// Written with the current culture, so the decimal separator must not be a comma or the
-        /// value would split into two fields.
+        /// Written with the invariant culture, so the decimal separator is never a comma and the
+        /// value stays in one field.
         /// </summary>
         [PropDetails(11, 3)]
         public decimal TxnValue { get; set; }
@@ -179,7 +180,7 @@ namespace CYVANO.Eft.VeriFone
                 if (prop.PropertyType.BaseType == typeof(Enum))
                     propVal = Convert.ToInt16(prop.GetValue(this, null)).ToString();
                 else
-                    propVal = Convert.ToString(prop.GetValue(this, null));
+                    propVal = Convert.ToString(prop.GetValue(this, null), CultureInfo.InvariantCulture);
 
                 // A null or empty value still adds an empty field, so later positions stay
                 // aligned. Values must not contain commas.
@@ -270,7 +271,8 @@ namespace CYVANO.Eft.VeriFone
             if (stdTransaction.Result < 0)
             {
                 stdTransaction.Result = stdTransaction.Result;
-                stdTransaction.StatusMessage = fields[17];
+                if (fields.Length > 17)
+                    stdTransaction.StatusMessage = fields[17];
             }
 
             var readBackProps = GetProperties(stdTransaction, (short)1);
@@ -339,9 +341,9 @@ namespace CYVANO.Eft.VeriFone
                     if (prop.PropertyType == typeof(TransactionType)) v = TransactionType.Parse(valueToSet);
                     if (prop.PropertyType == typeof(Modifier)) v = Modifier.Parse(valueToSet);
                 }
-                // Conversion uses the current culture, matching how Pack writes decimals. Any
+                // Conversion uses the invariant culture, matching how Pack writes decimals. Any
                 // failure leaves the property unchanged.
-                prop.SetValue(stdTran, Convert.ChangeType(v, prop.PropertyType), null);
+                prop.SetValue(stdTran, Convert.ChangeType(v, prop.PropertyType, CultureInfo.InvariantCulture), null);
             }
             catch
             {
