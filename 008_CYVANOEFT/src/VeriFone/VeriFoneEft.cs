@@ -82,7 +82,7 @@ namespace CYVANO.Eft.VeriFone
                     if (request.SecurityMode == EftSecurityMode.Token)
                         VanguardReq.StandardTransaction.Modifier = Modifier.CNP_Account_On_File;
                 }
-                if (_service.IntegrationType == IntegrationType.EnterprisePos || (_service.IntegrationType == IntegrationType.Service && request.Operation != EftOperationType.GetToken))
+                if (_service.IntegrationType == IntegrationType.EnterprisePos || _service.IntegrationType == IntegrationType.AX || (_service.IntegrationType == IntegrationType.Service && request.Operation != EftOperationType.GetToken))
                 {
                     //Pack the request message.
                     strRequest = VanguardReq.Pack(_service.IntegrationType, false);
