@@ -16,14 +16,14 @@ namespace CYVANO.Heartland.BO
         {
 
 
-            rrTable tbl = ctx.TableSchema.Get("RRHeartland_AccountHistory");
+            rrTable tbl = ctx.TableSchema.Get("RRHeartland_TipCollection");
 
             if (tbl == null)
             {
                 // create new table schema object
                 tbl = CYVANO.Heartland.DB.tsTipCollectionBase.Build();
                 // register it with active context to allow global access
-                ctx.TableSchema.Add("RRHeartland_AccountHistory", tbl);
+                ctx.TableSchema.Add("RRHeartland_TipCollection", tbl);
             }
             return tbl;
         }
