@@ -63,7 +63,7 @@ namespace CYVANO.Heartland.Common
                 {
                     EventLog.CreateEventSource(ResHeartlandText.Text("Heartland_Source"), ResHeartlandText.Text("Heartland_Log"));
                 }
-                EventLog eventLog = new EventLog(ResHeartlandText.Text("Heartland_Source"));
+                EventLog eventLog = new EventLog(ResHeartlandText.Text("Heartland_Log"));
                 // Caps the log at 2048 KB; once full, entries at least 1 day old are overwritten.
                 eventLog.MaximumKilobytes = 2048;
                 eventLog.ModifyOverflowPolicy(OverflowAction.OverwriteAsNeeded, 1);
@@ -82,7 +82,7 @@ namespace CYVANO.Heartland.Common
             string strPath = path + "\\";
             string fullPath = path + "\\" + sHeartlandLog;
 
-            EventLog eventLog = new EventLog(ResHeartlandText.Text("Heartland_Source"));
+            EventLog eventLog = new EventLog(ResHeartlandText.Text("Heartland_Log"));
 
             // Either way the file ends up new and empty, so entries are never added to an older
             // export.
@@ -146,8 +146,8 @@ namespace CYVANO.Heartland.Common
             }
             else
             {
-                // Opened for write even though it only reads, so it needs write access to HKLM.
-                RegistryKey key = Registry.LocalMachine.OpenSubKey(Key, true);
+                // Opened read-only, since it only reads.
+                RegistryKey key = Registry.LocalMachine.OpenSubKey(Key);
                 if (key == null)
                 {
                     return "";
