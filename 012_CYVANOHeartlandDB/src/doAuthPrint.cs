@@ -24,11 +24,11 @@ namespace CYVANO.Heartland.DB
         public int InsertIntoAuthPrint(SqlDatabaseScope scope, Hashtable hsAuth)
         {            
             int insertId = 0;
-            // Ident_Current reports the last identity for the table from any session, so a
-            // concurrent insert can return another caller's ID.
+            // Scope_Identity reports the last identity created in this scope, so inserts from
+            // other sessions do not affect the returned ID.
             System.Data.SqlClient.SqlCommand cmd = scope.Database.GetSqlStringCommand(" Insert into RRHeartland_AuthPrint (RMSTranNo , RMSTranType ,CashierID , SalesRepID ) "
             + " Values( @RMSTranNo , @RMSTranType ,@CashierID , @SalesRepID ) "
-            + " Select Ident_Current('RRHeartland_AuthPrint') As ID ");
+            + " Select Scope_Identity() As ID ");
             // The hashtable keys TranNumber, TranType, CashierID and SalesRepID must be present; a
             // missing key passes null.
             scope.Database.AddParameter(cmd, "@RMSTranNo", hsAuth["TranNumber"]);
@@ -398,7 +398,7 @@ namespace CYVANO.Heartland.DB
                " TenderEntry where OrderHistoryID =(select max(ID) from OrderHistory where OrderID = @Id )),0) as TenderAmount , " +
                " isnull(Register.Number,0) AS Register,  " +
                " 0 as QuantityReserved , " +
-               " ISNULL((SELECT Tax.Description FROM OrderEntry INNER JOIN Tax ON OrderEntry.TaxID = Tax.ID where OrderID=@Id),'') AS TaxDesc, OrderEntry.FullPrice " +
+               " ISNULL((SELECT MAX(Tax.Description) FROM OrderEntry INNER JOIN Tax ON OrderEntry.TaxID = Tax.ID where OrderID=@Id),'') AS TaxDesc, OrderEntry.FullPrice " +
 
                " FROM TenderEntry " +
                " INNER JOIN OrderHistory ON TenderEntry.OrderHistoryID = OrderHistory.ID INNER JOIN " +
@@ -455,6 +455,7 @@ namespace CYVANO.Heartland.DB
             // table.
             SqlDataAdapter da = new SqlDataAdapter(selectCmd);
             da.Fill(dt);
+            sqlConnection1.Close();
 
             return dt;
 
