@@ -136,7 +136,8 @@ namespace CYVANO.Heartland.DB
                 if (dr.Read())
                 {
                     dor = new dorCardType();
-                    // Only ID is set here; xID keeps its default of 0 on the returned object.
+                    // ID holds the tender ID; xID holds the card type row key.
+                    dor.xID = dr.GetInt32("CardTypeID");
                     dor.ID = dr.GetInt32("ID");
                     ParseRecordBase(dr, dor);
                 
@@ -173,7 +174,10 @@ namespace CYVANO.Heartland.DB
                 foreach (dorCardType dor in doa.CardType)
                 {
                     if (dor.RecState == DataRecState.Deleted)
+                    {
                         Delete(scope, dor);
+                        continue;
+                    }
 
                     if (dor.xID == 0)
                     {
@@ -246,8 +250,7 @@ namespace CYVANO.Heartland.DB
         }
 
         /// <summary>
-        /// Updates the row keyed by xID, sets LastUpdated to the server time, then copies ID into
-        /// xID.
+        /// Updates the row keyed by xID and sets LastUpdated to the server time; xID is kept.
         /// </summary>
         internal void Modify(SqlDatabaseScope scope, dorCardType dor)
         {
@@ -284,7 +287,6 @@ namespace CYVANO.Heartland.DB
                 scope.ExecuteReader(sqlCmdUmDetail), TABLE_NAME))
             {
                 dr.TestConcurrency(false);
-                dor.xID = dor.ID;
             }
             dor.AcceptChanges();
         }
