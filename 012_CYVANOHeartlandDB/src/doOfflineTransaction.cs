@@ -27,7 +27,7 @@ namespace CYVANO.Heartland.DB
             int ID = 0;
             const string strSQL = @" Insert Into  RRHeartland_OfflineTransaction (Amount , TransactionRequest , RecallID ,IsCancel ,SignatureData , TokenID) " +
                                   @" Values (@Amount , @TransactionRequest , @RecallID , @IsCancel ,@SignatureData , @TokenID ) " +
-                                  @" Select Ident_Current('RRHeartland_OfflineTransaction') As ID ";
+                                  @" Select Scope_Identity() As ID ";
             SqlCommand cmd = scope.Database.GetSqlStringCommand(strSQL);
             scope.Database.AddParameter(cmd, "@Amount", hsOfftran["Amount"]);
             scope.Database.AddParameter(cmd, "@TransactionRequest", hsOfftran["TransactionRequest"]);
