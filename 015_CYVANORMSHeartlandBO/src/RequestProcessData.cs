@@ -64,9 +64,8 @@ namespace CYVANO.RMS.Heartland.BO
         public bool IsCancelled
         {
             get { return isCancelled; }
-            // The setter ignores its value: any assignment sets IsCancelled to true, so the flag
-            // cannot be reset to false once set.
-            set { isCancelled = true; }
+            // The setter stores its value, so the flag can be reset to false once set.
+            set { isCancelled = value; }
         }
         public POS2Info Pos2Info
         {
