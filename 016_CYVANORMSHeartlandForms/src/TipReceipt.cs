@@ -138,7 +138,6 @@ namespace CYVANO.RMS.Heartland.Forms
                 // no error.
                 File.Delete(path1);
                 FileReportSlot.FilePath = path1;
-                MessageBox.Show(path1);
                 FileReportSlot.SaveReport(FileReportSlot.Document);
 
                 using (StreamReader file = File.OpenText(path1))
@@ -153,8 +152,6 @@ namespace CYVANO.RMS.Heartland.Forms
                     file.Close();
                 }
                 posExecute.TipReceiptText = strReport;
-
-                MessageBox.Show("strReport " + strReport);
 
                 flag = true;
             }
