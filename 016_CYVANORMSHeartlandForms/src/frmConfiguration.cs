@@ -390,9 +390,8 @@ namespace CYVANO.RMS.Heartland.Forms
 
         /// <summary>
         /// Loads the settings and opens edit sessions for devices and card types, then binds them
-        /// to the form. Returns false only when either edit session is null. An exception is
-        /// reported through Dialog.HandleError, and the method still binds recSource and returns
-        /// true.
+        /// to the form. Returns false when either edit session is null. An exception is reported
+        /// through Dialog.HandleError, and the method then returns false without binding recSource.
         /// </summary>
         public bool Open()
         {
@@ -434,9 +433,9 @@ namespace CYVANO.RMS.Heartland.Forms
             catch (Exception ex)
             {
                 Dialog.HandleError((object)this, ex);
+                return false;
             }
-            // Bound outside the try block, so the controls are attached to BO even when loading
-            // threw.
+            // Bound outside the try block, only after loading has succeeded.
             this.recSource.DataSource = (object)this.BO;
             // Log export is available only while record logging is on in the loaded settings.
             if (this.BO.RecordLog)
