@@ -90,9 +90,12 @@ namespace CYVANO.RMS.Heartland.Forms
             }
             catch (Exception ex)
             {
-                // Any failure, including in SendHeartlandRequest, shows a message and leaves the
-                // form open with DialogResult unset.
+                // Any failure, including in SendHeartlandRequest, shows a message and closes the
+                // form with DialogResult.Cancel.
                 MessageBox.Show(ex.Message, "CYVANO RMS Heartland Payment Processing", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                base.DialogResult = DialogResult.Cancel;
+                this.Cursor = Cursors.Default;
+                this.Close();
             }
         }
 
