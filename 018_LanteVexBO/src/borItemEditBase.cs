@@ -1178,10 +1178,8 @@ namespace LanteVex.BO {
 
         protected override void RecordBeforeUpdate() {
             // validate
-            if (RecordState != DataRecState.New) {
-                if (string.IsNullOrEmpty(((dorItemBase)REC).ItemLookupCode)) {
-                    throw new ValidationException(ResAppText.ValueNotBlank(rhItem.Field.ItemLookupCode));
-                }
+            if (string.IsNullOrEmpty(((dorItemBase)REC).ItemLookupCode)) {
+                throw new ValidationException(ResAppText.ValueNotBlank(rhItem.Field.ItemLookupCode));
             }
         }
 
