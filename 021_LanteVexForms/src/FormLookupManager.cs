@@ -46,9 +46,9 @@ namespace LanteVex.Forms
                     return this.ItemMessage(rule, key);
 
                 case "Customer":
-                    // The subtype is not passed here, so customer lookups through this switch
-                    // always use form id 951003040.
-                    return this.Customer(rule, key);
+                    // Subtype 0 is the general customer lookup; any other subtype opens form id
+                    // 951003040 plus the subtype, prepared for that subtype.
+                    return subtype == 0 ? this.Customer(rule, key) : this.Customer(rule, subtype, key);
 
                 case "Supplier":
                     // Supplier lookups take no subtype, so it is ignored here.
