@@ -77,9 +77,9 @@ namespace LanteVex.Forms
                     case "NoOfDigit":
                         c.Header.Caption = rhNumberSeries.Field.NoOfDigit;
                         c.CellAppearance.TextHAlign = HAlign.Right;
-                        // Nothing makes an empty cell fail validation, so NoOfDigit always has a
+                        // Disallow makes an empty cell fail validation, so NoOfDigit always has a
                         // value.
-                        c.Nullable = Infragistics.Win.UltraWinGrid.Nullable.Nothing;
+                        c.Nullable = Infragistics.Win.UltraWinGrid.Nullable.Disallow;
                         c.MinValue = 0;
                         // 255 is the byte maximum, which suggests the column holds a byte;
                         // together with the three-digit mask, input stays within 0 to 255.
