@@ -27,13 +27,13 @@ namespace CYVANO.User.Rules
            {
                strCurrPath = strCurrPath + @"\";
            }           
-           P.StartInfo.Arguments = "\"" + strPrileRexPath + "\" /out: \"" + strCurrPath + strInteropName + "\" /silent";
+           P.StartInfo.Arguments = "\"" + strPrileRexPath + "\" /out:\"" + strCurrPath + strInteropName + "\" /silent";
            P.StartInfo.UseShellExecute = false;
            P.Start();
            // RegAsm needs the generated assembly, so registration waits for TlbImp to exit.
            P.WaitForExit();
 
-           RegisterInterop(strInteropName);
+           RegisterInterop("\"" + strCurrPath + strInteropName + "\"");
         }
 
         /// <summary>
