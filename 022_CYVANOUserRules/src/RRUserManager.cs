@@ -81,11 +81,12 @@ namespace CYVANO.User.Rules
             else
             {
                 // Check if there is no user in database
-                SqlConnection Connection = new SqlConnection(_Session.Database.ConnectionString);
+                using (SqlConnection Connection = new SqlConnection(_Session.Database.ConnectionString))
+                {
                 Connection.Open();
 
-                // When users already exist, an empty number returns null; the connection is closed
-                // only on the zero-count branch.
+                // When users already exist, an empty number returns null; the connection is disposed
+                // on every branch.
                 if (_Session.Command.GetCountofUser(Connection) == 0)
                 {
                     Users Entry = new Users();
@@ -107,6 +108,7 @@ namespace CYVANO.User.Rules
                     Connection.Close();
                     _entry = Entry;
 
+                }
                 }
             }
 
