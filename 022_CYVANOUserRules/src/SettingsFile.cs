@@ -81,7 +81,8 @@ namespace CYVANO.User.Rules
                     writer.WriteStartElement("entry");
 
                     writer.WriteAttributeString("key", enumer.Key.ToString());
-                    writer.WriteAttributeString("value", enumer.Value.ToString());
+                    if (enumer.Value != null)
+                        writer.WriteAttributeString("value", enumer.Value.ToString());
 
                     writer.WriteEndElement();
                 }
