@@ -54,7 +54,7 @@ namespace CYVANO.User.Rules
 			string ItemValue)
 		{
 			int Result = WritePrivateProfileString(SectionName, KeyName, ItemValue, FileName);
-			if (Result == 0)
+			if (Result != 0)
 				return true;
 			else
 				return false;
@@ -68,7 +68,7 @@ namespace CYVANO.User.Rules
 		public bool DeleteKey(string SectionName, string KeyName)
 		{
 			int Result = WritePrivateProfileString(SectionName, KeyName, null, FileName);
-			if (Result == 0)
+			if (Result != 0)
 				return true;
 			else
 				return false;
@@ -81,7 +81,7 @@ namespace CYVANO.User.Rules
 		public bool DeleteSection(string SectionName)
 		{
 			int Result = WritePrivateProfileString(SectionName, null, null, FileName);
-			if (Result == 0)
+			if (Result != 0)
 				return true;
 			else
 				return false;
@@ -160,7 +160,7 @@ namespace CYVANO.User.Rules
 			if(_objFormNode == null)
 				return strText;
 
-			string strUIElementNode = _strElementXPathExpression + "'" + strText + "']";
+			string strUIElementNode = _strElementXPathExpression + XPathLiteral(strText) + "]";
 			XmlNode objUIElementNode = _objFormNode.SelectSingleNode(strUIElementNode);
 			if (objUIElementNode != null)
 				return objUIElementNode.InnerText;
@@ -168,6 +168,15 @@ namespace CYVANO.User.Rules
 				return strText;
 		}
 
+
+		private static string XPathLiteral(string strValue)
+		{
+			if (strValue == null || strValue.IndexOf('\'') < 0)
+				return "'" + strValue + "'";
+			if (strValue.IndexOf('"') < 0)
+				return "\"" + strValue + "\"";
+			return "concat('" + strValue.Replace("'", "',\"'\",'") + "')";
+		}
 
 		private string NetTranslateMessage(string strText)
 		{
