@@ -266,7 +266,8 @@ namespace CYVANO.User.Rules
 			}
 			catch (System.Exception ex)
 			{
-				objTransaction.Rollback();
+				if (objTransaction != null)
+					objTransaction.Rollback();
 				_Session.Message.Error(ex);
 			}
 			myConnection.Close();		
@@ -472,7 +473,8 @@ namespace CYVANO.User.Rules
 			catch (Exception ex)
 			{
 				_Session.Message.Error(ex);
-				objTransaction.Rollback();
+				if (objTransaction != null)
+					objTransaction.Rollback();
 				blnReturnValue = false;
 			}
 			finally
