@@ -647,17 +647,17 @@ namespace CYVANO.User.Rules
 			{
 				DataView dv = ((DataView) cm.List);
 
-				_toolBar.Tools["RecAdd"].SharedProps.Enabled =  dv.AllowNew;
-				_toolBar.Tools["RecEdit"].SharedProps.Enabled = dv.AllowEdit && _listMng.Count > 0;
-				_toolBar.Tools["RecDel"].SharedProps.Enabled = dv.AllowDelete && _listMng.Count > 0;
-				_toolBar.Tools["RecCopy"].SharedProps.Enabled = dv.AllowNew;
+				_toolBar.Tools["Add"].SharedProps.Enabled =  dv.AllowNew;
+				_toolBar.Tools["Edit"].SharedProps.Enabled = dv.AllowEdit && _listMng.Count > 0;
+				_toolBar.Tools["Delete"].SharedProps.Enabled = dv.AllowDelete && _listMng.Count > 0;
+				_toolBar.Tools["Copy"].SharedProps.Enabled = dv.AllowNew;
 			}
 			else
 			{
-				_toolBar.Tools["RecAdd"].SharedProps.Enabled = false;
-				_toolBar.Tools["RecEdit"].SharedProps.Enabled = false;
-				_toolBar.Tools["RecDel"].SharedProps.Enabled = false;
-				_toolBar.Tools["RecCopy"].SharedProps.Enabled = false;
+				_toolBar.Tools["Add"].SharedProps.Enabled = false;
+				_toolBar.Tools["Edit"].SharedProps.Enabled = false;
+				_toolBar.Tools["Delete"].SharedProps.Enabled = false;
+				_toolBar.Tools["Copy"].SharedProps.Enabled = false;
 			}
 		}
 
@@ -966,15 +966,15 @@ namespace CYVANO.User.Rules
                     DelFilter();
                     break;
 
-                case ("RecAdd"):
+                case ("Add"):
                     AddRowBase();
                     break;
 
-                case ("RecEdit"):
+                case ("Edit"):
                     EditRowBase();
                     break;
 
-                case ("RecDel"):
+                case ("Delete"):
                     DelRowBase();
                     break;
             }		
