@@ -212,6 +212,7 @@ namespace CYVANO.User.Rules
 
         protected override bool EditRow(System.Data.DataRow dr)
         {
+            if (dr == null) return false;
             int intId = (int)dr[_ColNamePrimaryKey];
             InitCardForm();
             if (_frmRoleDetails.OpenRecord(CardFormAction.Edit, intId) 
@@ -224,6 +225,7 @@ namespace CYVANO.User.Rules
 
         protected override bool DelRow(System.Data.DataRow dr)
         {
+            if (dr == null) return false;
             int intId = (int)dr[_ColNamePrimaryKey];
             InitCardForm();
             // Deleting reloads the list right away, and FormatGrid runs again to rehide the key
@@ -239,6 +241,7 @@ namespace CYVANO.User.Rules
 
         protected override bool CopyRow(System.Data.DataRow dr)
         {
+            if (dr == null) return false;
             int intId = (int)dr[_ColNamePrimaryKey];
             InitCardForm();
             // The Copy flag on the session is set before the card opens. Together with Add mode
@@ -294,10 +297,11 @@ namespace CYVANO.User.Rules
         // get current data row from grid
         private System.Data.DataRow GetCurrentDataRow()
         {
-            // This assumes the grid has an active row whose list object is a DataRowView.
-            // Otherwise the next line fails.
+            // This expects the grid to have an active row whose list object is a DataRowView.
+            // Otherwise it returns null.
+            if (_listGrid.ActiveRow == null) return null;
             System.Data.DataRowView drv = _listGrid.ActiveRow.ListObject as System.Data.DataRowView;
-            return drv.Row;
+            return drv == null ? null : drv.Row;
         } 
         //Delete role
         private bool DeleteUser(int intId)
