@@ -96,10 +96,12 @@ namespace CYVANO.User.Rules
         }
         public bool LoadData(int intID)
         {
-            SqlConnection conn = new SqlConnection(_Session.Database.ConnectionString);
-            conn.Open();
+            using (SqlConnection conn = new SqlConnection(_Session.Database.ConnectionString))
+            {
+                conn.Open();
 
-            _Users.Load(conn, intID);
+                _Users.Load(conn, intID);
+            }
             AssignData();
 
             return true;
