@@ -287,7 +287,7 @@ namespace DRADETO.Welvodor.Manager
                     BuildMenu();
                     // Group "90" is hidden even though BuildMenu may have created it, because
                     // group keys are module numbers.
-                    ultraEB.Groups["90"].Visible = false;
+                    if ( ultraEB.Groups.Exists( "90" ) ) ultraEB.Groups["90"].Visible = false;
                     ultraEB.NavigationOverflowButtonAreaVisible = false;
             		result = true;
                 }
