@@ -26,6 +26,20 @@ namespace MisaRen
         }
 
         /// <summary>
+        /// Runs the command inside the transaction and returns the first column of the first row.
+        /// </summary>
+        public static object ExecuteScalar(SqlTransaction transaction, CommandType commandType, string commandText, params SqlParameter[] commandParameters)
+        {
+            using (SqlCommand cmd = new SqlCommand(commandText, transaction.Connection, transaction))
+            {
+                cmd.CommandType = commandType;
+                if (commandParameters != null)
+                    cmd.Parameters.AddRange(commandParameters);
+                return cmd.ExecuteScalar();
+            }
+        }
+
+        /// <summary>
         /// Runs the command on an open connection, outside any transaction.
         /// </summary>
         public static int ExecuteNonQuery(SqlConnection connection, CommandType commandType, string commandText)

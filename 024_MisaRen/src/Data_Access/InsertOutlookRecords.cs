@@ -376,7 +376,7 @@ namespace MisaRen.Data_Access {
                 int UserId = 0;
                 // The return value is stored as the user id. Any value of 0 or less skips all
                 // contact inserts and returns false, which makes the caller roll back.
-                if ((UserId = Convert.ToInt32(SqlHelper.ExecuteNonQuery(Trans, CommandType.Text, sql, userParams.ToArray()))) > 0) {
+                if ((UserId = Convert.ToInt32(SqlHelper.ExecuteScalar(Trans, CommandType.Text, sql, userParams.ToArray()))) > 0) {
                     BOObj.UserId = UserId;
                     // This check stops contact rows from being written under a user id of -1.
                     if (BOObj.UserId != -1) {
