@@ -166,10 +166,11 @@ namespace MisaRen
             MenuItem mmenu = (MenuItem)sender;
             // Setting Checked raises Chk_PAddr_CheckedChanged whenever the state flips. That
             // handler reads Common.intSelAddrMenuIndex before the next line updates it, so the
-            // index recorded as primary is the one selected before this click. Moving this line
-            // below the index update changes which address becomes primary.
+            // primary index is kept and put back after the checkbox is set.
+            Int16 primaryAddr = (Int16)_borContact.PrimaryAddressIS;
             if (_borContact.PrimaryAddressIS == (short) mmenu.Index ) Chk_PAddr.Checked = true;
             else Chk_PAddr.Checked = false;
+            _borContact.PrimaryAddressIS = primaryAddr;
             Common.intSelAddrMenuIndex = mmenu.Index;
             Btn_Addr.Text = (mmenu.Text) + "... ";
             DrAddress = _borContact.dtAddress.Rows.Find(Common.intSelAddrMenuIndex);
@@ -185,9 +186,11 @@ namespace MisaRen
             MenuItem mmenu = (MenuItem)sender;
             // This has the same order effect as for addresses. Chk_PEmail_CheckedChanged fires
             // here while Common.intSelEmailMenuIndex still holds the earlier selection, so
-            // PrimaryEmailIs takes the previous index.
+            // PrimaryEmailIs is kept and put back after the checkbox is set.
+            Int16 primaryEmail = (Int16)_borContact.PrimaryEmailIs;
             if (_borContact.PrimaryEmailIs == (short)mmenu.Index) Chk_PEmail.Checked = true;
             else Chk_PEmail.Checked = false;
+            _borContact.PrimaryEmailIs = primaryEmail;
             Common.intSelEmailMenuIndex = mmenu.Index;
             _borContact.ActiveEmail = (short) Common.intSelEmailMenuIndex;
             Btn_Email.Text = (mmenu.Text) + "... ";
