@@ -107,8 +107,8 @@ namespace DRADETO.Welvodor.Admin
                             // appear, the last one's attributes win.
                             if (xml.NodeType == XmlNodeType.Element && xml.Name == SECTION_NAME)
                             {
-                                // A missing host gives null, not "localhost".
-                                Host = xml.GetAttribute("host");
+                                // A missing host keeps the "localhost" default.
+                                Host = xml.GetAttribute("host") ?? Host;
 
                                 string field=xml.GetAttribute("maxSessions");
                                 if (string.IsNullOrEmpty(field) == false)
