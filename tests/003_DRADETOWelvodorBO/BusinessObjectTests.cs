@@ -174,6 +174,12 @@ namespace Tests.BO
             ((boaSysLoginRole)bo.List[0]).Roles[0].RoleCode = "";
             ((boaSysLoginRole)bo.List[0]).Roles[0].Update();
             Assert.Empty((dorSysLoginRole[])ctx.Proxy.Select(ctx, typeof(aoSysLoginRole), null, null, ParamEncoder.EncodeKey(5), null));
+
+            // A stored row whose role is no longer in the dictionary reads as no role.
+            ctx.Proxy.Post(ctx, typeof(aoSysLoginRole), new[] { new dorSysLoginRole { LoginID = 5, AppID = 9, RoleID = cash + 100 } }, null, null);
+            bo.Load(0);
+            Assert.Equal("", ((boaSysLoginRole)bo.List[0]).Roles[1].RoleCode);
+            Assert.Null(((boaSysLoginRole)bo.List[0]).Roles[1].RoleName);
         }
     }
 }

@@ -71,6 +71,11 @@ namespace Tests.WelvodorCommon
             Assert.Equal(587, r.Port);
             Assert.Equal("secret", r.Credential.Password);
             Assert.Equal("dom", r.Credential.Domain);
+
+            s.Credential = new NetworkCredential("joe", "se;cret", "dom");
+            r = new rrSmtpConnection(s.Encode());
+            Assert.Equal("se;cret", r.Credential.Password);
+            Assert.Equal("dom", r.Credential.Domain);
         }
 
         [Fact]
