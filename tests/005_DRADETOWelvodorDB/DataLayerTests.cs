@@ -265,6 +265,13 @@ namespace Tests.DB
             var role = new dorSysAppRole { Code = "R", Name = "R", AppID = 1, RecState = DataRecState.Added };
             new doSysAppRole().Update(db.DefaultScope, role);
             new doSysLoginRole().Insert(db.DefaultScope, new dorSysLoginRole { LoginID = 1, AppID = 1, RoleID = role.ID });
+            // a copy read before a change deletes nothing, its login roles included
+            dorSysAppRole stale = new doSysAppRole().Get(db.DefaultScope, role.ID, 1);
+            role.Name = "R2";
+            role.RecState = DataRecState.Modified;
+            new doSysAppRole().Update(db.DefaultScope, role);
+            Assert.Throws<DatabaseException>(() => new doSysAppRole().Delete(db.DefaultScope, stale));
+            Assert.Single(doSysLoginRole.Select(db.DefaultScope, 0));
             new doSysAppRole().Delete(db.DefaultScope, role);
             Assert.Empty(doSysLoginRole.Select(db.DefaultScope, 0));
         }

@@ -241,6 +241,22 @@ namespace Tests.WelvodorForms
             Assert.Equal(DialogResult.OK, result);
             Assert.Equal("MEAT", lookup.GetSelected<borDeptList>().Code);
             Assert.Same(lookup, FormFactory.CreateLookup<frmDeptList>(_app.Module, frmDeptList.FORM_ID));
+
+            // a handler that cancels the pick keeps the lookup open without a message; the next pick goes through
+            int calls = 0;
+            string picked = null;
+            Assert.True(lookup.Open<borDeptList>(_app.LookupForm.DefaultRule, LookupFormAction.Default,
+                (d, p) => { if (calls++ == 0) throw new DRADETO.Welvodor.Core.CancelException(); picked = d.Code; }, null));
+            var ui = new Ui().On<frmDeptList>(f =>
+            {
+                lookup.FindByKey("FRUIT");
+                var ok = (IButtonControl)Ui.Find<Control>(f, "cmdOK");
+                ok.PerformClick();
+                ok.PerformClick();
+            });
+            Assert.Equal(DialogResult.Yes, ui.Run(() => MDIManager.OpenDialog(_app.Controller, lookup)));
+            Assert.Empty(ui.Messages);
+            Assert.Equal("FRUIT", picked);
         }
     }
 }
