@@ -61,10 +61,10 @@ namespace CYVANO.Eft.Mercury
             // CVVData sits after the closing AVS tag, beside it rather than inside it. A null
             // property gives an empty element, for example a null Zip gives "<Zip></Zip>".
             string pack = "<AVS>\n" +
-                            "<Address>" + this.Address + "</Address>\n" +
-                            "<Zip>" + this.Zip + "</Zip>\n" +
+                            "<Address>" + System.Security.SecurityElement.Escape(this.Address) + "</Address>\n" +
+                            "<Zip>" + System.Security.SecurityElement.Escape(this.Zip) + "</Zip>\n" +
                             "</AVS>\n" +
-                            "<CVVData>" + this.CvvData + "</CVVData>\n";
+                            "<CVVData>" + System.Security.SecurityElement.Escape(this.CvvData) + "</CVVData>\n";
 
             return pack;
         }
