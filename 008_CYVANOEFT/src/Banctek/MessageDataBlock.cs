@@ -335,9 +335,8 @@ namespace CYVANO.Eft.Banctek
             if (!string.IsNullOrEmpty(AcctNo))
                 temp += "<Account><AcctNo>" + this.AcctNo + "</AcctNo></Account>\n";
             
-            // The operator id sent is the fixed text "test", not the OperatorId property.
             temp += "<TerminalName>" + this.TerminalName + "</TerminalName>\n" + "<ShiftID>" + this.ShiftId
-                    + "</ShiftID>\n" + "<OperatorID>test</OperatorID>\n";
+                    + "</ShiftID>\n" + "<OperatorID>" + this.OperatorId + "</OperatorID>\n";
 
             temp += "<Memo>" + this.Memo + "</Memo>\n";
 
