@@ -51,7 +51,7 @@ namespace CYVANO.Eft.Mexico
             {
                 // Semicolon-separated list of card type names; some appear in more than one
                 // spelling.
-                return "Amex;Visa;Mastercard;Visa;American E;Maestro;Diners;Visa Debit;VisaDebitJCB;Visa CPC;VisaCPC;EDC/Maestro;EDCMaestro";
+                return "Amex;Visa;Mastercard;Visa;American E;Maestro;Diners;Visa Debit;VisaDebit;JCB;Visa CPC;VisaCPC;EDC/Maestro;EDCMaestro";
             }
         }
 
