@@ -39,7 +39,7 @@ namespace CYVANO.Eft.VeriFone
         {
             // Semicolon-separated list; several brands appear in more than one spelling so each
             // variant the terminal reports is matched.
-            get { return "Amex;Visa;Mastercard;Visa;American E;Maestro;Diners;Visa Debit;VisaDebitJCB;Visa CPC;VisaCPC;EDC/Maestro;EDCMaestro"; }
+            get { return "Amex;Visa;Mastercard;Visa;American E;Maestro;Diners;Visa Debit;VisaDebit;JCB;Visa CPC;VisaCPC;EDC/Maestro;EDCMaestro"; }
         }
 
         public override string CreditCardCurrencies(string creditCardType)
