@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Linq;
 using System.Xml.Linq;
 
@@ -42,8 +43,8 @@ namespace CYVANO.Eft.Synergy
                     result.Approved = Parse("Approved", xdocument);
                     result.CardNumber = Parse("CardNumber", xdocument);
                     result.AuthNumber = Parse("AuthNumber", xdocument);
-                    result.GiftCardBalance = Convert.ToDecimal(Parse("GiftCardBalance", xdocument));
-                    result.AmountLoaded = Convert.ToDecimal(Parse("AmountLoaded", xdocument));
+                    result.GiftCardBalance = Convert.ToDecimal(Parse("GiftCardBalance", xdocument), CultureInfo.InvariantCulture);
+                    result.AmountLoaded = Convert.ToDecimal(Parse("AmountLoaded", xdocument), CultureInfo.InvariantCulture);
                 }
                 else
                 {
