@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Linq;
 using System.Xml.Linq;
 
@@ -52,18 +53,18 @@ namespace CYVANO.Eft.Synergy
                     result.CardNumber = Parse("CardNumber", xdocument);
                     // Kept as text, so an absent flag reads as "0" rather than false.
                     result.Registered = Parse("Registered", xdocument);
-                    result.GiftCardBalance = Convert.ToDecimal(Parse("GiftCardBalance", xdocument));
-                    result.TotalPoints = Convert.ToDecimal(Parse("TotalPoints", xdocument));
+                    result.GiftCardBalance = Convert.ToDecimal(Parse("GiftCardBalance", xdocument), CultureInfo.InvariantCulture);
+                    result.TotalPoints = Convert.ToDecimal(Parse("TotalPoints", xdocument), CultureInfo.InvariantCulture);
                     // Int32 here, unlike the decimal visit counts in the other replies, so "12.0"
                     // throws FormatException.
                     result.TotalVisits = Convert.ToInt32(Parse("TotalVisits", xdocument));
                     result.Description = Parse("Description", xdocument);
-                    result.PointsBalance = Convert.ToDecimal(Parse("PointsBalance", xdocument));
+                    result.PointsBalance = Convert.ToDecimal(Parse("PointsBalance", xdocument), CultureInfo.InvariantCulture);
                     result.Coupon = Parse("Coupon", xdocument);
-                    result.RewardCashBalance = Convert.ToDecimal(Parse("RewardCashBalance", xdocument));
-                    result.PromoRewardBalance = Convert.ToDecimal(Parse("PromoRewardBalance", xdocument));
-                    result.MTDDonated = Convert.ToDecimal(Parse("MTDDonated", xdocument));
-                    result.TotalDonated = Convert.ToDecimal(Parse("TotalDonated", xdocument));
+                    result.RewardCashBalance = Convert.ToDecimal(Parse("RewardCashBalance", xdocument), CultureInfo.InvariantCulture);
+                    result.PromoRewardBalance = Convert.ToDecimal(Parse("PromoRewardBalance", xdocument), CultureInfo.InvariantCulture);
+                    result.MTDDonated = Convert.ToDecimal(Parse("MTDDonated", xdocument), CultureInfo.InvariantCulture);
+                    result.TotalDonated = Convert.ToDecimal(Parse("TotalDonated", xdocument), CultureInfo.InvariantCulture);
                 }
                 else
                 {
