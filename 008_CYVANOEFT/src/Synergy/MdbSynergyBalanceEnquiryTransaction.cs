@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Linq;
 using System.Xml.Linq;
 
@@ -36,8 +37,8 @@ namespace CYVANO.Eft.Synergy
                 {
                     result.status = Parse("status", xdocument);
                     result.CardNumber = Parse("CardNumber", xdocument);
-                    result.GiftCardBalance = Convert.ToDecimal(Parse("GiftCardBalance", xdocument));
-                    result.RewardCashBalance = Convert.ToDecimal(Parse("RewardCashBalance", xdocument));
+                    result.GiftCardBalance = Convert.ToDecimal(Parse("GiftCardBalance", xdocument), CultureInfo.InvariantCulture);
+                    result.RewardCashBalance = Convert.ToDecimal(Parse("RewardCashBalance", xdocument), CultureInfo.InvariantCulture);
                 }
                 else
                 {
