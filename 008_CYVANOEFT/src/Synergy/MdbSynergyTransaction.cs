@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Linq;
 using System.Xml.Linq;
 
@@ -44,9 +45,9 @@ namespace CYVANO.Eft.Synergy
                     result.Approved = Parse("Approved", xdocument);
                     result.CardNumber = Parse("CardNumber", xdocument);
                     result.AuthNumber = Parse("AuthNumber", xdocument);
-                    result.GiftCardBalance = Convert.ToDecimal(Parse("GiftCardBalance", xdocument));
-                    result.AmountRedeemed = Convert.ToDecimal(Parse("AmountRedeemed", xdocument));
-                    result.CustomerOwes = Convert.ToDecimal(Parse("CustomerOwes", xdocument));
+                    result.GiftCardBalance = Convert.ToDecimal(Parse("GiftCardBalance", xdocument), CultureInfo.InvariantCulture);
+                    result.AmountRedeemed = Convert.ToDecimal(Parse("AmountRedeemed", xdocument), CultureInfo.InvariantCulture);
+                    result.CustomerOwes = Convert.ToDecimal(Parse("CustomerOwes", xdocument), CultureInfo.InvariantCulture);
                 }
                 else
                 {
