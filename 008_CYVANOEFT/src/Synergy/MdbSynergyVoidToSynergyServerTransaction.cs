@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Linq;
 using System.Xml.Linq;
 
@@ -46,18 +47,18 @@ namespace CYVANO.Eft.Synergy
                 {
                     // The element name is lowercase "void", so a "Void" element does not match and
                     // this reads 0.
-                    result.Void = Convert.ToDecimal(Parse("void", xdocument));
+                    result.Void = Convert.ToDecimal(Parse("void", xdocument), CultureInfo.InvariantCulture);
                     result.status = Parse("status", xdocument);
                     result.Approved = Parse("Approved", xdocument);
                     // Kept as sent with dashes included, unlike the add-points reply.
                     result.CardNumber = Parse("CardNumber", xdocument);
                     result.Transaction = Parse("Transaction", xdocument);
-                    result.VoidedPoints = Convert.ToDecimal(Parse("VoidedPoints", xdocument));
-                    result.GiftCardBalance = Convert.ToDecimal(Parse("GiftCardBalance", xdocument));
-                    result.TotalPoints = Convert.ToDecimal(Parse("TotalPoints", xdocument));
-                    result.RewardCashBalance = Convert.ToDecimal(Parse("RewardCashBalance", xdocument));
-                    result.TotalVisits = Convert.ToDecimal(Parse("TotalVisits", xdocument));
-                    result.VoidedAmount = Convert.ToDecimal(Parse("VoidedAmount", xdocument));
+                    result.VoidedPoints = Convert.ToDecimal(Parse("VoidedPoints", xdocument), CultureInfo.InvariantCulture);
+                    result.GiftCardBalance = Convert.ToDecimal(Parse("GiftCardBalance", xdocument), CultureInfo.InvariantCulture);
+                    result.TotalPoints = Convert.ToDecimal(Parse("TotalPoints", xdocument), CultureInfo.InvariantCulture);
+                    result.RewardCashBalance = Convert.ToDecimal(Parse("RewardCashBalance", xdocument), CultureInfo.InvariantCulture);
+                    result.TotalVisits = Convert.ToDecimal(Parse("TotalVisits", xdocument), CultureInfo.InvariantCulture);
+                    result.VoidedAmount = Convert.ToDecimal(Parse("VoidedAmount", xdocument), CultureInfo.InvariantCulture);
                 }
                 else
                 {
