@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Linq;
 using System.Xml.Linq;
 
@@ -39,8 +40,8 @@ namespace CYVANO.Eft.Synergy
                     result.status = Parse("status", xdocument);
                     result.Approved = Parse("Approved", xdocument);
                     result.CardNumber = Parse("CardNumber", xdocument);
-                    result.GiftCardBalance = Convert.ToDecimal(Parse("GiftCardBalance", xdocument));
-                    result.VoidedAmount = Convert.ToDecimal(Parse("VoidedAmount", xdocument));
+                    result.GiftCardBalance = Convert.ToDecimal(Parse("GiftCardBalance", xdocument), CultureInfo.InvariantCulture);
+                    result.VoidedAmount = Convert.ToDecimal(Parse("VoidedAmount", xdocument), CultureInfo.InvariantCulture);
                 }
                 else
                 {
