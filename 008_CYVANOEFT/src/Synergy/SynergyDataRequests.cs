@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Linq;
 using System.Xml.Linq;
 using CYVANO.Eft.Contracts;
@@ -106,13 +107,13 @@ namespace CYVANO.Eft.Synergy
                         obj.Registered = Parse("Registered", xdocument);
                         // Parse gives "0" for a missing or empty element, so those amounts become
                         // zero. Other non-numeric text makes Convert.ToDecimal throw, and the
-                        // decimal separator follows the current culture.
-                        obj.PointsDeducted = Convert.ToDecimal(Parse("PointsDeducted", xdocument));
-                        obj.GiftCardBalance = Convert.ToDecimal(Parse("GiftCardBalance", xdocument));
-                        obj.TotalPoints = Convert.ToDecimal(Parse("TotalPoints", xdocument));
-                        obj.TotalSaved = Convert.ToDecimal(Parse("TotalSaved", xdocument));
-                        obj.RewardCashBalance = Convert.ToDecimal(Parse("RewardCashBalance", xdocument));
-                        obj.CustomerOwes = Convert.ToDecimal(Parse("CustomerOwes", xdocument));
+                        // decimal separator is a dot (invariant culture).
+                        obj.PointsDeducted = Convert.ToDecimal(Parse("PointsDeducted", xdocument), CultureInfo.InvariantCulture);
+                        obj.GiftCardBalance = Convert.ToDecimal(Parse("GiftCardBalance", xdocument), CultureInfo.InvariantCulture);
+                        obj.TotalPoints = Convert.ToDecimal(Parse("TotalPoints", xdocument), CultureInfo.InvariantCulture);
+                        obj.TotalSaved = Convert.ToDecimal(Parse("TotalSaved", xdocument), CultureInfo.InvariantCulture);
+                        obj.RewardCashBalance = Convert.ToDecimal(Parse("RewardCashBalance", xdocument), CultureInfo.InvariantCulture);
+                        obj.CustomerOwes = Convert.ToDecimal(Parse("CustomerOwes", xdocument), CultureInfo.InvariantCulture);
 
                     }
                     else
