@@ -197,6 +197,10 @@ namespace Tests.PR007
                 using (var dlg = new DRADETO.Welvodor.PR.frmReport(module))
                 {
                     dlg.Open(new roItems(_ctx), new ItemOptions());
+                    dlg.Open(new roItems(_ctx), new ItemOptions());     // reopened: ticking the box still prompts once
+                    var prompts = new Ui();
+                    prompts.Run(() => Ui.Find<CheckBox>(dlg, "chkCustomTemplate").Checked = true);
+                    Assert.Single(prompts.Messages);
                     ui.Run(() => dlg.ShowDialog());
                     Assert.Equal(DialogResult.OK, dlg.DialogResult);
                 }

@@ -25,6 +25,8 @@ namespace Tests.Eft
                 Assert.Equal(EftOperationStatus.Declined, declined.Status);
                 var voided = p.Process(new EftRequest { Operation = EftOperationType.Void, Amount = 12.34m, TransactionId = "INV1", TerminalId = "1", CardType = EftCardType.CreditCard, AuthOrderId = sale.AuthOrderId, ProviderDataXml = sale.ProviderDataXml }, false);
                 Assert.Equal(EftOperationStatus.Approved, voided.Status);
+                var keyed = p.Process(new EftRequest { Operation = EftOperationType.Sale, Amount = 5m, TransactionId = "INV3", TerminalId = "1", CardType = EftCardType.CreditCard, CardEntryType = EftCardEntryMode.Manual, Address = "Smith & Sons", ZipCode = "12345" }, false);
+                Assert.Equal(EftOperationStatus.Approved, keyed.Status);
             }
         }
 

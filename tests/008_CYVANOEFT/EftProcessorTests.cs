@@ -117,6 +117,7 @@ namespace Tests.Eft
             Assert.Equal(EftOperationStatus.Approved, sale.Status);
             Assert.Equal("VISA", sale.CardType);
             Assert.Equal(EftOperationStatus.Declined, p.Process(new EftRequest { Operation = EftOperationType.Sale, Amount = 300m, TransactionId = "INV3" }, false).Status);
+            Assert.Equal(EftOperationStatus.Approved, p.Process(new EftRequest { Operation = EftOperationType.Authorize, Amount = 40m, TransactionId = "INV4" }, false).Status);
             var cancel = p.Process(new EftRequest { Operation = EftOperationType.Void, Amount = 30m, TransactionId = "INV2", AuthTransId = sale.AuthTransId, AuthOrderId = sale.AuthOrderId }, false);
             Assert.Equal(EftOperationStatus.Approved, cancel.Status);
         }
