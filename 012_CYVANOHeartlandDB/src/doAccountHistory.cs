@@ -45,7 +45,7 @@ namespace CYVANO.Heartland.DB
             SqlCommand o = scope.Database.GetSqlStringCommand(" Insert Into RRHeartland_AccountHistory  " +
             " (CashierID , TransactionNumber , TransactionType , Amount ,   TranMode ,RecallID ,LastUpdated , TenderID , RegisterID,AuthOrdId,LocationID,RequestXml,ResponseXml,MerchantIdentifierTransID,DashBoardRefund,CardNumber,TipAmount,CashBackAmount,ReceiptCompressed,Compressed,TipCashierID,TokenID,SignatureData,CardType) " +
             " Values (@CashierID , @TransactionNumber , @TransactionType , @Amount ,  @TranMode ,@RecallID , @LastUpdated , @TenderID ,@RegisterID,@AuthOrdId,@LocationID,@RequestXml,@ResponseXml,@MerchantIdentifierTransID,@DashBoardRefund,@CardNumber,@TipAmount,@CashBackAmount,@ReceiptCompressed,@Compressed,@TipCashierID,@TokenID,@SignatureData,@CardType) " +
-            " Select Ident_Current('RRHeartland_AccountHistory') As ID ");
+            " Select Scope_Identity() As ID ");
 
             scope.Database.AddParameter(o, "@CashierID", hsAccHist["CashierID"]);
             scope.Database.AddParameter(o, "@TransactionNumber", hsAccHist["TransactionNumber"]);	
@@ -75,9 +75,8 @@ namespace CYVANO.Heartland.DB
             scope.Database.AddParameter(o, "@SignatureData", hsAccHist["SignatureData"]);
             scope.Database.AddParameter(o, "@CardType", hsAccHist["CardType"]);
 
-            // The ID comes from the Ident_Current select that follows the insert in the same
-            // batch. Ident_Current reports the table's last identity from any session, so a
-            // concurrent insert elsewhere can return that row's ID instead of this one.
+            // The ID comes from the Scope_Identity select that follows the insert in the same
+            // batch.
             using (SmartDataReader oSDR = new SmartDataReader(scope.ExecuteReader(o)))
             {
                 if (oSDR.Read())
