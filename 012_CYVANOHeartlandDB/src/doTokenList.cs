@@ -433,12 +433,10 @@ namespace CYVANO.Heartland.DB {
             int tokenID = 0;
 
 
-            // Ident_Current returns the table's latest identity from any session, so an insert
-            // from another connection at the same moment can return that row's ID instead.
             const string sqlCmdInsertCostomerTokenText = " Insert Into RRHeartland_CustomerToken(CustomerID ,CardType ,CardNumber ,"
                                                        + "TokenNumber ,ExpDate, TokenType , CashierID , StoreID) Values  "
                                                        + " (@CustomerID ,@CardType ,@CardNumber ,@TokenNumber ,@ExpDate , @TokenType , "
-                                                       + "@CashierID , @StoreID)  Select Ident_Current('RRHeartland_CustomerToken') As ID";
+                                                       + "@CashierID , @StoreID)  Select Scope_Identity() As ID";
             System.Data.SqlClient.SqlCommand sqlCmdInsertCostomerToken = scope.Database.GetSqlStringCommand(sqlCmdInsertCostomerTokenText);
 
             scope.Database.AddParameter(sqlCmdInsertCostomerToken, "@TokenNumber", hsToken["TokenNumber"]);
