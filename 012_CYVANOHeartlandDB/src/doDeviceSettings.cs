@@ -110,6 +110,7 @@ namespace CYVANO.Heartland.DB
                 if (dr.Read())
                 {
                     dor = new dorDeviceSettings();
+                    dor.xID = dr.GetInt32("RegSetID");
                     dor.ID = dr.GetInt32("ID");
                     ParseRecordBase(dr, dor);
                 
@@ -141,7 +142,10 @@ namespace CYVANO.Heartland.DB
                 foreach (dorDeviceSettings dor in doa.DeviceSettings)
                 {
                     if (dor.RecState == DataRecState.Deleted)
+                    {
                         Delete(scope, dor);
+                        continue;
+                    }
 
                     if (dor.xID == 0)
                     {
@@ -207,7 +211,7 @@ namespace CYVANO.Heartland.DB
             }
 
             SmartCommand scUmDetail = new SmartCommand(sqlCmdUmDetail);
-            // The row is keyed by xID; ID is copied into xID after the update.
+            // The row is keyed by xID.
             scUmDetail.SetParamValue("@ID", dor.xID);
             scUmDetail.SetParamValue("@RegisterID", dor.RegisterID);
             scUmDetail.SetParamValue("@DeviceConnected", Convert.ToInt16(dor.DeviceConnected));
@@ -217,7 +221,6 @@ namespace CYVANO.Heartland.DB
                 scope.ExecuteReader(sqlCmdUmDetail), TABLE_NAME))
             {
                 dr.TestConcurrency(false);
-                dor.xID = dor.ID;
             }
             dor.AcceptChanges();
         }
