@@ -65,6 +65,7 @@ namespace CYVANO.RMS.Heartland.Forms
             DataSet ds = new DataSet();
             SqlDataAdapter adap = new SqlDataAdapter(cmd);
             adap.Fill(ds);
+            con.Close();
             // The grid is bound to the whole DataSet, not to a single table within it.
             this.ListGrid.DataSource = ds;
             this.EnableToolBarCommand(frmBaseList.ToolbarCommand.Change);
