@@ -44,8 +44,8 @@ namespace CYVANO.RMS.Heartland.Forms
         }
 
         /// <summary>
-        /// A missing Port or server address returns early and leaves the form open showing the
-        /// message.
+        /// A missing Port or server address closes the form with that message as the transaction's
+        /// error.
         /// </summary>
         private void frmWait_FinishClick()
         {
@@ -53,6 +53,8 @@ namespace CYVANO.RMS.Heartland.Forms
             {
                 if (ValidConfiguration() == false)
                 {
+                    bortran.POS2Info.Errormessage = this.lblDevState.Text;
+                    this.Close();
                     return;
                 }
 
@@ -64,6 +66,8 @@ namespace CYVANO.RMS.Heartland.Forms
                     this.lblDevState.Text = "Please check Server address information.";
                     
                     Application.DoEvents();
+                    bortran.POS2Info.Errormessage = this.lblDevState.Text;
+                    this.Close();
                     return;
                 }
                 // Tokenisation requests use EnableToken; all other transaction types use
