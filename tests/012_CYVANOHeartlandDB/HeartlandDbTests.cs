@@ -92,6 +92,17 @@ namespace Tests.HeartlandDB
             Assert.True(new doDeviceSettings().IsRegisterValid(db.DefaultScope, rows[0].RegisterID));
             Assert.False(new doDeviceSettings().VerifyLicenseNumber(db.DefaultScope, 0));
             Assert.True(new doDeviceSettings().VerifyLicenseNumber(db.DefaultScope, 1));
+
+            // a register whose settings row key differs from its ID keeps that row over later saves
+            Exec(db, "INSERT INTO Register (Number, Description) VALUES (3, N'Side')");
+            dorDeviceSettings side = dao.DeviceSettingsList(db.DefaultScope, null, 0, null)[2];
+            side.ServerAddress = "127.0.0.3";
+            doa.DeviceSettings = new[] { side };
+            dao.Update(db.DefaultScope, doa);
+            dao.Update(db.DefaultScope, doa);
+            side.ServerAddress = "127.0.0.4";
+            dao.Update(db.DefaultScope, doa);
+            Assert.Equal("127.0.0.4", dao.GetServerAddress(db.DefaultScope, side.RegisterID));
         }
 
         [Fact]
