@@ -93,7 +93,7 @@ namespace LanteVex.Forms
                     case "LastUsed":
                         c.Header.Caption = rhNumberSeries.Field.LastUsed;
                         c.CellAppearance.TextHAlign = HAlign.Right;
-                        c.Nullable = Infragistics.Win.UltraWinGrid.Nullable.Nothing;
+                        c.Nullable = Infragistics.Win.UltraWinGrid.Nullable.Disallow;
                         // MaskedText with no mask set here leaves it to the column's default mask
                         // for its data type.
                         c.Style = ColumnStyle.MaskedText;
