@@ -161,6 +161,8 @@ namespace Tests.LanteVexBO
             fresh.ItemLookupCode = "N1";
             fresh.Update();
             Assert.Equal("New item", items.Get("N1", true, borItemViewMode.Base).Description);
+            // A copy starts with a blank code, which must be filled in before it is saved.
+            Assert.Throws<ValidationException>(() => items.Copy(id, borItemEditMode.Full).Update());
         }
 
         [Fact]

@@ -157,6 +157,13 @@ namespace Tests.MisaRen
             Assert.Equal("ada@example.com", Scalar("SELECT Email FROM RRKC_UserEmail"));
             Assert.Equal("5550100", Scalar("SELECT LocalNumber FROM RRKC_UserPhone"));
             Assert.Equal("Shelbyville", Scalar("SELECT City FROM RRKC_UserAddress"));
+
+            // A second store's contacts go under its own user.
+            company.Id = 42;
+            company.ObjUser = new Users { Fname = "Grace", Lname = "Hopper", JobTitle = "Owner", Enabled = true };
+            emails = new ArrayList { new ContactEmailDB { Email = "grace@example.com", DisplayAs = "grace@example.com" } };
+            Assert.True(new InsertOutlookRecords().CreateStoreTables(company, emails, phones, addrs));
+            Assert.Equal(Scalar("SELECT Id FROM RRKC_Users WHERE Fname = 'Grace'"), Scalar("SELECT UserId FROM RRKC_UserEmail WHERE Email = 'grace@example.com'"));
         }
 
         [Fact]
