@@ -183,7 +183,7 @@ namespace CYVANO.User.Rules
 			if(_objMessageNode == null)
 				return strText;
 
-			string strUIElementNode = _strElementXPathExpression + "'" + strText + "']";
+			string strUIElementNode = _strElementXPathExpression + XPathLiteral(strText) + "]";
 			XmlNode objUIElementNode = _objMessageNode.SelectSingleNode(strUIElementNode);
 			if (objUIElementNode != null)
 				return objUIElementNode.InnerText;
