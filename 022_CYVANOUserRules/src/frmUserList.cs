@@ -191,6 +191,7 @@ namespace CYVANO.User.Rules
         //============================================================================================
         protected override bool EditRow(System.Data.DataRow dr)
         {            
+            if (dr == null) return false;
             int intId = (int)dr[cstrPrimaryKeyColName];
             _Session.UserNumber = Convert.ToString(dr["Number"]);
             InitCardForm();
@@ -204,6 +205,7 @@ namespace CYVANO.User.Rules
         //============================================================================================
         protected override bool DelRow(System.Data.DataRow dr)
         {
+            if (dr == null) return false;
             int intId = (int)dr[cstrPrimaryKeyColName];
             _Session.UserNumber = Convert.ToString(dr["Number"]);
             InitCardForm();
@@ -219,6 +221,7 @@ namespace CYVANO.User.Rules
         //============================================================================================
         protected override bool CopyRow(System.Data.DataRow dr)
         {
+            if (dr == null) return false;
             int intId = (int)dr[cstrPrimaryKeyColName];
             InitCardForm();
             _Session.UserNumber = Convert.ToString(dr["Number"]);
@@ -284,8 +287,9 @@ namespace CYVANO.User.Rules
         //============================================================================================
         private DataRow GetCurrentDataRow()
         {
+            if (this._listGrid.ActiveRow == null) return null;
             DataRowView drv = this._listGrid.ActiveRow.ListObject as System.Data.DataRowView;
-            return drv.Row;
+            return drv == null ? null : drv.Row;
         }
         //============================================================================================
         private bool DeleteUser(int intId)
