@@ -243,6 +243,7 @@ namespace CYVANO.User.Rules
 					if (_Session.LoggedUserId==0)
 					{
 						_Session.UIResult=1;
+						myConnection.Close();
 						return true;
 					}
 					else
@@ -323,6 +324,7 @@ namespace CYVANO.User.Rules
 					if (intID == _Session.LoggedUserId)
 					{
 						_Session.Message.Response(_Session.Translate.TranslateString("You can not delete yourself if you are currently logged in."));
+						myConnection.Close();
 						return false;
 					}
 					else
@@ -334,6 +336,7 @@ namespace CYVANO.User.Rules
 							if (intTotalAdmin == 1)
 							{
 								_Session.Message.Response(_Session.Translate.TranslateString("This is the last user with Administrator rights. You cannot change Privileges or Inactive this user since the system requires at least one user with Administrator rights."));
+								myConnection.Close();
 								return false;
 							}
 						}							
@@ -558,6 +561,7 @@ namespace CYVANO.User.Rules
 			if (objReader.HasRows == false)
 			{
 				objReader.Close();
+				myConnection.Close();
 				return false;
 			}
 
