@@ -71,6 +71,13 @@ namespace Tests.UserRules
 
             Assert.True(Save(new Ui(), "1", "Ann", "pw", 1));
             Assert.Null(m.Login("", ""));
+
+            ui.Run(() => { m.Build(cs + ";Max Pool Size=2;Connect Timeout=3", 0); return true; });
+            for (int i = 0; i < 3; i++)   // a refused logon gives its connection back
+            {
+                Assert.Null(m.Login("", ""));
+                Assert.Null(m.Login("2", "pw"));
+            }
         }
 
         [Fact]
