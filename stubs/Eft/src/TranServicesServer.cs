@@ -1,5 +1,5 @@
 // Stand-in for the TransactionServices payment terminal on 127.0.0.1: reads one framed request
-// (STX, "OP|ID:id|amount[|reference][|amount]", ETX, LRC) as 008 BuildMessage makes it and answers
+// (STX, "OP|ID:id|amount[|reference][|tip]", ETX, LRC) as 008 BuildMessage makes it and answers
 // "OP|code" framed the same way; after code 00 comes the transaction as XML, with the fields that
 // 008 MdbTranServicesSaleTransaction reads. The card is the one given to the constructor, as if
 // presented at the terminal. SALE, PREAUTH, RETURN and FORCE are approved or declined (code 05) by

@@ -37,7 +37,7 @@ namespace EftStandIns
             var r = new string[31];
             for (int i = 0; i < r.Length; i++) r[i] = "";
             decimal amount;
-            if (f.Length < 28 || f[0] != "T" || !decimal.TryParse(f[10], NumberStyles.Number, CultureInfo.CurrentCulture, out amount))
+            if (f.Length < 28 || f[0] != "T" || !decimal.TryParse(f[10], NumberStyles.Number, CultureInfo.InvariantCulture, out amount))
             {
                 r[0] = "-1"; r[17] = "Invalid record";
                 return string.Join(",", r) + "\r\n";
