@@ -5,9 +5,8 @@ namespace DRADETO.Welvodor.Common
 		Desktop,
 		Client,
 		Server,
-		// Other names callers use: Dekstop and Database are the desktop context (direct database
+		// Other names callers use: Database is the desktop context (direct database
 		// access), Distribution a client one, Retail the retail server (service) context.
-		Dekstop = Desktop,
 		Database = Desktop,
 		Distribution = Client,
 		Retail = Server

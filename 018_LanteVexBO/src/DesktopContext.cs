@@ -52,7 +52,7 @@ namespace LanteVex.BO
             throw new Exception(ResAppText.Text("ERR_DATA_INVALID"));
          }
 
-         this._descriptor = new ContextDescriptor(version, "RMS", ContextTypeEnum.Dekstop, null);
+         this._descriptor = new ContextDescriptor(version, "RMS", ContextTypeEnum.Desktop, null);
 
          //dictionary + table
          this._lookup = new DictionaryManager(this);
