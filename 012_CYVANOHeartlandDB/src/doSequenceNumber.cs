@@ -65,7 +65,7 @@ namespace CYVANO.Heartland.DB
         /// </summary>
         /// <param name="scope"> the SqlDatabaseScope object</param>
         /// <param name="trans"></param>
-        public static string GetUniuqeId(ISqlDatabaseScope scope, int terminalNumber, Transaction trans)
+        public static string GetUniqueId(ISqlDatabaseScope scope, int terminalNumber, Transaction trans)
         {
             const string sql =
                 "SELECT TerminalID , MajorNumber , MinorNumber,TerminalNum " +

@@ -136,7 +136,7 @@ namespace CYVANO.RMS.Heartland.Forms
                 return posDecoder.SerializeObject(tran);
             }
 
-            tran.InvoiceNo = doSequenceNumber.GetUniuqeId(scope, _RegisterID, tran);
+            tran.InvoiceNo = doSequenceNumber.GetUniqueId(scope, _RegisterID, tran);
 
             string request, response;
             if (!Send(ctx, tran, false, out request, out response))
