@@ -113,7 +113,7 @@ namespace CYVANO.Eft
                 case EftProcessorType.Mexico:
                     return new Mexico.MexicoDescriptor();
                 case EftProcessorType.Cayan:
-                    return new Cayan.CayanDescriptior();
+                    return new Cayan.CayanDescriptor();
                 case EftProcessorType.TranServices:
                     return new TransactionServices.TranServicesDescriptor();
                 case EftProcessorType.Heartland:

@@ -5,7 +5,7 @@ namespace CYVANO.Eft.Cayan
     /// <summary>
     /// Describes the Cayan processor to the host: identity and supported operations.
     /// </summary>
-    internal class CayanDescriptior : EftProcessorDescriptor
+    internal class CayanDescriptor : EftProcessorDescriptor
     {
         public override string Id
         {

@@ -23,7 +23,7 @@ namespace CYVANO.Eft.Cayan
 
         public EftProcessorDescriptor GetDescriptor()
         {
-            return new CayanDescriptior();
+            return new CayanDescriptor();
         }
 
         public EftRequest CreateRequest()
