@@ -165,7 +165,7 @@ namespace CYVANO.RMS.Heartland.Forms
         #region Data Loading
 
 
-        private void GetRRSessionVaribales()
+        private void GetRRSessionVariables()
         {
             string _prgname = "";
             int _index;
@@ -296,7 +296,7 @@ namespace CYVANO.RMS.Heartland.Forms
             foreach (Infragistics.Win.UltraWinGrid.UltraGridRow _ugr in grdSession.Grid.Rows)
             {
                 // The grid row index plus 1 is the registry value name, matching the slots 1 to 11
-                // read in GetRRSessionVaribales. Each slot is cleared first, so a row emptied in
+                // read in GetRRSessionVariables. Each slot is cleared first, so a row emptied in
                 // the grid is stored as empty.
                 CommonHelper.SetValueAndData("SOFTWARE\\Retail Realm\\Session Variables", Convert.ToString(_ugr.Index + 1), "");
                 if (Convert.ToString(_ugr.GetCellValue("Program")).Trim().Length != 0)

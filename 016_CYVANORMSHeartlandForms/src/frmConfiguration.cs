@@ -398,7 +398,7 @@ namespace CYVANO.RMS.Heartland.Forms
             try
             {
                 this.BO.Load();
-                this.GetRRSessionVaribales();
+                this.GetRRSessionVariables();
                 // Saving tokens can be edited only when tokenisation is enabled in the loaded
                 // settings.
                 this.chkSaveToken1.Enabled = false;
