@@ -415,7 +415,7 @@ namespace DRADETO.Welvodor.Manager
                     // Administrators check the database with Admin access and everyone else with
                     // ReadWrite. The check runs after all modules are added, so their database
                     // admin parts are included.
-                    DatabaseManager.Check( dbCtx, APP.Context.Access.IsAdmin ? DatabaseAcess.Admin : DatabaseAcess.ReadWrite, admin, APP.CoreNumber );
+                    DatabaseManager.Check( dbCtx, APP.Context.Access.IsAdmin ? DatabaseAccess.Admin : DatabaseAccess.ReadWrite, admin, APP.CoreNumber );
                     ModuleDatabaseAdmin.Apply( admin, APP.FoundModules );
                 }
             }

@@ -62,7 +62,7 @@ namespace Tests.Admin
                 Ui.Click(f, "cmdCancel");
             });
             bool ok = false;
-            ui.Run(() => ok = DatabaseManager.Check(ctx, DatabaseAcess.Admin, new DatabaseAdminBase[] { heartland }, Core));
+            ui.Run(() => ok = DatabaseManager.Check(ctx, DatabaseAccess.Admin, new DatabaseAdminBase[] { heartland }, Core));
 
             Assert.True(ok);
             Assert.Equal(new[] { missing, "Are you sure you wish to run this operation?  The operation cannot be reversed", "The operation is successful" }, ui.Messages);
@@ -107,7 +107,7 @@ namespace Tests.Admin
         {
             Context ctx = NewDatabase("AdmUser");
             var ui = new Ui { Answer = DialogResult.Cancel };
-            Assert.Throws<CancelException>(() => ui.Run(() => DatabaseManager.Check(ctx, DatabaseAcess.ReadWrite, new DatabaseAdminBase[] { Heartland() }, Core)));
+            Assert.Throws<CancelException>(() => ui.Run(() => DatabaseManager.Check(ctx, DatabaseAccess.ReadWrite, new DatabaseAdminBase[] { Heartland() }, Core)));
             Assert.Single(ui.Messages);
             // Without administration rights a missing module is only reported at start-up (mode 0: not even that).
             Assert.True(DatabaseManager.Check(ctx, 0, new DatabaseAdminBase[] { Heartland() }, Core));
