@@ -32,7 +32,7 @@ namespace CYVANO.Eft.Shift4
         MdbP2PE p2PE;
         MdbBinManagement binManagement;
         MdbIYC iYC;
-        MdbIYCResonText iYCReasonText;
+        MdbIYCReasonText iYCReasonText;
         MdbDBA dBA;
         MdbEMVReceipt eMVReceipt;
         MdbMerchantReceipt merchantReceipt;
@@ -63,7 +63,7 @@ namespace CYVANO.Eft.Shift4
         public MdbP2PE P2PE { get { return p2PE; } set { p2PE = value; } }
         public MdbBinManagement BinManagement { get { return binManagement; } set { binManagement = value; } }
         public MdbIYC IYC { get { return iYC; } set { iYC = value; } }
-        public MdbIYCResonText IYCReasonText { get { return iYCReasonText; } set { iYCReasonText = value; } }
+        public MdbIYCReasonText IYCReasonText { get { return iYCReasonText; } set { iYCReasonText = value; } }
         public MdbDBA DBA { get { return dBA; } set { dBA = value; } }
         public MdbEMVReceipt EMVReceipt { get { return eMVReceipt; } set { eMVReceipt = value; } }
         public MdbMerchantReceipt MerchantReceipt { get { return merchantReceipt; } set { merchantReceipt = value; } }
@@ -92,7 +92,7 @@ namespace CYVANO.Eft.Shift4
             P2PE = new MdbP2PE();
             BinManagement = new MdbBinManagement();
             IYC = new MdbIYC();
-            IYCReasonText = new MdbIYCResonText();
+            IYCReasonText = new MdbIYCReasonText();
             DBA = new MdbDBA();
             EMVReceipt = new MdbEMVReceipt();
             MerchantReceipt = new MdbMerchantReceipt();
@@ -221,7 +221,7 @@ namespace CYVANO.Eft.Shift4
                                 eftMsg.IYC = MdbIYC.UnPack(data_block,responce,source);
                                 break;
                             case "026":
-                                eftMsg.IYCReasonText = MdbIYCResonText.UnPack(data_block,responce,source);
+                                eftMsg.IYCReasonText = MdbIYCReasonText.UnPack(data_block,responce,source);
                                 break;
                             case "012":
                                 eftMsg.DBA = MdbDBA.UnPack(data_block,responce,source);

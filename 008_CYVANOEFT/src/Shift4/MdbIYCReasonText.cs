@@ -7,7 +7,7 @@ namespace CYVANO.Eft.Shift4
     /// <summary>
     /// Gift card reason text. Everything after the three-character code is text.
     /// </summary>
-    internal class MdbIYCResonText : MessageDataBlock
+    internal class MdbIYCReasonText : MessageDataBlock
     {
         #region Structure Code
 
@@ -54,20 +54,20 @@ namespace CYVANO.Eft.Shift4
         /// <summary>
         /// Data shorter than 3 throws and becomes a warning. Exactly 3 gives an empty reason.
         /// </summary>
-        public static MdbIYCResonText UnPack(string data, EftResponce responce, string source)
+        public static MdbIYCReasonText UnPack(string data, EftResponce responce, string source)
         {
-            MdbIYCResonText mdbIYCResonText = new MdbIYCResonText();
+            MdbIYCReasonText mdbIYCReasonText = new MdbIYCReasonText();
 
             try
             {
-                mdbIYCResonText.IYCReasonText = data.Substring(3).Replace("\r\n", "");
+                mdbIYCReasonText.IYCReasonText = data.Substring(3).Replace("\r\n", "");
             }
             catch (Exception e)
             {
                 responce.Errors.AddWarning(e.Message, data, source, "IYC ReasonText");
             }
 
-            return mdbIYCResonText;
+            return mdbIYCReasonText;
         }
     }
 }
