@@ -34,7 +34,7 @@ namespace CYVANO.User.Rules
         /// <summary>
         /// Only these flags, IsLoadID, args and TabelsCreated belong to an instance.
         /// </summary>
-        private bool m_flagIsSessionInitalized;
+        private bool m_flagIsSessionInitialized;
         private bool m_flagConnection;
         private bool m_flagFromPOS;
         public bool IsLoadID;
@@ -84,7 +84,7 @@ namespace CYVANO.User.Rules
 
         public bool FlagIsInitialized
         {
-            get { return m_flagIsSessionInitalized; }
+            get { return m_flagIsSessionInitialized; }
         }
         
         public NetCommands NetCommands
@@ -107,7 +107,7 @@ namespace CYVANO.User.Rules
                 return false;
             }
   
-            m_flagIsSessionInitalized = true;
+            m_flagIsSessionInitialized = true;
 
             return true;
         }
