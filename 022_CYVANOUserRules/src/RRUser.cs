@@ -26,7 +26,7 @@ namespace CYVANO.User.Rules
             DataSet objOldDS = new DataSet();
             int AdminRoleCount = 0;
             DataSet objRMSReferences;
-            bool TabelsCreated = false;
+            bool TablesCreated = false;
             bool blntRMSUserlTable = false;
             bool blntNewRoleTable = false;
             DataSet dsNewRolePriviliges = new DataSet();
@@ -50,21 +50,21 @@ namespace CYVANO.User.Rules
                     _Session.Command.CreateUserTable(sqlConn, trns);
                 }               
 
-                // TabelsCreated is set only when the Privileges or Inactive column had to be
+                // TablesCreated is set only when the Privileges or Inactive column had to be
                 // added, not when a table is created. So the value-4 update runs just on that
                 // upgrade.
                 if (!_Session.Configuration.IsColumnExists(sqlConn, "Privileges", ProgReference.strTbl_RR_User, trns))
                 {
                     _Session.Command.AlterRRUser_Privileges(sqlConn, trns);
 
-                    TabelsCreated = true;
+                    TablesCreated = true;
                 }
 
                 if (!_Session.Configuration.IsColumnExists(sqlConn, "Inactive", ProgReference.strTbl_RR_User, trns))
                 {
                     _Session.Command.AlterRRUser_Inactive(sqlConn, trns);
 
-                    TabelsCreated = true;
+                    TablesCreated = true;
                 }
 
                 if (!_Session.Configuration.CheckSingleTable(sqlConn, ProgReference.strTbl_NewRole, trns))
@@ -95,7 +95,7 @@ namespace CYVANO.User.Rules
                     blntNewRoleTable = true;
                 }
 
-                if (TabelsCreated == true)
+                if (TablesCreated == true)
                 {
                      
                     if (blntRMSUserlTable == true)

@@ -32,7 +32,7 @@ namespace CYVANO.User.Rules
 
     
         /// <summary>
-        /// Only these flags, IsLoadID, args and TabelsCreated belong to an instance.
+        /// Only these flags, IsLoadID, args and TablesCreated belong to an instance.
         /// </summary>
         private bool m_flagIsSessionInitialized;
         private bool m_flagConnection;
@@ -228,7 +228,7 @@ namespace CYVANO.User.Rules
             get { return intProductNo; }
         }
 
-        public bool TabelsCreated; 
+        public bool TablesCreated; 
 
         public bool Copy
         {
