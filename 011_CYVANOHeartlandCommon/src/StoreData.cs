@@ -1,6 +1,5 @@
 namespace CYVANO.Heartland.Common
 {
-//DEV-19964
     public static class StoreData
     {
         /// <summary>

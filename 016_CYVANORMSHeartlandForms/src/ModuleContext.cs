@@ -296,19 +296,15 @@ namespace CYVANO.RMS.Heartland.Forms
 
 
 
-    //CT1936 Token
     public void ShowTokenList()
     {    
       this._lookup.TokenList(base.LookupRule , null);
     }
 
-    //CT1269 Receipt Reprint
-    //CT2421 BR-019 Start
     //See frmReceiptReprint.cs file for actual call to BasicReprint
     public void ShowReceiptReprint(string oposName)
     {
       borReceiptReprintBase bor = _lookup.ReceiptReprint(base.LookupRule, null);
     }
-    //CT2421 BR-019 Stop
   }
 }
