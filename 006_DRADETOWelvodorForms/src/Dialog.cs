@@ -15,17 +15,17 @@ namespace DRADETO.Welvodor.Forms
     {
         public static void HandleError(Exception ex)
         {
-            Dialog.HandleError((object)null, ex, (string)null);
+            Dialog.HandleError(null, ex, null);
         }
 
         public static void HandleError(Exception ex, string title)
         {
-            Dialog.HandleError((object)null, ex, title);
+            Dialog.HandleError(null, ex, title);
         }
 
         public static void HandleError(object caller, Exception ex)
         {
-            Dialog.HandleError(caller, ex, (string)null);
+            Dialog.HandleError(caller, ex, null);
         }
 
         /// <summary>
