@@ -427,16 +427,16 @@ namespace CYVANO.RMS.Heartland.Forms
                 }
                 // The grids work on the lists held by the edit sessions, so grid edits change BOR
                 // and BOCE directly. They reach storage only through Update in cmdOK_Click.
-                this.lstRegister.DataSource = (object)((bocBase<borDCodeEdit, dorDeviceSettings>)this.BOR.Device).List;
-                this.lstCardType.DataSource = (object)((bocBase<borCardEdit, dorCardType>)this.BOCE.CardTypes).List;
+                this.lstRegister.DataSource = ((bocBase<borDCodeEdit, dorDeviceSettings>)this.BOR.Device).List;
+                this.lstCardType.DataSource = ((bocBase<borCardEdit, dorCardType>)this.BOCE.CardTypes).List;
             }
             catch (Exception ex)
             {
-                Dialog.HandleError((object)this, ex);
+                Dialog.HandleError(this, ex);
                 return false;
             }
             // Bound outside the try block, only after loading has succeeded.
-            this.recSource.DataSource = (object)this.BO;
+            this.recSource.DataSource = this.BO;
             // Log export is available only while record logging is on in the loaded settings.
             if (this.BO.RecordLog)
                 this.grpExportLog.Enabled = true;
@@ -491,7 +491,7 @@ namespace CYVANO.RMS.Heartland.Forms
             }
             catch (Exception ex)
             {
-                Dialog.HandleError((object)this, ex);
+                Dialog.HandleError(this, ex);
             }
         }
 
@@ -536,7 +536,7 @@ namespace CYVANO.RMS.Heartland.Forms
             // The message, buttons and icon are passed in the same order as ShowMessageBox's
             // parameters. Their types have to match its signature, or the dynamic invoke fails at
             // run time.
-            Dispatcher.CurrentDispatcher.Invoke(DispatcherPriority.Normal, (Delegate)new ShowMessageBoxDelegate(this.ShowMessageBox), (object)message, (object)button, (object)image);
+            Dispatcher.CurrentDispatcher.Invoke(DispatcherPriority.Normal, new ShowMessageBoxDelegate(this.ShowMessageBox), message, button, image);
         }
 
         private void btnReload_Click(object sender, EventArgs e)
