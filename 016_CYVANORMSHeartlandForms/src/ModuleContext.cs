@@ -56,7 +56,7 @@ namespace CYVANO.RMS.Heartland.Forms
 
       // Without a core module, or when the host descriptor is not number 1, a fault is recorded
       // here; Validate then returns false straight away.
-      if (manager.CoreNumber == 0 || manager.Context.Descriptor.Number != 1) // CT2845 Heartland Context Menu Error
+      if (manager.CoreNumber == 0 || manager.Context.Descriptor.Number != 1)
         base.Fault = ModuleContextFault.GetCoreFault();
     }
 
