@@ -51,13 +51,13 @@ namespace DRADETO.Welvodor.Forms
             // restoring.
             if ((f.StartPosition == FormStartPosition.WindowsDefaultLocation) || (f.FormBorderStyle == FormBorderStyle.Sizable) || (f.FormBorderStyle == FormBorderStyle.SizableToolWindow))
             {
-                SettingsKey key2 = ini.Settings[key];
-                if (key2 != null)
+                SettingsKey settings = ini.Settings[key];
+                if (settings != null)
                 {
-                    bool flag = false;
+                    bool centre = false;
                     if (f.StartPosition == FormStartPosition.WindowsDefaultLocation)
                     {
-                        Point point = key2.GetPoint("Location", new Point(-1, -1));
+                        Point point = settings.GetPoint("Location", new Point(-1, -1));
                         // A stored location is used only when both coordinates are positive; the
                         // (-1, -1) default or an off-screen edge leaves centring to run.
                         if ((point.X > 0) && (point.Y > 0))
@@ -67,26 +67,25 @@ namespace DRADETO.Welvodor.Forms
                         }
                         else
                         {
-                            flag = true;
+                            centre = true;
                         }
                     }
                     if ((f.FormBorderStyle == FormBorderStyle.Sizable) || (f.FormBorderStyle == FormBorderStyle.SizableToolWindow))
                     {
-                        Size size = key2.GetSize("Size", f.Size);
+                        Size size = settings.GetSize("Size", f.Size);
                         // A saved size is applied only when it is at least the maximum size in
                         // both directions.
                         if ((size.Width >= f.MaximumSize.Width) && (size.Height >= f.MaximumSize.Height))
                         {
                             f.Size = size;
-                            flag = f.StartPosition == FormStartPosition.CenterParent;
+                            centre = f.StartPosition == FormStartPosition.CenterParent;
                         }
                     }
                     // Centres on the owner, e.g. owner 800 wide and form 400 wide moves X 200
                     // right; a form not smaller than the owner keeps the owner's edge.
-                    if (flag && (f.Owner != null))
+                    if (centre && (f.Owner != null))
                     {
-                        Point location = f.Owner.Location;
-                        Point point = new Point(location.X, f.Owner.Location.Y);
+                        Point point = f.Owner.Location;
                         if (f.Size.Width < f.Owner.Size.Width)
                         {
                             point.X += (f.Owner.Size.Width - f.Size.Width) / 2;
@@ -99,8 +98,7 @@ namespace DRADETO.Welvodor.Forms
                     }
                     if (f.IsMdiContainer)
                     {
-                        bool flag2 = key2.GetSetting("Maximised", false);
-                        if (flag2)
+                        if (settings.GetSetting("Maximised", false))
                         {
                             f.WindowState = FormWindowState.Maximized;
                         }
@@ -123,8 +121,8 @@ namespace DRADETO.Welvodor.Forms
             {
                 return;
             }
-            SettingsKey key2 = ini.Settings[key];
-            if (key2 != null)
+            SettingsKey settings = ini.Settings[key];
+            if (settings != null)
             {
                 // Minimized windows store nothing, so the last normal placement survives.
                 switch (f.WindowState)
@@ -135,17 +133,17 @@ namespace DRADETO.Welvodor.Forms
                     case FormWindowState.Normal:
                         if (f.IsMdiContainer)
                         {
-                            key2.StoreSetting("Maximised", false);
+                            settings.StoreSetting("Maximised", false);
                         }
                         // Location is only saved for windows positioned by the system or by hand,
                         // matching what restore will read back.
                         if ((f.StartPosition == FormStartPosition.WindowsDefaultLocation) || (f.StartPosition == FormStartPosition.Manual))
                         {
-                            key2.StorePoint("Location", f.Location);
+                            settings.StorePoint("Location", f.Location);
                         }
                         if ((f.FormBorderStyle == FormBorderStyle.Sizable) || (f.FormBorderStyle == FormBorderStyle.SizableToolWindow))
                         {
-                            key2.StoreSize("Size", f.Size);
+                            settings.StoreSize("Size", f.Size);
                         }
                         return;
 
@@ -154,7 +152,7 @@ namespace DRADETO.Welvodor.Forms
                         // flag for MDI containers.
                         if (f.IsMdiContainer)
                         {
-                            key2.StoreSetting("Maximised", true);
+                            settings.StoreSetting("Maximised", true);
                         }
                         return;
                 }
