@@ -59,15 +59,15 @@ namespace DRADETO.Welvodor.Forms
             {
                 // Every non-message exception is published by default; only SqlException can opt
                 // out, by severity.
-                bool flag = true;
+                bool publish = true;
                 if (ex is SqlException)
                 {
                     SqlException exception = (SqlException)ex;
                     // SQL Server classes 16 and below are user-correctable errors, so only class
                     // 17 and above, resource or server faults, are published.
-                    flag = exception.Class > 16;
+                    publish = exception.Class > 16;
                 }
-                if (flag)
+                if (publish)
                 {
                     ExceptionHandler.Publish(ex);
                 }
