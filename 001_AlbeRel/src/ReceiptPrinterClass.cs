@@ -115,13 +115,13 @@ namespace AlbeRel
                 {
                     if (PrileRexClassNames.MemberExists(_receiptPrinterObject, "PrinterType"))
                     {
-                        object ir3 = _receiptPrinterType.InvokeMember("PrinterType", BindingFlags.GetProperty,
+                        object printerType = _receiptPrinterType.InvokeMember("PrinterType", BindingFlags.GetProperty,
                             null, _receiptPrinterObject, null);
-                        if (ir3 != null)
+                        if (printerType != null)
                         {
                             // An unboxing cast that needs an exact boxed enum or int match; other
                             // integer widths throw InvalidCastException.
-                            return (PrinterType)ir3; 
+                            return (PrinterType)printerType; 
                         }
                         return PrinterType.Unknown;
                     }
