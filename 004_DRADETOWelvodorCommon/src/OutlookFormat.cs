@@ -22,13 +22,13 @@ namespace DRADETO.Welvodor.Common
             string text = RemoveSpecialChars(value);
             if (string.IsNullOrEmpty(text))
                 return null;
-            string[] list2 = list.Split(new char[] { ';' });
-            if (list2 == null || list2.Length == 0)
+            string[] entries = list.Split(new char[] { ';' });
+            if (entries == null || entries.Length == 0)
                 return null;
-            for (int i = 0; i < list2.Length; i++)
+            for (int i = 0; i < entries.Length; i++)
             {
-                if (string.Compare(RemoveSpecialChars(list2[i]), text, true) == 0)
-                    return list2[i];
+                if (string.Compare(RemoveSpecialChars(entries[i]), text, true) == 0)
+                    return entries[i];
             }
             return null;
         }
