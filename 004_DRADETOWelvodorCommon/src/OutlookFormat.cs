@@ -107,7 +107,7 @@ namespace DRADETO.Welvodor.Common
                 return false;
             string[] list;
             string holder;
-            int i, num;
+            int i, end;
             int j = text.IndexOf(',');
             // A comma at index 0 is ignored, which leaves a leading comma to be dropped by the
             // split below.
@@ -115,8 +115,8 @@ namespace DRADETO.Welvodor.Common
             {// ',' is present, assume that it denotes last name
                 list = text.Substring(0, j).Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
                 i = 0;
-                num = list.Length - 1;
-                if (i <= num)
+                end = list.Length - 1;
+                if (i <= end)
                 {
                     // Title and suffix are resolved before the surname is joined, so "Dr Smith Jr,
                     // John" gives Last "Smith".
@@ -127,17 +127,17 @@ namespace DRADETO.Welvodor.Common
                         i++;
                     }
                 }
-                if (i <= num)
+                if (i <= end)
                 {
-                    holder = OutlookFormat.FindListEntry(list[num], ResAppText.Text("TXT_CONTACT_SUFFIX"));
+                    holder = OutlookFormat.FindListEntry(list[end], ResAppText.Text("TXT_CONTACT_SUFFIX"));
                     if (!string.IsNullOrEmpty(holder))
                     {
                         name.Suffix = holder;
-                        num--;
+                        end--;
                     }
                 }
                 holder = null;
-                for (int k = i; k <= num; k++)
+                for (int k = i; k <= end; k++)
                 {
                     if (holder == null)
                         holder = list[k];
@@ -147,16 +147,16 @@ namespace DRADETO.Welvodor.Common
                 name.Last = holder;
                 // Having more than one token left as the surname, such as "van Dyke", is reported
                 // through the return value.
-                if (num > i)
+                if (end > i)
                     error = true;
                 text = text.Substring(j + 1);
             }
             //Remove ',' from first names as well
             list = text.Split(new char[] { ' ', ',' }, StringSplitOptions.RemoveEmptyEntries);
             i = 0;
-            num = list.Length - 1;
+            end = list.Length - 1;
             // Title and suffix already found before the comma are not searched for again after it.
-            if (i <= num && string.IsNullOrEmpty(name.Title))
+            if (i <= end && string.IsNullOrEmpty(name.Title))
             {
                 holder = OutlookFormat.FindListEntry(list[i], ResAppText.Text("TXT_CONTACT_TITLE"));
                 if (!string.IsNullOrEmpty(holder))
@@ -165,18 +165,18 @@ namespace DRADETO.Welvodor.Common
                     i++;
                 }
             }
-            if (i <= num && string.IsNullOrEmpty(name.Suffix))
+            if (i <= end && string.IsNullOrEmpty(name.Suffix))
             {
-                holder = OutlookFormat.FindListEntry(list[num], ResAppText.Text("TXT_CONTACT_SUFFIX"));
+                holder = OutlookFormat.FindListEntry(list[end], ResAppText.Text("TXT_CONTACT_SUFFIX"));
                 if (!string.IsNullOrEmpty(holder))
                 {
                     name.Suffix = holder;
-                    num--;
+                    end--;
                 }
             }
             if (string.IsNullOrEmpty(name.Last))
             {// first token will denote first name...
-                if (i <= num)
+                if (i <= end)
                 {
                     if (last)
                         name.Last = list[i++];
@@ -185,10 +185,10 @@ namespace DRADETO.Welvodor.Common
                 }
                 // A middle name is taken only when at least two tokens remain, so the last token
                 // always becomes the surname.
-                if (first && i < num)// middle name
+                if (first && i < end)// middle name
                     name.Middle = list[i++];
                 holder = null;
-                for (int k = i; k <= num; k++)
+                for (int k = i; k <= end; k++)
                 {
                     if (holder == null)
                         holder = list[k];
@@ -202,10 +202,10 @@ namespace DRADETO.Welvodor.Common
             }
             else
             {// remaining tokens will denote first and middle name...
-                if (first && i <= num)
+                if (first && i <= end)
                     name.First = list[i++];
                 holder = null;
-                for (int k = i; k <= num; k++)
+                for (int k = i; k <= end; k++)
                 {
                     if (holder == null)
                         holder = list[k];
@@ -217,9 +217,9 @@ namespace DRADETO.Welvodor.Common
                 else
                     name.First = holder;
             }
-            // num and i are compared after the loops have used them, so this flags only cases
+            // end and i are compared after the loops have used them, so this flags only cases
             // where extra tokens were skipped earlier.
-            if (num > i)
+            if (end > i)
                 error = true;
             return error;
         }
