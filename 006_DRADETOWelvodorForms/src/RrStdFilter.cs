@@ -572,10 +572,10 @@ namespace DRADETO.Welvodor.Forms
 			list.Add(new rrFilterSelectionEdit(0, ResAppText.Text("TXT_LIST_ZERO")));
 			try
 			{
-				IListable[] list2 = _context.Context.Dictionary.GetTitles(col.Param);
-				if (list2 != null)
+				IListable[] titles = _context.Context.Dictionary.GetTitles(col.Param);
+				if (titles != null)
 				{
-					foreach (IListable litem in list2)
+					foreach (IListable litem in titles)
 						list.Add(new rrFilterSelectionEdit(litem.ID, litem.Title));
 				}
 			}
