@@ -286,7 +286,7 @@ namespace DRADETO.Welvodor.Common
 					{
 						while (enumerator.MoveNext())
 						{
-							ValueListItem item = (ValueListItem) enumerator.Current;
+							ValueListItem item = enumerator.Current;
 							item.DisplayText = TranslateString(item.DisplayText);
 						}
 					}
