@@ -512,20 +512,20 @@ namespace DRADETO.Welvodor.Forms
             // A move is made only while the active row still holds the caller's current record.
             // Otherwise the active row is just reactivated and its key is returned. Actions 1 to 4
             // mean first, previous, next and last.
-            if (action != 0 && GetDataRowKey(r) == current)
+            if (action != (int)RecNavAction.None && GetDataRowKey(r) == current)
             {
                 switch (action)
                 {
-                    case 1:
+                    case (int)RecNavAction.First:
                         r = g.ActiveRow.GetSibling(SiblingRow.First, true);
                         break;
-                    case 2:
+                    case (int)RecNavAction.Previous:
                         r = g.ActiveRow.GetSibling(SiblingRow.Previous, true);
                         break;
-                    case 3:
+                    case (int)RecNavAction.Next:
                         r = g.ActiveRow.GetSibling(SiblingRow.Next, true);
                         break;
-                    case 4:
+                    case (int)RecNavAction.Last:
                         r = g.ActiveRow.GetSibling(SiblingRow.Last, true);
                         break;
                 }

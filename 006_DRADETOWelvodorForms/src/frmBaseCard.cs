@@ -491,7 +491,7 @@ namespace DRADETO.Welvodor.Forms
 
             // Navigate with action 0 and ID 0 asks the list for its current row. A result of 0
             // means there is none, so nothing opens.
-            ID = _lolist.Navigate(0, 0, _loparam);
+            ID = _lolist.Navigate((int)RecNavAction.None, 0, _loparam);
             if (ID == 0)
                 return false;
             else

@@ -70,20 +70,20 @@ namespace DRADETO.Welvodor.Forms
 
 				// Moves only when the active row still holds current; otherwise the active row is
 				// resynced as is.
-				if ((action != 0) && (GridHelper.GetDataRowKey(row) == current))
+				if ((action != (int)RecNavAction.None) && (GridHelper.GetDataRowKey(row) == current))
 				{
 					switch (action)
 					{
-						case 1:
+						case (int)RecNavAction.First:
 							row	= this.ListGrid.ActiveRow.GetSibling(SiblingRow.First, true);
 							break;
-						case 2:
+						case (int)RecNavAction.Previous:
 							row	= this.ListGrid.ActiveRow.GetSibling(SiblingRow.Previous, true);
 							break;
-						case 3:
+						case (int)RecNavAction.Next:
 							row	= this.ListGrid.ActiveRow.GetSibling(SiblingRow.Next, true);
 							break;
-						case 4:
+						case (int)RecNavAction.Last:
 							row	= this.ListGrid.ActiveRow.GetSibling(SiblingRow.Last, true);
 							break;
 					}
