@@ -406,7 +406,7 @@ namespace DRADETO.Welvodor.DB
 		/// <summary>
 		/// Version key calculated
 		/// </summary>
-		private int VersionKey { get { return ObjectNumber.Create(0, _module.Number, 0, VERSION_KEY); } }
+		private int VersionKey { get { return ObjectNumber.Create(ObjectNumber.APP_SYSTEM, _module.Number, ObjectNumber.TYPE_INI, VERSION_KEY); } }
 		#endregion
 	}
 }
