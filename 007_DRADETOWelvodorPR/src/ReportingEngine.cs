@@ -101,8 +101,8 @@ namespace DRADETO.Welvodor.PR
 
 		private void reportSlot_RenderCompleted(object sender, System.EventArgs e)
 		{
-			PerpetuumSoft.Reporting.Components.IReportSource source_ = sender as PerpetuumSoft.Reporting.Components.IReportSource;
-			using (PerpetuumSoft.Reporting.View.PreviewForm form = new PerpetuumSoft.Reporting.View.PreviewForm(source_))
+			PerpetuumSoft.Reporting.Components.IReportSource source = sender as PerpetuumSoft.Reporting.Components.IReportSource;
+			using (PerpetuumSoft.Reporting.View.PreviewForm form = new PerpetuumSoft.Reporting.View.PreviewForm(source))
 			{
 				form.WindowState = FormWindowState.Maximized;
 				form.ShowDialog(null);
@@ -135,10 +135,10 @@ namespace DRADETO.Welvodor.PR
 					doc.Print();
 				}
 			}
-			catch (System.Exception ex_)
+			catch (System.Exception ex)
 			{
 				this.Clear();
-				throw ex_;
+				throw ex;
 			}
 		}
 
@@ -154,10 +154,10 @@ namespace DRADETO.Welvodor.PR
                 preview.RRRefresh();
                 preview.ShowDialog();
 			}
-			catch (System.Exception ex_)
+			catch (System.Exception ex)
 			{
 				this.Clear();
-				throw ex_;
+				throw ex;
 			}
 		}
 
@@ -183,10 +183,10 @@ namespace DRADETO.Welvodor.PR
 					return this.urlReportSlot.Url;
 				}
 			}
-			catch (System.Exception ex_)
+			catch (System.Exception ex)
 			{
 				this.Clear();
-				throw ex_;
+				throw ex;
 			}
 
 			return null;
@@ -200,10 +200,10 @@ namespace DRADETO.Welvodor.PR
 				PerpetuumSoft.Reporting.Components.ReportSlot slot = this.InitSlot(source);
 				this.pdfExportFlt.Export(slot.RenderDocument(), file, false);
 			}
-			catch (System.Exception ex_)
+			catch (System.Exception ex)
 			{
 				this.Clear();
-				throw ex_;
+				throw ex;
 			}
 		}
 
@@ -219,10 +219,10 @@ namespace DRADETO.Welvodor.PR
 				ms.Flush();
 				ms.Seek(0, SeekOrigin.Begin);
 			}
-			catch (System.Exception ex_)
+			catch (System.Exception ex)
 			{
 				this.Clear();
-				throw ex_;
+				throw ex;
 			}
 		}
 
