@@ -47,7 +47,7 @@ namespace AlbeRel
                 {
                     if (PrileRexClassNames.MemberExists(_cashDrawerObject, "IsOpen"))
                     {
-                        var revVal = _cashDrawerType.InvokeMember(
+                        var retVal = _cashDrawerType.InvokeMember(
                             "IsOpen",
                             BindingFlags.GetProperty,
                             null,
@@ -57,7 +57,7 @@ namespace AlbeRel
 
                         // A null return from COM is treated as false rather than passed to
                         // Convert.
-                        return revVal != null && Convert.ToBoolean(revVal);
+                        return retVal != null && Convert.ToBoolean(retVal);
                     }
 
                     return false;
@@ -75,7 +75,7 @@ namespace AlbeRel
                 {
                     if (PrileRexClassNames.MemberExists(_cashDrawerObject, "OpenTimeoutOccurred"))
                     {
-                        var revVal = _cashDrawerType.InvokeMember(
+                        var retVal = _cashDrawerType.InvokeMember(
                             "OpenTimeoutOccurred",
                             BindingFlags.GetProperty,
                             null,
@@ -83,7 +83,7 @@ namespace AlbeRel
                             null
                         );
 
-                        return revVal != null && Convert.ToBoolean(revVal);
+                        return retVal != null && Convert.ToBoolean(retVal);
                     }
 
                     return false;

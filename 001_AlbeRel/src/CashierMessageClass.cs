@@ -47,7 +47,7 @@ namespace AlbeRel
                 {
                     if (PrileRexClassNames.MemberExists(_cashierMessageobject, "DateRead"))
                     {
-                        var revVal = _cashierMessageType.InvokeMember(
+                        var retVal = _cashierMessageType.InvokeMember(
                             "DateRead",
                             BindingFlags.GetProperty,
                             null,
@@ -55,9 +55,9 @@ namespace AlbeRel
                             null
                         );
 
-                        if (revVal != null)
+                        if (retVal != null)
                         {
-                            return Convert.ToDateTime(revVal);
+                            return Convert.ToDateTime(retVal);
                         }
 
                         return DateTime.MinValue;
@@ -81,7 +81,7 @@ namespace AlbeRel
                 {
                     if (PrileRexClassNames.MemberExists(_cashierMessageobject, "DateSent"))
                     {
-                        var revVal = _cashierMessageType.InvokeMember(
+                        var retVal = _cashierMessageType.InvokeMember(
                             "DateSent",
                             BindingFlags.GetProperty,
                             null,
@@ -89,9 +89,9 @@ namespace AlbeRel
                             null
                         );
 
-                        if (revVal != null)
+                        if (retVal != null)
                         {
-                            return Convert.ToDateTime(revVal);
+                            return Convert.ToDateTime(retVal);
                         }
 
                         return DateTime.MinValue;
@@ -117,7 +117,7 @@ namespace AlbeRel
                 {
                     if (PrileRexClassNames.MemberExists(_cashierMessageobject, "FromCashierID"))
                     {
-                        var revVal = _cashierMessageType.InvokeMember(
+                        var retVal = _cashierMessageType.InvokeMember(
                             "FromCashierID",
                             BindingFlags.GetProperty,
                             null,
@@ -125,11 +125,11 @@ namespace AlbeRel
                             null
                         );
 
-                        if (revVal != null)
+                        if (retVal != null)
                         {
                             // Convert.ToInt64 throws if the COM value is a non-numeric string, and
                             // the throw reaches the caller.
-                            return Convert.ToInt64(revVal);
+                            return Convert.ToInt64(retVal);
                         }
 
                         return -1;
@@ -153,7 +153,7 @@ namespace AlbeRel
                 {
                     if (PrileRexClassNames.MemberExists(_cashierMessageobject, "FromCashierName"))
                     {
-                        var revVal = _cashierMessageType.InvokeMember(
+                        var retVal = _cashierMessageType.InvokeMember(
                             "FromCashierName",
                             BindingFlags.GetProperty,
                             null,
@@ -161,9 +161,9 @@ namespace AlbeRel
                             null
                         );
 
-                        if (revVal != null)
+                        if (retVal != null)
                         {
-                            return Convert.ToString(revVal);
+                            return Convert.ToString(retVal);
                         }
 
                         return string.Empty;
@@ -187,7 +187,7 @@ namespace AlbeRel
                 {
                     if (PrileRexClassNames.MemberExists(_cashierMessageobject, "ID"))
                     {
-                        var revVal = _cashierMessageType.InvokeMember(
+                        var retVal = _cashierMessageType.InvokeMember(
                             "ID",
                             BindingFlags.GetProperty,
                             null,
@@ -195,9 +195,9 @@ namespace AlbeRel
                             null
                         );
 
-                        if (revVal != null)
+                        if (retVal != null)
                         {
-                            return Convert.ToInt64(revVal);
+                            return Convert.ToInt64(retVal);
                         }
 
                         return -1;
@@ -218,7 +218,7 @@ namespace AlbeRel
                 {
                     if (PrileRexClassNames.MemberExists(_cashierMessageobject, "Key"))
                     {
-                        var revVal = _cashierMessageType.InvokeMember(
+                        var retVal = _cashierMessageType.InvokeMember(
                             "Key",
                             BindingFlags.GetProperty,
                             null,
@@ -226,9 +226,9 @@ namespace AlbeRel
                             null
                         );
 
-                        if (revVal != null)
+                        if (retVal != null)
                         {
-                            return Convert.ToString(revVal);
+                            return Convert.ToString(retVal);
                         }
 
                         return string.Empty;
@@ -250,7 +250,7 @@ namespace AlbeRel
                 {
                     if (PrileRexClassNames.MemberExists(_cashierMessageobject, "Text"))
                     {
-                        var revVal = _cashierMessageType.InvokeMember(
+                        var retVal = _cashierMessageType.InvokeMember(
                             "Text",
                             BindingFlags.GetProperty,
                             null,
@@ -258,9 +258,9 @@ namespace AlbeRel
                             null
                         );
 
-                        if (revVal != null)
+                        if (retVal != null)
                         {
-                            return Convert.ToString(revVal);
+                            return Convert.ToString(retVal);
                         }
 
                         return string.Empty;
@@ -281,7 +281,7 @@ namespace AlbeRel
                 {
                     if (PrileRexClassNames.MemberExists(_cashierMessageobject, "Title"))
                     {
-                        var revVal = _cashierMessageType.InvokeMember(
+                        var retVal = _cashierMessageType.InvokeMember(
                             "Title",
                             BindingFlags.GetProperty,
                             null,
@@ -289,9 +289,9 @@ namespace AlbeRel
                             null
                         );
 
-                        if (revVal != null)
+                        if (retVal != null)
                         {
-                            return Convert.ToString(revVal);
+                            return Convert.ToString(retVal);
                         }
 
                         return string.Empty;
@@ -312,7 +312,7 @@ namespace AlbeRel
                 {
                     if (PrileRexClassNames.MemberExists(_cashierMessageobject, "ToCashierID"))
                     {
-                        var revVal = _cashierMessageType.InvokeMember(
+                        var retVal = _cashierMessageType.InvokeMember(
                             "ToCashierID",
                             BindingFlags.GetProperty,
                             null,
@@ -320,9 +320,9 @@ namespace AlbeRel
                             null
                         );
 
-                        if (revVal != null)
+                        if (retVal != null)
                         {
-                            return Convert.ToInt64(revVal);
+                            return Convert.ToInt64(retVal);
                         }
 
                         return -1;
@@ -343,7 +343,7 @@ namespace AlbeRel
                 {
                     if (PrileRexClassNames.MemberExists(_cashierMessageobject, "ToCashierName"))
                     {
-                        var revVal = _cashierMessageType.InvokeMember(
+                        var retVal = _cashierMessageType.InvokeMember(
                             "ToCashierName",
                             BindingFlags.GetProperty,
                             null,
@@ -351,9 +351,9 @@ namespace AlbeRel
                             null
                         );
 
-                        if (revVal != null)
+                        if (retVal != null)
                         {
-                            return Convert.ToString(revVal);
+                            return Convert.ToString(retVal);
                         }
 
                         return string.Empty;
@@ -378,7 +378,7 @@ namespace AlbeRel
                 {
                     if (PrileRexClassNames.MemberExists(_cashierMessageobject, "WasRead"))
                     {
-                        var revVal = _cashierMessageType.InvokeMember(
+                        var retVal = _cashierMessageType.InvokeMember(
                             "WasRead",
                             BindingFlags.GetProperty,
                             null,
@@ -388,7 +388,7 @@ namespace AlbeRel
 
                         // Convert.ToBoolean accepts a bool or numeric value. A string other than
                         // "True" or "False" throws FormatException.
-                        return revVal != null && Convert.ToBoolean(revVal);
+                        return retVal != null && Convert.ToBoolean(retVal);
                     }
 
                     return false;

@@ -126,16 +126,16 @@ namespace AlbeRel
                 {
                     if (PrileRexClassNames.MemberExists(_cashierMessagesObject, "Count"))
                     {
-                        var revVal = _cashierMessagesType.InvokeMember
+                        var retVal = _cashierMessagesType.InvokeMember
                             ("Count",
                             BindingFlags.GetProperty,
                             null,
                             _cashierMessagesObject,
                             null);
 
-                        if (revVal != null)
+                        if (retVal != null)
                         {
-                            return Convert.ToInt64(revVal);
+                            return Convert.ToInt64(retVal);
                         }
 
                         return 0;
@@ -159,7 +159,7 @@ namespace AlbeRel
         {
             if (_cashierMessagesObject != null)
             {
-                var revVal = new List<CashierMessageClass>();
+                var retVal = new List<CashierMessageClass>();
 
                 // GetEnumerator is invoked without a MemberExists check. A missing method throws,
                 // and a non-IEnumerator result fails the cast.
@@ -174,10 +174,10 @@ namespace AlbeRel
 
                 while (enumerator.MoveNext())
                 {
-                    revVal.Add(new CashierMessageClass(enumerator.Current));
+                    retVal.Add(new CashierMessageClass(enumerator.Current));
                 }
 
-                return revVal;
+                return retVal;
             }
             throw new NullReferenceException(PrileRexClassNames.CashierMessagesClass);
         }

@@ -40,16 +40,16 @@ namespace AlbeRel
                 {
                     if (PrileRexClassNames.MemberExists(_ReasonCodesObject, "Count"))
                     {
-                        var revVal = _ReasonCodesType.InvokeMember
+                        var retVal = _ReasonCodesType.InvokeMember
                             ("Count",
                             BindingFlags.GetProperty,
                             null,
                             _ReasonCodesObject,
                             null);
 
-                        if (revVal != null)
+                        if (retVal != null)
                         {
-                            return Convert.ToInt64(revVal);
+                            return Convert.ToInt64(retVal);
                         }
 
                         return 0;

@@ -41,7 +41,7 @@ namespace AlbeRel
                 {
                     if (PrileRexClassNames.MemberExists(_receiptObject, "Description"))
                     {
-                        var revVal = _receiptType.InvokeMember(
+                        var retVal = _receiptType.InvokeMember(
                             "Description",
                             BindingFlags.GetProperty,
                             null,
@@ -49,9 +49,9 @@ namespace AlbeRel
                             null
                         );
 
-                        if (revVal != null)
+                        if (retVal != null)
                         {
-                            return Convert.ToString(revVal);
+                            return Convert.ToString(retVal);
                         }
 
                         return string.Empty;
@@ -73,7 +73,7 @@ namespace AlbeRel
                 {
                     if (PrileRexClassNames.MemberExists(_receiptObject, "Template"))
                     {
-                        var revVal = _receiptType.InvokeMember(
+                        var retVal = _receiptType.InvokeMember(
                             "Template",
                             BindingFlags.GetProperty,
                             null,
@@ -81,9 +81,9 @@ namespace AlbeRel
                             null
                         );
 
-                        if (revVal != null)
+                        if (retVal != null)
                         {
-                            return Convert.ToString(revVal);
+                            return Convert.ToString(retVal);
                         }
 
                         return string.Empty;
@@ -104,7 +104,7 @@ namespace AlbeRel
                 {
                     if (PrileRexClassNames.MemberExists(_receiptObject, "Title"))
                     {
-                        var revVal = _receiptType.InvokeMember(
+                        var retVal = _receiptType.InvokeMember(
                             "Title",
                             BindingFlags.GetProperty,
                             null,
@@ -112,9 +112,9 @@ namespace AlbeRel
                             null
                         );
 
-                        if (revVal != null)
+                        if (retVal != null)
                         {
-                            return Convert.ToString(revVal);
+                            return Convert.ToString(retVal);
                         }
 
                         return string.Empty;

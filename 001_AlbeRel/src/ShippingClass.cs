@@ -81,7 +81,7 @@ namespace AlbeRel
                 {
                     if (PrileRexClassNames.MemberExists(_shippingObject, "Charge"))
                     {
-                        var revVal = _shippingType.InvokeMember(
+                        var retVal = _shippingType.InvokeMember(
                             "Charge",
                             BindingFlags.GetProperty,
                             null,
@@ -91,9 +91,9 @@ namespace AlbeRel
 
                         // Convert.ToDecimal throws on a non-numeric value rather than falling back
                         // to 0.
-                        if (revVal != null)
+                        if (retVal != null)
                         {
-                            return Convert.ToDecimal(revVal);
+                            return Convert.ToDecimal(retVal);
                         }
 
                         return 0;
@@ -114,7 +114,7 @@ namespace AlbeRel
                 {
                     if (PrileRexClassNames.MemberExists(_shippingObject, "ChargeOnOrder"))
                     {
-                        var revVal = _shippingType.InvokeMember(
+                        var retVal = _shippingType.InvokeMember(
                             "ChargeOnOrder",
                             BindingFlags.GetProperty,
                             null,
@@ -122,9 +122,9 @@ namespace AlbeRel
                             null
                         );
 
-                        if (revVal != null)
+                        if (retVal != null)
                         {
-                            return Convert.ToDecimal(revVal);
+                            return Convert.ToDecimal(retVal);
                         }
 
                         return 0;
@@ -145,7 +145,7 @@ namespace AlbeRel
                 {
                     if (PrileRexClassNames.MemberExists(_shippingObject, "ChargeOverride"))
                     {
-                        var revVal = _shippingType.InvokeMember(
+                        var retVal = _shippingType.InvokeMember(
                             "ChargeOverride",
                             BindingFlags.GetProperty,
                             null,
@@ -154,7 +154,7 @@ namespace AlbeRel
                         );
 
                         // Null and a missing member both read as false.
-                        return revVal != null && Convert.ToBoolean(revVal);
+                        return retVal != null && Convert.ToBoolean(retVal);
                     }
 
                     return false;
@@ -172,7 +172,7 @@ namespace AlbeRel
                 {
                     if (PrileRexClassNames.MemberExists(_shippingObject, "ChargePrevious"))
                     {
-                        var revVal = _shippingType.InvokeMember(
+                        var retVal = _shippingType.InvokeMember(
                             "ChargePrevious",
                             BindingFlags.GetProperty,
                             null,
@@ -180,9 +180,9 @@ namespace AlbeRel
                             null
                         );
 
-                        if (revVal != null)
+                        if (retVal != null)
                         {
-                            return Convert.ToDecimal(revVal);
+                            return Convert.ToDecimal(retVal);
                         }
 
                         return 0;
@@ -203,7 +203,7 @@ namespace AlbeRel
                 {
                     if (PrileRexClassNames.MemberExists(_shippingObject, "ChargePurchased"))
                     {
-                        var revVal = _shippingType.InvokeMember(
+                        var retVal = _shippingType.InvokeMember(
                             "ChargePurchased",
                             BindingFlags.GetProperty,
                             null,
@@ -211,9 +211,9 @@ namespace AlbeRel
                             null
                         );
 
-                        if (revVal != null)
+                        if (retVal != null)
                         {
-                            return Convert.ToDecimal(revVal);
+                            return Convert.ToDecimal(retVal);
                         }
 
                         return 0;
@@ -234,7 +234,7 @@ namespace AlbeRel
                 {
                     if (PrileRexClassNames.MemberExists(_shippingObject, "Notes"))
                     {
-                        var revVal = _shippingType.InvokeMember(
+                        var retVal = _shippingType.InvokeMember(
                             "Notes",
                             BindingFlags.GetProperty,
                             null,
@@ -242,9 +242,9 @@ namespace AlbeRel
                             null
                         );
 
-                        if (revVal != null)
+                        if (retVal != null)
                         {
-                            return Convert.ToString(revVal);
+                            return Convert.ToString(retVal);
                         }
 
                         return string.Empty;
@@ -266,7 +266,7 @@ namespace AlbeRel
                 {
                     if (PrileRexClassNames.MemberExists(_shippingObject, "TrackingNumber"))
                     {
-                        var revVal = _shippingType.InvokeMember(
+                        var retVal = _shippingType.InvokeMember(
                             "TrackingNumber",
                             BindingFlags.GetProperty,
                             null,
@@ -274,9 +274,9 @@ namespace AlbeRel
                             null
                         );
 
-                        if (revVal != null)
+                        if (retVal != null)
                         {
-                            return Convert.ToString(revVal);
+                            return Convert.ToString(retVal);
                         }
 
                         return string.Empty;

@@ -46,7 +46,7 @@ namespace AlbeRel
                 {
                     if (PrileRexClassNames.MemberExists(_tenderTotalobject, "CloseAmountEntered"))
                     {
-                        var revVal = _tenderTotalType.InvokeMember
+                        var retVal = _tenderTotalType.InvokeMember
                             (
                             "CloseAmountEntered",
                             BindingFlags.GetProperty,
@@ -56,7 +56,7 @@ namespace AlbeRel
                             );
 
                         // Null and a missing member both read as false.
-                        return revVal != null && Convert.ToBoolean(revVal);
+                        return retVal != null && Convert.ToBoolean(retVal);
                     }
 
                     return false;
@@ -74,7 +74,7 @@ namespace AlbeRel
                 {
                     if (PrileRexClassNames.MemberExists(_tenderTotalobject, "CloseForeign"))
                     {
-                        var revVal = _tenderTotalType.InvokeMember
+                        var retVal = _tenderTotalType.InvokeMember
                             ("CloseForeign",
                             BindingFlags.GetProperty,
                             null,
@@ -83,9 +83,9 @@ namespace AlbeRel
 
                         // Convert.ToDecimal throws on a non-numeric value. Only null falls back to
                         // 0.
-                        if (revVal != null)
+                        if (retVal != null)
                         {
-                            return Convert.ToDecimal(revVal);
+                            return Convert.ToDecimal(retVal);
                         }
 
                         return 0;
@@ -106,16 +106,16 @@ namespace AlbeRel
                 {
                     if (PrileRexClassNames.MemberExists(_tenderTotalobject, "Key"))
                     {
-                        var revVal = _tenderTotalType.InvokeMember(
+                        var retVal = _tenderTotalType.InvokeMember(
                             "Key",
                             BindingFlags.GetProperty,
                             null,
                             _tenderTotalobject,
                             null
                         );
-                        if (revVal != null)
+                        if (retVal != null)
                         {
-                            return Convert.ToString(revVal);
+                            return Convert.ToString(retVal);
                         }
 
                         return string.Empty;
@@ -136,7 +136,7 @@ namespace AlbeRel
                 {
                     if (PrileRexClassNames.MemberExists(_tenderTotalobject, "OpenAmountEntered"))
                     {
-                        var revVal = _tenderTotalType.InvokeMember
+                        var retVal = _tenderTotalType.InvokeMember
                             (
                             "OpenAmountEntered",
                             BindingFlags.GetProperty,
@@ -145,7 +145,7 @@ namespace AlbeRel
                             null
                             );
 
-                        return revVal != null && Convert.ToBoolean(revVal);
+                        return retVal != null && Convert.ToBoolean(retVal);
                     }
 
                     return false;
@@ -163,7 +163,7 @@ namespace AlbeRel
                 {
                     if (PrileRexClassNames.MemberExists(_tenderTotalobject, "OpenForeign"))
                     {
-                        var revVal = _tenderTotalType.InvokeMember(
+                        var retVal = _tenderTotalType.InvokeMember(
                             "OpenForeign",
                             BindingFlags.GetProperty,
                             null,
@@ -171,9 +171,9 @@ namespace AlbeRel
                             null
                         );
 
-                        if (revVal != null)
+                        if (retVal != null)
                         {
-                            return Convert.ToDecimal(revVal);
+                            return Convert.ToDecimal(retVal);
                         }
 
                         return 0;

@@ -143,7 +143,7 @@ namespace AlbeRel
         {
             if (_tenderTotalsObject != null)
             {
-                var revVal = new List<TenderTotalClass>();
+                var retVal = new List<TenderTotalClass>();
                 // The returned object must implement IEnumerator, or the cast throws
                 // InvalidCastException.
                 IEnumerator enumerator =
@@ -158,10 +158,10 @@ namespace AlbeRel
 
                 while (enumerator.MoveNext())
                 {
-                    revVal.Add(new TenderTotalClass(enumerator.Current));
+                    retVal.Add(new TenderTotalClass(enumerator.Current));
                 }
 
-                return revVal;
+                return retVal;
             }
             throw new NullReferenceException(PrileRexClassNames.TenderTotalsClass);
         }
