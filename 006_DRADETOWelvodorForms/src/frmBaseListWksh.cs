@@ -58,7 +58,7 @@ namespace DRADETO.Welvodor.Forms
 
         #region Events
 
-        private StatusChangeEventHandler h;
+        private StatusChangeEventHandler statusChanged;
         public event StatusChangeEventHandler StatusChanged
         {
             add
@@ -67,28 +67,28 @@ namespace DRADETO.Welvodor.Forms
                 // store it only if the field still holds that snapshot. If another thread changed
                 // the field in between, CompareExchange returns the newer value and the loop tries
                 // again with it.
-                StatusChangeEventHandler d;
-                StatusChangeEventHandler d2 = this.h;
+                StatusChangeEventHandler snapshot;
+                StatusChangeEventHandler latest = this.statusChanged;
                 do
                 {
-                    d = d2;
-                    d2 = System.Threading.Interlocked.CompareExchange<StatusChangeEventHandler>(
-                        ref this.h, (StatusChangeEventHandler)Delegate.Combine(d, value), d2);
-                } while (d2 != d);
+                    snapshot = latest;
+                    latest = System.Threading.Interlocked.CompareExchange<StatusChangeEventHandler>(
+                        ref this.statusChanged, (StatusChangeEventHandler)Delegate.Combine(snapshot, value), latest);
+                } while (latest != snapshot);
             }
             remove
             {
                 // Lock-free remove, with the same compare-and-retry loop as add. Delegate.Remove
                 // returns null when the last handler goes, which sends NotifyStatus to its
                 // status-bar branch.
-                StatusChangeEventHandler d;
-                StatusChangeEventHandler d2 = this.h;
+                StatusChangeEventHandler snapshot;
+                StatusChangeEventHandler latest = this.statusChanged;
                 do
                 {
-                    d = d2;
-                    d2 = System.Threading.Interlocked.CompareExchange<StatusChangeEventHandler>(
-                        ref this.h, (StatusChangeEventHandler)Delegate.Remove(d, value), d2);
-                } while (d2 != d);
+                    snapshot = latest;
+                    latest = System.Threading.Interlocked.CompareExchange<StatusChangeEventHandler>(
+                        ref this.statusChanged, (StatusChangeEventHandler)Delegate.Remove(snapshot, value), latest);
+                } while (latest != snapshot);
             }
         }
 
@@ -594,7 +594,7 @@ namespace DRADETO.Welvodor.Forms
             // With no subscriber, for example when the form is not hosted in an MDI parent, the
             // count goes to the form's own status bar. Otherwise the text travels in the event
             // args and only the subscriber shows it.
-            if (h != null)
+            if (statusChanged != null)
             {
                 StatusChangeEventArgs e = new StatusChangeEventArgs(reason);
                 // Only Load and Change carry the record count text. Other reasons pass no text,
@@ -602,7 +602,7 @@ namespace DRADETO.Welvodor.Forms
                 if (e.Reason == StatusChangeReason.Change || e.Reason == StatusChangeReason.Load)
                     e.Text = string.Format(ResAppText.Text("FRM_LIST_STATUS"), RecordCount);
 
-                h(this, e);
+                statusChanged(this, e);
             }
             else
             {
