@@ -89,7 +89,7 @@ namespace CYVANO.Eft.Synergy
 
             if (!string.IsNullOrEmpty(data))
             {
-                MdbSynergyDeductPointsToSynergyServerTransaction obj = new MdbSynergyDeductPointsToSynergyServerTransaction();
+                MdbSynergyDeductPointsToSynergyServerTransaction result = new MdbSynergyDeductPointsToSynergyServerTransaction();
 
                 XDocument xdocument = XDocument.Parse(data);
                 // Root.Value joins the text of every descendant element. A reply that carries its
@@ -101,19 +101,19 @@ namespace CYVANO.Eft.Synergy
                     if (xdocument.Root.Element("error") == null)
                     {
 
-                        obj.status = Parse("status", xdocument);
-                        obj.Approved = Parse("Approved", xdocument);
-                        obj.CardNumber = Parse("CardNumber", xdocument);
-                        obj.Registered = Parse("Registered", xdocument);
+                        result.status = Parse("status", xdocument);
+                        result.Approved = Parse("Approved", xdocument);
+                        result.CardNumber = Parse("CardNumber", xdocument);
+                        result.Registered = Parse("Registered", xdocument);
                         // Parse gives "0" for a missing or empty element, so those amounts become
                         // zero. Other non-numeric text makes Convert.ToDecimal throw, and the
                         // decimal separator is a dot (invariant culture).
-                        obj.PointsDeducted = Convert.ToDecimal(Parse("PointsDeducted", xdocument), CultureInfo.InvariantCulture);
-                        obj.GiftCardBalance = Convert.ToDecimal(Parse("GiftCardBalance", xdocument), CultureInfo.InvariantCulture);
-                        obj.TotalPoints = Convert.ToDecimal(Parse("TotalPoints", xdocument), CultureInfo.InvariantCulture);
-                        obj.TotalSaved = Convert.ToDecimal(Parse("TotalSaved", xdocument), CultureInfo.InvariantCulture);
-                        obj.RewardCashBalance = Convert.ToDecimal(Parse("RewardCashBalance", xdocument), CultureInfo.InvariantCulture);
-                        obj.CustomerOwes = Convert.ToDecimal(Parse("CustomerOwes", xdocument), CultureInfo.InvariantCulture);
+                        result.PointsDeducted = Convert.ToDecimal(Parse("PointsDeducted", xdocument), CultureInfo.InvariantCulture);
+                        result.GiftCardBalance = Convert.ToDecimal(Parse("GiftCardBalance", xdocument), CultureInfo.InvariantCulture);
+                        result.TotalPoints = Convert.ToDecimal(Parse("TotalPoints", xdocument), CultureInfo.InvariantCulture);
+                        result.TotalSaved = Convert.ToDecimal(Parse("TotalSaved", xdocument), CultureInfo.InvariantCulture);
+                        result.RewardCashBalance = Convert.ToDecimal(Parse("RewardCashBalance", xdocument), CultureInfo.InvariantCulture);
+                        result.CustomerOwes = Convert.ToDecimal(Parse("CustomerOwes", xdocument), CultureInfo.InvariantCulture);
 
                     }
                     else
@@ -131,12 +131,12 @@ namespace CYVANO.Eft.Synergy
                     // matched too.
                     if (!xdocument.Descendants("Response").Attributes("Error").Any())
                     {
-                        obj.status = (string)xdocument.Descendants("Response").Attributes("Status").FirstOrDefault();
-                        obj.Approved = (string)xdocument.Descendants("Response").Attributes("Approved").FirstOrDefault();
+                        result.status = (string)xdocument.Descendants("Response").Attributes("Status").FirstOrDefault();
+                        result.Approved = (string)xdocument.Descendants("Response").Attributes("Approved").FirstOrDefault();
                     }
                     else eftResponse.Errors.Add(EftErrorSeverity.Error, xdocument.Descendants("Response").Attributes("Error").FirstOrDefault().Value, xdocument.Descendants("Response").Attributes("Status").FirstOrDefault().Value);
                 }
-                return obj;
+                return result;
 
 
             }
@@ -240,7 +240,7 @@ namespace CYVANO.Eft.Synergy
 
             if (!string.IsNullOrEmpty(data))
             {
-                MdbSynergyPostRegToSynergyServerTransaction obj = new MdbSynergyPostRegToSynergyServerTransaction();
+                MdbSynergyPostRegToSynergyServerTransaction result = new MdbSynergyPostRegToSynergyServerTransaction();
 
                 XDocument xdocument = XDocument.Parse(data);
                 if (xdocument.Root.Value != "")
@@ -249,15 +249,15 @@ namespace CYVANO.Eft.Synergy
                     if (xdocument.Root.Element("error") == null)
                     {
 
-                        obj.status = Parse("status", xdocument);
-                        obj.Approved = Parse("Approved", xdocument);
-                        obj.CardNumber = Parse("CardNumber", xdocument);
-                        obj.Description = Parse("Description", xdocument);
-                        obj.FirstName = Parse("FirstName", xdocument);
-                        obj.LastName = Parse("LastName", xdocument);
-                        obj.Email = Parse("Email", xdocument);
-                        obj.Referral = Parse("Referral", xdocument);
-                        obj.ReceiveBalance = Parse("ReceiveBalance", xdocument);
+                        result.status = Parse("status", xdocument);
+                        result.Approved = Parse("Approved", xdocument);
+                        result.CardNumber = Parse("CardNumber", xdocument);
+                        result.Description = Parse("Description", xdocument);
+                        result.FirstName = Parse("FirstName", xdocument);
+                        result.LastName = Parse("LastName", xdocument);
+                        result.Email = Parse("Email", xdocument);
+                        result.Referral = Parse("Referral", xdocument);
+                        result.ReceiveBalance = Parse("ReceiveBalance", xdocument);
                     }
                     else
                     {
@@ -272,13 +272,13 @@ namespace CYVANO.Eft.Synergy
                     // attribute, the values come from the first Response's attributes.
                     if (xdocument.Root.Descendants("Response").Attributes("Error").Count() == 0)
                     {
-                        obj.status = xdocument.Root.Descendants("Response").Attributes("Status").FirstOrDefault().Value;
-                        obj.Approved = (string)xdocument.Root.Descendants("Response").Attributes("Approved").FirstOrDefault();
-                        obj.Description = xdocument.Root.Descendants("Response").Attributes("Description").FirstOrDefault().Value;
+                        result.status = xdocument.Root.Descendants("Response").Attributes("Status").FirstOrDefault().Value;
+                        result.Approved = (string)xdocument.Root.Descendants("Response").Attributes("Approved").FirstOrDefault();
+                        result.Description = xdocument.Root.Descendants("Response").Attributes("Description").FirstOrDefault().Value;
                     }
                     else eftResponse.Errors.Add(EftErrorSeverity.Error, xdocument.Root.Descendants("Response").Attributes("Error").FirstOrDefault().Value, xdocument.Root.Descendants("Response").Attributes("Status").FirstOrDefault().Value);
                 }
-                return obj;
+                return result;
 
 
             }
