@@ -39,8 +39,8 @@ namespace CYVANO.Eft.Shift4
             var mdb = new StringBuilder();
             // The block opens with the 0x1C field separator and "002". The fields follow as given,
             // without padding.
-            mdb.Append('\u001C');
-            mdb.Append("002");
+            mdb.Append(Common.FS);
+            mdb.Append(Common.AVSBlock);
             mdb.Append(CustomerName);
             mdb.Append(StreetAddress);
             mdb.Append(ZipCode);

@@ -99,8 +99,8 @@ namespace CYVANO.Eft.Shift4
         public override String Pack()
         {
             StringBuilder sb = new StringBuilder();
-            sb.Append('\u001C');
-            sb.Append("064");
+            sb.Append(Common.FS);
+            sb.Append(Common.BinManagement);
             sb.Append(this.SpinPrefix);
             sb.Append(this.SpinAbb);
             sb.Append(this.SpinIsDebit);

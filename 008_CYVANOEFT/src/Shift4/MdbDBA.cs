@@ -190,8 +190,8 @@ namespace CYVANO.Eft.Shift4
         public override String Pack()
         {
             StringBuilder sb = new StringBuilder();
-            sb.Append('\u001C');
-            sb.Append("012");
+            sb.Append(Common.FS);
+            sb.Append(Common.DBA);
             // DBA is the only field appended without a null guard. A null still appends nothing.
             sb.Append(this.DBA);
             sb.Append(this.DBAAddressLine1 ?? string.Empty);

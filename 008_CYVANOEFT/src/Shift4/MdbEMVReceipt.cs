@@ -71,8 +71,8 @@ namespace CYVANO.Eft.Shift4
         public override String Pack()
         {
             StringBuilder sb = new StringBuilder();
-            sb.Append('\u001C');
-            sb.Append("072");
+            sb.Append(Common.FS);
+            sb.Append(Common.EMVReceipt);
             sb.Append(this.EMVRequireSignature ?? string.Empty);
             sb.Append(this.EMVOnlineDecision ?? string.Empty);
             sb.Append(this.EMVOfflineDecision ?? string.Empty);

@@ -138,8 +138,8 @@ namespace CYVANO.Eft.Shift4
         public override String Pack()
         {
             StringBuilder sb = new StringBuilder();
-            sb.Append('\u001C');
-            sb.Append("070");
+            sb.Append(Common.FS);
+            sb.Append(Common.FSA);
             sb.Append(this.IIASType1);
             sb.Append(this.IIASType2);
             sb.Append(this.IIASType3);

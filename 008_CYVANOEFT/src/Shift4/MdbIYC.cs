@@ -112,8 +112,8 @@ namespace CYVANO.Eft.Shift4
         public override String Pack()
         {
             StringBuilder sb = new StringBuilder();
-            sb.Append('\u001C');
-            sb.Append("025");
+            sb.Append(Common.FS);
+            sb.Append(Common.IYC);
             sb.Append(this.IYCCardType ?? string.Empty);
             sb.Append(this.IYCDiscount ?? string.Empty);
             sb.Append(this.IYCBalance);

@@ -45,8 +45,8 @@ namespace CYVANO.Eft.Shift4
         public override String Pack()
         {
             StringBuilder sb = new StringBuilder();
-            sb.Append('\u001C');
-            sb.Append("026");
+            sb.Append(Common.FS);
+            sb.Append(Common.IYCReasonText);
             sb.Append(this.IYCReasonText ?? string.Empty);
             return sb.ToString();
         }

@@ -73,8 +73,8 @@ namespace CYVANO.Eft.Shift4
         public override String Pack()
         {
             StringBuilder sb = new StringBuilder();
-            sb.Append('\u001C');
-            sb.Append("076");
+            sb.Append(Common.FS);
+            sb.Append(Common.P2PE);
             sb.Append(this.P2PEDeviceType);
             sb.Append(this.P2PEBlockLength);
             sb.Append(this.P2PEBlock);

@@ -60,8 +60,8 @@ namespace CYVANO.Eft.Shift4
         public override String Pack()
         {
             StringBuilder sb = new StringBuilder();
-            sb.Append('\u001C');
-            sb.Append("033");
+            sb.Append(Common.FS);
+            sb.Append(Common.ReceiptTextBlock);
             sb.Append(this.ReceiptTextColumns);
             sb.Append(this.ReceiptText);
             return sb.ToString();

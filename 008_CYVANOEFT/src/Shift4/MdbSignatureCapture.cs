@@ -86,8 +86,8 @@ namespace CYVANO.Eft.Shift4
         public override String Pack()
         {
             StringBuilder sb = new StringBuilder();
-            sb.Append('\u001C');
-            sb.Append("006");
+            sb.Append(Common.FS);
+            sb.Append(Common.SignatureCapture);
             sb.Append(this.SignatureDeviceType);
             sb.Append(this.SignatureBlockNumber);
             sb.Append(this.SignatureTotalBlocks);

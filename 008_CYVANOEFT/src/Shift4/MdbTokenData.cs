@@ -28,8 +28,8 @@ namespace CYVANO.Eft.Shift4
 		{
 			StringBuilder str = new StringBuilder();
 			// Field separator, then section code "039".
-			str.Append('\u001C');
-			str.Append("039");
+			str.Append(Common.FS);
+			str.Append(Common.TokenBlock);
 			str.Append(this.Token);
 			str.Append(this.TokenSerialNumber);
 			return str.ToString();

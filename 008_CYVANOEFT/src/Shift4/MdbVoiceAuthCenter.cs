@@ -60,8 +60,8 @@ namespace CYVANO.Eft.Shift4
         public override String Pack()
         {
             StringBuilder sb = new StringBuilder();
-            sb.Append('\u001C');
-            sb.Append("015");
+            sb.Append(Common.FS);
+            sb.Append(Common.VoiceAuthCenter);
             sb.Append(this.VoicePhoneNumber);
             sb.Append(this.VoiceMerchantAccount);
             return sb.ToString();
