@@ -158,7 +158,7 @@ namespace CYVANO.Eft.Shift4
                 {
                     // The transaction header is recognised by a two-character prefix and is
                     // checked before the three-digit block ids.
-                    if (data_block.Substring(0, 2) == "$0") { 
+                    if (data_block.Substring(0, 2) == Common.HeaderBlock) { 
                         eftMsg.TransactionHeader = MdbTransactionHeader.UnPack(data_block,responce,source);
                     }
                     else
@@ -166,79 +166,79 @@ namespace CYVANO.Eft.Shift4
                         // If a block id appears twice, the later block replaces the earlier one.
                         switch (data_block.Substring(0, 3))
                         {
-                            case "000":
+                            case Common.VendorBlock:
                                 eftMsg.VendorDescription = MdbVendorDescription.UnPack(data_block,responce,source);
                                 break;
-                            case "001":
+                            case Common.StdTransactionBlock:
                                 eftMsg.StandardTransaction = MdbStandardTransaction.UnPack(data_block,responce,source);
                                 break;
-                            case "002":
+                            case Common.AVSBlock:
                                 eftMsg.AVSDescription = MdbAVSDescription.UnPack(data_block,responce,source);
                                 break;
-                            case "008":
+                            case Common.Level2CardDataBlock:
                                 eftMsg.Level2CardData = MdbLevel2CardData.UnPack(data_block,responce,source);
                                 break;
-                            case "009":
+                            case Common.PurchasingCardBlock:
                                 eftMsg.PurchagingCard = MdbPurchasingCard.UnPack(data_block,responce,source);
                                 break;
-                            case "017":
+                            case Common.NotesBlock:
                                 eftMsg.Notes = MdbNotes.UnPack(data_block,responce,source);
                                 break;
-                            case "018":
+                            case Common.TerminalId:
                                 eftMsg.TerminalId = MdbTerminal.UnPack(data_block,responce,source);
                                 break;
-                            case "019":
+                            case Common.APISerialBlock:
                                 eftMsg.APIDescription = MdbAPIDescription.UnPack(data_block,responce,source);
                                 break;
-                            case "022":
+                            case Common.CVV2Block:
                                 eftMsg.CVV2 = MdbCVV2.UnPack(data_block,responce,source);
                                 break;
-                            case "023":
+                            case Common.APIOptionsBlock:
                                 eftMsg.APIOptions = MdbAPIOptions.UnPack(data_block,responce,source);
                                 break;
-                            case "033":
+                            case Common.ReceiptTextBlock:
                                 eftMsg.ReceiptText = MdbReceiptText.UnPack(data_block,responce,source);
                                 break;
-                            case "039":
+                            case Common.TokenBlock:
                                 eftMsg.TokenData = MdbTokenData.UnPack(data_block,responce,source);
                                 break;
-                            case "015":
+                            case Common.VoiceAuthCenter:
                                 eftMsg.VoiceAuthCenter = MdbVoiceAuthCenter.UnPack(data_block,responce,source);
                                 break;
-                            case "999":
+                            case Common.ExtendedError:
                                 eftMsg.ExtendedError = MdbExtendedError.UnPack(data_block,responce,source);
                                 break;
-                            case "006":
+                            case Common.SignatureCapture:
                                 eftMsg.SignatureCapture = MdbSignatureCapture.UnPack(data_block,responce,source);
                                 break;
-                            case "076":
+                            case Common.P2PE:
                                 eftMsg.P2PE = MdbP2PE.UnPack(data_block,responce,source);
                                 break;
-                            case "064":
+                            case Common.BinManagement:
                                 eftMsg.BinManagement = MdbBinManagement.UnPack(data_block,responce,source);
                                 break;
-                            case "025":
+                            case Common.IYC:
                                 eftMsg.IYC = MdbIYC.UnPack(data_block,responce,source);
                                 break;
-                            case "026":
+                            case Common.IYCReasonText:
                                 eftMsg.IYCReasonText = MdbIYCReasonText.UnPack(data_block,responce,source);
                                 break;
-                            case "012":
+                            case Common.DBA:
                                 eftMsg.DBA = MdbDBA.UnPack(data_block,responce,source);
                                 break;
-                            case "072":
+                            case Common.EMVReceipt:
                                 eftMsg.EMVReceipt = MdbEMVReceipt.UnPack(data_block,responce,source);
                                 break;
-                            case "090":
+                            case Common.MerchantReceipt:
                                 eftMsg.MerchantReceipt = MdbMerchantReceipt.UnPack(data_block,responce, source);
                                 break;
-                            case "091":
+                            case Common.CustomerReceipt:
                                 eftMsg.CustomerReceipt = MdbCustomerReceipt.UnPack(data_block,responce, source);
                                 break;
-                            case "010":
+                            case Common.ValidCheck:
                                 eftMsg.ValidCheck = MdbValidCheck.UnPack(data_block,responce,source);
                                 break;
-                            case "011":
+                            case Common.CheckApproval:
                                 eftMsg.CheckApproval = MdbCheckApproval.UnPack(data_block,responce,source);
                                 break;
                         }
