@@ -359,12 +359,12 @@ namespace CYVANO.Eft.VeriFone
             var writeProps = stdTran.GetType().GetProperties()
                                 .Where(atb =>
                                 {
-                                    bool perseveValue = false;
+                                    bool preserveValue = false;
                                     var attrib = (PropDetailsAttribute)Attribute.GetCustomAttribute(atb, typeof(PropDetailsAttribute), true);
                                     if (attrib != null)
-                                        perseveValue = (bool)attrib.GetType().InvokeMember
+                                        preserveValue = (bool)attrib.GetType().InvokeMember
                                                                     ("PreserveValue", System.Reflection.BindingFlags.GetProperty, null, attrib, null);
-                                    return perseveValue;
+                                    return preserveValue;
                                 })
                                 .ToArray();
 
