@@ -139,13 +139,13 @@ namespace CYVANO.Eft.Shift4
             foreach (char c in data)
             {
                 sbMessage.Append(c);
-                if (!c.Equals(Common.GetStartText()) && !c.Equals(Common.ETX) && !c.Equals((char)Common.BLOCK_SEPERATOR))
+                if (!c.Equals(Common.GetStartText()) && !c.Equals(Common.ETX) && !c.Equals((char)Common.BLOCK_SEPARATOR))
                 { }
                 else
                 {
                     // The separator is turned into a newline here, so block parsers may see a
                     // trailing line break.
-                    lstData.Add(sbMessage.ToString().Replace(((char)Common.BLOCK_SEPERATOR).ToString(), Environment.NewLine));
+                    lstData.Add(sbMessage.ToString().Replace(((char)Common.BLOCK_SEPARATOR).ToString(), Environment.NewLine));
                     sbMessage = new StringBuilder();                    
                 }
             }

@@ -89,7 +89,7 @@ namespace CYVANO.Eft.Shift4
             StringBuilder sbData = new StringBuilder();
             // The separator comes before the block id, which is what lets EftMessage.UnPack split
             // the message into blocks.
-            sbData.Append((char)Common.BLOCK_SEPERATOR);   //Block separator
+            sbData.Append((char)Common.BLOCK_SEPARATOR);   //Block separator
             sbData.Append(Common.CheckApproval); //The start of the data block
             sbData.Append(IdTypeCode); // ID type code
             sbData.Append(IdNumber); // ID number

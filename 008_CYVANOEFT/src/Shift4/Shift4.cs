@@ -96,7 +96,7 @@ namespace CYVANO.Eft.Shift4
         /// <summary>
         /// Separates the data blocks of a message; each block after the header starts with it.
         /// </summary>
-        public const int BLOCK_SEPERATOR = FS;
+        public const int BLOCK_SEPARATOR = FS;
 
         internal static char GetStartText()
         {
