@@ -18,7 +18,7 @@ namespace CYVANO.Eft.Shift4
         MdbStandardTransaction standardTransaction;
         MdbAVSDescription aVSDescription;
         MdbLevel2CardData level2CardData;
-        MdbPurchasingCard purchagingCard;
+        MdbPurchasingCard purchasingCard;
         MdbNotes notes;
         MdbTerminal terminalId;
         MdbAPIDescription aPIDescription;
@@ -49,7 +49,7 @@ namespace CYVANO.Eft.Shift4
         public MdbStandardTransaction StandardTransaction { get { return standardTransaction; } set { standardTransaction = value; } }
         public MdbAVSDescription AVSDescription { get { return aVSDescription; } set { aVSDescription = value; } }
         public MdbLevel2CardData Level2CardData { get { return level2CardData; } set { level2CardData = value; } }
-        public MdbPurchasingCard PurchagingCard { get { return purchagingCard; } set { purchagingCard = value; } }
+        public MdbPurchasingCard PurchasingCard { get { return purchasingCard; } set { purchasingCard = value; } }
         public MdbNotes Notes { get { return notes; } set { notes = value; } }
         public MdbTerminal TerminalId { get { return terminalId; } set { terminalId = value; } }
         public MdbAPIDescription APIDescription { get { return aPIDescription; } set { aPIDescription = value; } }   
@@ -78,7 +78,7 @@ namespace CYVANO.Eft.Shift4
             StandardTransaction = new MdbStandardTransaction();
             AVSDescription = new MdbAVSDescription();
             Level2CardData = new MdbLevel2CardData();
-            PurchagingCard = new MdbPurchasingCard();
+            PurchasingCard = new MdbPurchasingCard();
             Notes = new MdbNotes();
             TerminalId = new MdbTerminal();
             APIDescription = new MdbAPIDescription();
@@ -179,7 +179,7 @@ namespace CYVANO.Eft.Shift4
                                 eftMsg.Level2CardData = MdbLevel2CardData.UnPack(data_block,responce,source);
                                 break;
                             case Common.PurchasingCardBlock:
-                                eftMsg.PurchagingCard = MdbPurchasingCard.UnPack(data_block,responce,source);
+                                eftMsg.PurchasingCard = MdbPurchasingCard.UnPack(data_block,responce,source);
                                 break;
                             case Common.NotesBlock:
                                 eftMsg.Notes = MdbNotes.UnPack(data_block,responce,source);
