@@ -179,8 +179,7 @@ namespace CYVANO.Eft.Banctek {
         public override string Pack() {
             // A null BatchSummary packs to an empty string, and the block is then skipped in the
             // message.
-            string xml = this.BatchSummary;
-            return xml;
+            return this.BatchSummary;
         }
 
         public static mdbBatchSummary UnPack(string data, EftResponce responce, string source, System.Xml.XmlDocument doc) {

@@ -14,8 +14,7 @@ namespace CYVANO.Eft.Mercury
         public string BatchItemCount { get; set; } 		
 		public override string Pack()
 		{
-			string data = this.BatchSummary;
-			return data;
+			return this.BatchSummary;
 		}
         static public mdbBatchSummary UnPack(string data, EftResponce responce, string source, XmlDocument doc)
         {

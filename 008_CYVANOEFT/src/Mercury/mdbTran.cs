@@ -88,8 +88,7 @@ namespace CYVANO.Eft.Mercury
         {
             // The check is sent as CheckDetail unchanged, so the fields read by UnPack play no
             // part in it. A null CheckDetail returns null.
-            string pack = this.CheckDetail;
-            return pack;   
+            return this.CheckDetail;
         }
 
         public static mdbCheck UnPack(string data, EftResponce response, string source, XmlDocument doc)
