@@ -10,8 +10,8 @@ namespace CYVANO.Eft.AusSecurePay
     /// </summary>
     class mdbPeriodicItemInfo : MessageDataBlock
     {
-        private string _actionType1;
-        private int _periodicType1;
+        private string _actionType;
+        private int _periodicType;
         private string _payorID;
         private decimal _amount;
         private string _clientID;
@@ -21,14 +21,14 @@ namespace CYVANO.Eft.AusSecurePay
 
         public string actionType
         {
-            get { return _actionType1; }
-            set { _actionType1 = value; }
+            get { return _actionType; }
+            set { _actionType = value; }
         }
 
         public int periodicType
         {
-            get { return _periodicType1; }
-            set { _periodicType1 = value; }
+            get { return _periodicType; }
+            set { _periodicType = value; }
         }
 
         public string payorID
