@@ -601,8 +601,8 @@ namespace CYVANO.Eft.AusSecurePay
             {
                 // IsPack is read from the declared property type, so each block class needs its
                 // own IsPack; the base class has none.
-                bool b = Convert.ToBoolean(pi.PropertyType.GetProperty("IsPack").GetValue(pi.GetValue(this, null), null));
-                if (b)
+                bool isPack = Convert.ToBoolean(pi.PropertyType.GetProperty("IsPack").GetValue(pi.GetValue(this, null), null));
+                if (isPack)
                 {
                     str = Convert.ToString(pi.PropertyType.GetMethod("Pack").Invoke(pi.GetValue(this, null), null));
                     if (!string.IsNullOrEmpty(str))
