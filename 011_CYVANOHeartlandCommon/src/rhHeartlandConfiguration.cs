@@ -22,11 +22,7 @@ namespace CYVANO.Heartland.Common
 
         public const string HeartlandPort = "Port";
 
-        /// <summary>
-        /// The member name is spelled Varibale, but the value is EnableSessionVariable; Field
-        /// refers to it by this spelling.
-        /// </summary>
-        public const string HeartlandEnableSessionVaribale = "EnableSessionVariable";
+        public const string HeartlandEnableSessionVariable = "EnableSessionVariable";
 
         public const string HeartlandDBAAddress = "DBAAddress";
 
@@ -53,7 +49,7 @@ namespace CYVANO.Heartland.Common
 
         public const string HeartlandDonotprint = "DoNotPrint";
 
-        public const string HeartlandAutomatcallyPrint = "AutomaticallyPrint";
+        public const string HeartlandAutomaticallyPrint = "AutomaticallyPrint";
 
         public const string HeartlandTipWithWorkOrder = "TipWithWorkOrder";
 
@@ -128,7 +124,7 @@ namespace CYVANO.Heartland.Common
 
             public static string HeartlandEnableSessionVariable
             {
-                get { return FieldName(HeartlandEnableSessionVaribale); }
+                get { return FieldName(rhHeartlandConfiguration.HeartlandEnableSessionVariable); }
             }
 
             public static string HeartlandDBAAddress
@@ -186,9 +182,9 @@ namespace CYVANO.Heartland.Common
                 get { return FieldName(HeartlandDonotprint); }
             }
 
-            public static string HeartlandAutomatcallyPrint
+            public static string HeartlandAutomaticallyPrint
             {
-                get { return FieldName(rhHeartlandConfiguration.HeartlandAutomatcallyPrint); }
+                get { return FieldName(rhHeartlandConfiguration.HeartlandAutomaticallyPrint); }
             }
 
             public static string HeartlandTipWithWorkOrder
