@@ -272,28 +272,28 @@ namespace CYVANO.Heartland.DB {
 
             // The UPDATE and the SELECT go in one batch, so the reader sees the SELECT's result
             // set. An update that touches no rows gives an empty result, not an error.
-            const string sqlCmdUpdateCostomerTokenText = " Update RRHeartland_CustomerToken Set TokenNumber = @TokenNumber , "
+            const string sqlCmdUpdateCustomerTokenText = " Update RRHeartland_CustomerToken Set TokenNumber = @TokenNumber , "
                                                        + " ExpDate = @ExpDate , TokenType = @TokenType , LastUpdated = GetDate() "
                                                        + " Where CustomerID = @CustomerID And CardType =@CardType And  CardNumber = @CardNumber  "
                                                        + " Select ID From RRHeartland_CustomerToken Where CustomerID = @CustomerID And CardType =@CardType And "
                                                        + " CardNumber = @CardNumber ";
 
-            System.Data.SqlClient.SqlCommand sqlCmdUpdateCostomerToken = scope.Database.GetSqlStringCommand(sqlCmdUpdateCostomerTokenText);
+            System.Data.SqlClient.SqlCommand sqlCmdUpdateCustomerToken = scope.Database.GetSqlStringCommand(sqlCmdUpdateCustomerTokenText);
 
             // Values are taken from the hashtable by key. A missing key yields a null value for
             // that parameter.
-            scope.Database.AddParameter(sqlCmdUpdateCostomerToken, "@TokenNumber", hsToken["TokenNumber"]);
-            scope.Database.AddParameter(sqlCmdUpdateCostomerToken, "@ExpDate", hsToken["ExpDate"]);
-            scope.Database.AddParameter(sqlCmdUpdateCostomerToken, "@CustomerID", hsToken["CustomerID"]);
-            scope.Database.AddParameter(sqlCmdUpdateCostomerToken, "@CardType", hsToken["CardType"]);
-            scope.Database.AddParameter(sqlCmdUpdateCostomerToken, "@CardNumber", hsToken["CardNumber"]);
+            scope.Database.AddParameter(sqlCmdUpdateCustomerToken, "@TokenNumber", hsToken["TokenNumber"]);
+            scope.Database.AddParameter(sqlCmdUpdateCustomerToken, "@ExpDate", hsToken["ExpDate"]);
+            scope.Database.AddParameter(sqlCmdUpdateCustomerToken, "@CustomerID", hsToken["CustomerID"]);
+            scope.Database.AddParameter(sqlCmdUpdateCustomerToken, "@CardType", hsToken["CardType"]);
+            scope.Database.AddParameter(sqlCmdUpdateCustomerToken, "@CardNumber", hsToken["CardNumber"]);
 
 
-            scope.Database.AddParameter(sqlCmdUpdateCostomerToken, "@TokenType", hsToken["TokenType"]);
+            scope.Database.AddParameter(sqlCmdUpdateCustomerToken, "@TokenType", hsToken["TokenType"]);
             
 
 
-            using (SmartDataReader dr = new SmartDataReader(scope.ExecuteReader(sqlCmdUpdateCostomerToken))) {
+            using (SmartDataReader dr = new SmartDataReader(scope.ExecuteReader(sqlCmdUpdateCustomerToken))) {
                 if(dr.Read())
                 {
                     tokenID = dr.GetInt32("ID");
@@ -350,40 +350,40 @@ namespace CYVANO.Heartland.DB {
                 // For example, IDs 4, 7 and 9 become "4,7,9", giving "Where ID in ( 4,7,9 )".
                 string PHMerchantIDs = string.Join(",", PHMerchant.ToArray());
 
-                string sqlCmdUpdateCostomerTokenText = "Update RRHeartland_CustomerToken Set TokenType = 3 Where ID in ( " +
+                string sqlCmdUpdateCustomerTokenText = "Update RRHeartland_CustomerToken Set TokenType = 3 Where ID in ( " +
                                                     PHMerchantIDs + " )";
 
-                System.Data.SqlClient.SqlCommand sqlCmdUpdateCostomerToken = scope.Database.GetSqlStringCommand(sqlCmdUpdateCostomerTokenText);
+                System.Data.SqlClient.SqlCommand sqlCmdUpdateCustomerToken = scope.Database.GetSqlStringCommand(sqlCmdUpdateCustomerTokenText);
 
-                scope.ExecuteNonQuery(sqlCmdUpdateCostomerToken);
+                scope.ExecuteNonQuery(sqlCmdUpdateCustomerToken);
             }
 
             if (RHMerchant.Count > 0)
             {
                 string RHMerchantIDs = string.Join(",", RHMerchant.ToArray());
 
-                string sqlCmdUpdateCostomerTokenText = "Update RRHeartland_CustomerToken Set TokenType = 2 Where ID in ( " +
+                string sqlCmdUpdateCustomerTokenText = "Update RRHeartland_CustomerToken Set TokenType = 2 Where ID in ( " +
                                                               RHMerchantIDs + " )";
 
-                System.Data.SqlClient.SqlCommand sqlCmdUpdateCostomerToken = scope.Database.GetSqlStringCommand(sqlCmdUpdateCostomerTokenText);
+                System.Data.SqlClient.SqlCommand sqlCmdUpdateCustomerToken = scope.Database.GetSqlStringCommand(sqlCmdUpdateCustomerTokenText);
 
-                scope.ExecuteNonQuery(sqlCmdUpdateCostomerToken);
+                scope.ExecuteNonQuery(sqlCmdUpdateCustomerToken);
             }
          }
 
 
         public static void UpdateIsDefaultToken(SqlDatabaseScope scope, int ID)
         {
-            const string sqlCmdUpdateCostomerTokenText = " Update RRHeartland_CustomerToken Set IsDefault =0 , LastUpdated =GetDate() "
+            const string sqlCmdUpdateCustomerTokenText = " Update RRHeartland_CustomerToken Set IsDefault =0 , LastUpdated =GetDate() "
                                                        + " Where ID In (Select ID From RRHeartland_CustomerToken Where IsDefault =1) "
                                                        + " Update RRHeartland_CustomerToken Set IsDefault = 1 , LastUpdated = GetDate() "
                                                        + " Where ID =@ID";
 
-            System.Data.SqlClient.SqlCommand sqlCmdUpdateCostomerToken = scope.Database.GetSqlStringCommand(sqlCmdUpdateCostomerTokenText);
+            System.Data.SqlClient.SqlCommand sqlCmdUpdateCustomerToken = scope.Database.GetSqlStringCommand(sqlCmdUpdateCustomerTokenText);
 
-            scope.Database.AddParameter(sqlCmdUpdateCostomerToken, "@ID", ID);
+            scope.Database.AddParameter(sqlCmdUpdateCustomerToken, "@ID", ID);
 
-            scope.ExecuteNonQuery(sqlCmdUpdateCostomerToken);
+            scope.ExecuteNonQuery(sqlCmdUpdateCustomerToken);
         }
 
         public static void DeleteToken(SqlDatabaseScope scope, int ID)
@@ -433,25 +433,25 @@ namespace CYVANO.Heartland.DB {
             int tokenID = 0;
 
 
-            const string sqlCmdInsertCostomerTokenText = " Insert Into RRHeartland_CustomerToken(CustomerID ,CardType ,CardNumber ,"
+            const string sqlCmdInsertCustomerTokenText = " Insert Into RRHeartland_CustomerToken(CustomerID ,CardType ,CardNumber ,"
                                                        + "TokenNumber ,ExpDate, TokenType , CashierID , StoreID) Values  "
                                                        + " (@CustomerID ,@CardType ,@CardNumber ,@TokenNumber ,@ExpDate , @TokenType , "
                                                        + "@CashierID , @StoreID)  Select Scope_Identity() As ID";
-            System.Data.SqlClient.SqlCommand sqlCmdInsertCostomerToken = scope.Database.GetSqlStringCommand(sqlCmdInsertCostomerTokenText);
+            System.Data.SqlClient.SqlCommand sqlCmdInsertCustomerToken = scope.Database.GetSqlStringCommand(sqlCmdInsertCustomerTokenText);
 
-            scope.Database.AddParameter(sqlCmdInsertCostomerToken, "@TokenNumber", hsToken["TokenNumber"]);
-            scope.Database.AddParameter(sqlCmdInsertCostomerToken, "@ExpDate", hsToken["ExpDate"]);
-            scope.Database.AddParameter(sqlCmdInsertCostomerToken, "@CustomerID", hsToken["CustomerID"]);
-            scope.Database.AddParameter(sqlCmdInsertCostomerToken, "@CardType", hsToken["CardType"]);
-            scope.Database.AddParameter(sqlCmdInsertCostomerToken, "@CardNumber", hsToken["CardNumber"]);
-
-
-            scope.Database.AddParameter(sqlCmdInsertCostomerToken, "@TokenType", hsToken["TokenType"]);
-            scope.Database.AddParameter(sqlCmdInsertCostomerToken, "@CashierID", hsToken["CashierID"]);
-            scope.Database.AddParameter(sqlCmdInsertCostomerToken, "@StoreID", hsToken["StoreID"]);
+            scope.Database.AddParameter(sqlCmdInsertCustomerToken, "@TokenNumber", hsToken["TokenNumber"]);
+            scope.Database.AddParameter(sqlCmdInsertCustomerToken, "@ExpDate", hsToken["ExpDate"]);
+            scope.Database.AddParameter(sqlCmdInsertCustomerToken, "@CustomerID", hsToken["CustomerID"]);
+            scope.Database.AddParameter(sqlCmdInsertCustomerToken, "@CardType", hsToken["CardType"]);
+            scope.Database.AddParameter(sqlCmdInsertCustomerToken, "@CardNumber", hsToken["CardNumber"]);
 
 
-            using (SmartDataReader dr = new SmartDataReader(scope.ExecuteReader(sqlCmdInsertCostomerToken))) {
+            scope.Database.AddParameter(sqlCmdInsertCustomerToken, "@TokenType", hsToken["TokenType"]);
+            scope.Database.AddParameter(sqlCmdInsertCustomerToken, "@CashierID", hsToken["CashierID"]);
+            scope.Database.AddParameter(sqlCmdInsertCustomerToken, "@StoreID", hsToken["StoreID"]);
+
+
+            using (SmartDataReader dr = new SmartDataReader(scope.ExecuteReader(sqlCmdInsertCustomerToken))) {
                 if (dr.Read()) {
                     tokenID = dr.GetInt32("ID");
                 }
