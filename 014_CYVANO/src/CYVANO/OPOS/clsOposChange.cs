@@ -234,10 +234,10 @@ namespace CYVANO.OPOS
             {
                 for (int j = 0; j < PageCollection[i].Controls.Count; j++)
                 {
-                    ReportControl CurrrentCtrl = PageCollection[i].Controls[j];
-                    if (CurrrentCtrl.Visible)
+                    ReportControl CurrentCtrl = PageCollection[i].Controls[j];
+                    if (CurrentCtrl.Visible)
                     {
-                        AddToHeaderCollection(CurrrentCtrl, i, CurrrentCtrl.GetType().Name);
+                        AddToHeaderCollection(CurrentCtrl, i, CurrentCtrl.GetType().Name);
                     }
                 }
             }
