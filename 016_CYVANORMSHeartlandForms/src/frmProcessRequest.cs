@@ -42,7 +42,7 @@ namespace CYVANO.RMS.Heartland.Forms
 
         HeartlandEncoder encoder;
 
-        bool negavtiveAmt = false;
+        bool negativeAmt = false;
         ContexHelper CH;
 
         private string[] _apiArray;
@@ -58,7 +58,7 @@ namespace CYVANO.RMS.Heartland.Forms
             InitializeComponent();
 
             // isCancel keeps the AVS/CVV panel hidden and is passed on to the receipt printer.
-            negavtiveAmt = isCancel;
+            negativeAmt = isCancel;
             CTX = context;
             boTran = tranReq;
             encoder = new HeartlandEncoder(CTX.Context);
@@ -93,7 +93,7 @@ namespace CYVANO.RMS.Heartland.Forms
             RequestXML = "";
 
             // Show AVS CVV Matches Grp
-            if ((negavtiveAmt == false) && boTran.TranType == TransactionTypes.Credit && boTran.POS2Info.CardEntryType == EntryType.Keyed)
+            if ((negativeAmt == false) && boTran.TranType == TransactionTypes.Credit && boTran.POS2Info.CardEntryType == EntryType.Keyed)
             {
                 if (boTran.TranCode != TransactionCodes.Void)
                 {
@@ -146,7 +146,7 @@ namespace CYVANO.RMS.Heartland.Forms
                 }
 
                 // Unlike the panel test above, this does not check for a cancel or a void.
-                // DisplayAVSandCVVStatus itself does nothing when negavtiveAmt is true.
+                // DisplayAVSandCVVStatus itself does nothing when negativeAmt is true.
                 if (boTran.TranType == TransactionTypes.Credit && boTran.POS2Info.CardEntryType == EntryType.Keyed)
                 {
                     DisplayAVSandCVVStatus(boTran);
@@ -445,7 +445,7 @@ namespace CYVANO.RMS.Heartland.Forms
                     if (boTran.TranCode == TransactionCodes.Force) requestType = "Force";
                     else if (boTran.TranCode == TransactionCodes.PreAuth) requestType = "PreAuth";
 
-                    hrApp.SetPrintData(ResponseXML, fieldType, requestType, boTran.POS2Info.CardHolderName, negavtiveAmt);
+                    hrApp.SetPrintData(ResponseXML, fieldType, requestType, boTran.POS2Info.CardHolderName, negativeAmt);
                     ReportXMLData = hrApp._ReportXml;
                     hrApp = null;
                     return true;
@@ -590,7 +590,7 @@ namespace CYVANO.RMS.Heartland.Forms
 
         private void DisplayAVSandCVVStatus(Transaction boTran)
         {
-            if (negavtiveAmt == false)
+            if (negativeAmt == false)
             {
                 if (boTran.TransactionStatus == TransactionStatus.Approved)
                 {
