@@ -169,7 +169,7 @@ namespace CYVANO.RMS.Heartland.Forms
         {
             string _prgname = "";
             int _index;
-            bool _finded = false;
+            bool _found = false;
             int _insertindex;
             int _propCount = 1;
             int _SessVarMaxCount = 11;
@@ -214,7 +214,7 @@ namespace CYVANO.RMS.Heartland.Forms
 
                         if (_prgname == Convert.ToString(_SessVar[k]))
                         {
-                            _finded = true;
+                            _found = true;
                             // Setting k to the last slot ends the loop after the increment, so
                             // later slots are neither searched nor taken as the insert index.
                             k = cSessVarCount ;
@@ -222,7 +222,7 @@ namespace CYVANO.RMS.Heartland.Forms
                     }
                     // With no empty slot and no match, the program is not added and its row stays
                     // at 0.
-                    if (!_finded && _insertindex != -1) // check that there is space to store session variables
+                    if (!_found && _insertindex != -1) // check that there is space to store session variables
                     {
                         _SessVar[_insertindex] = _prgname;
                         _Prog[_index, 1] = 1;
@@ -232,7 +232,7 @@ namespace CYVANO.RMS.Heartland.Forms
                 // Reset for each program so one program's search cannot leak its slot or match
                 // into the next.
                 _insertindex = -1 ;
-                _finded = false;
+                _found = false;
             }
 
             DataTable _dt = new DataTable("Session");
