@@ -721,9 +721,9 @@ namespace CYVANO.RMS.Heartland.Forms
         private void btnVoid_Click(object sender, EventArgs e)
         {
             CommonHelper.PublicEventLogForHeartland("In frmProcessRequest AVS or CVV void transaction", posExecute.RecordLog);
-            DialogResult result1 = MessageBox.Show("Are you sure you wish to Void this transaction? ", "CYVANO RMS Banctek Payment Processing", MessageBoxButtons.YesNo);
+            DialogResult answer = MessageBox.Show("Are you sure you wish to Void this transaction? ", "CYVANO RMS Banctek Payment Processing", MessageBoxButtons.YesNo);
 
-            if (result1 == DialogResult.Yes)
+            if (answer == DialogResult.Yes)
             {
                 _IsVoidTransaction = true;
             }
