@@ -119,7 +119,7 @@ namespace CYVANO.RMS.Heartland.Forms
         /// </summary>
         private bool CreateXMLReceipt(PerpetuumSoft.Reporting.Components.FileReportSlot FileReportSlot)
         {
-            bool flag = false;
+            bool saved = false;
             try
             {
                 string line;
@@ -133,14 +133,14 @@ namespace CYVANO.RMS.Heartland.Forms
                     rrFolderPath = rrFolderPath + "\\";
                 }
 
-                string path1 = rrFolderPath + "HeartlandReceipt\\" + "\\" + "WriteXml.xml";
+                string xmlPath = rrFolderPath + "HeartlandReceipt\\" + "\\" + "WriteXml.xml";
                 // Removes the previous save so the read-back sees only this one; a missing file is
                 // no error.
-                File.Delete(path1);
-                FileReportSlot.FilePath = path1;
+                File.Delete(xmlPath);
+                FileReportSlot.FilePath = xmlPath;
                 FileReportSlot.SaveReport(FileReportSlot.Document);
 
-                using (StreamReader file = File.OpenText(path1))
+                using (StreamReader file = File.OpenText(xmlPath))
                 {
 
                     strReport = ""; ;
@@ -153,14 +153,14 @@ namespace CYVANO.RMS.Heartland.Forms
                 }
                 posExecute.TipReceiptText = strReport;
 
-                flag = true;
+                saved = true;
             }
             catch (Exception ex)
             {
                 posExecute.TipReceiptText = "";
             }
 
-            return flag;
+            return saved;
         }
 
         private void CreatePrileRexDataset()
@@ -169,9 +169,9 @@ namespace CYVANO.RMS.Heartland.Forms
             {
 
                 // Uses the runtime type, so members of a derived session class are serialized too.
-                XmlSerializer serializer1 = new XmlSerializer(base.PosSession.GetType());
+                XmlSerializer serializer = new XmlSerializer(base.PosSession.GetType());
                 StringWriter stringWriter = new StringWriter();
-                serializer1.Serialize(stringWriter, base.PosSession);
+                serializer.Serialize(stringWriter, base.PosSession);
                 sHeartlandml = stringWriter.ToString();
             }
             catch (Exception e)
@@ -257,8 +257,8 @@ namespace CYVANO.RMS.Heartland.Forms
                 FileReportSlot1.RenderDocument();
                 // The result is CommonApplicationData\EvviBex\CYVANO RMS Heartland Payment
                 // Processing\DRADETOHeartlandManager.Config.
-                string rrFolderPath1 = System.Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData);
-                string heartlandConfigFolderPath = System.IO.Path.Combine(rrFolderPath1, "EvviBex");
+                string commonAppDataPath = System.Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData);
+                string heartlandConfigFolderPath = System.IO.Path.Combine(commonAppDataPath, "EvviBex");
                 string strConfigPath = System.IO.Path.Combine((heartlandConfigFolderPath + "\\" + "CYVANO RMS Heartland Payment Processing"), "DRADETOHeartlandManager.Config");
 
                 DRADETO.Welvodor.Admin.dradetoConfiguration AppConfig = DRADETO.Welvodor.Admin.ConfigurationManagement.Read(strConfigPath, DRADETO.Welvodor.Admin.dradetoConfigurationType.Hardware);
