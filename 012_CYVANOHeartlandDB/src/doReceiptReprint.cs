@@ -372,8 +372,7 @@ namespace CYVANO.Heartland.DB
              cmd.SetParamNullValue("@ReceiptCompressed", Compress);
              cmd.SetParamValue("@Compressed", 1);
              scope.ExecuteNonQuery(sqlCmdUpdateReceipt);
-           dorReceiptReprint dor = null;
-           return dor;
+           return null;
         }
 
         public static string UnZip(string value)
@@ -386,8 +385,7 @@ namespace CYVANO.Heartland.DB
             //Decompression stream   
             GZipStream gzip = new GZipStream(ms, CompressionMode.Decompress);
             gzip.Read(gzBuffer, 0, gzBuffer.Length);
-            string outString = asciiEnc.GetString(gzBuffer);
-            return outString;
+            return asciiEnc.GetString(gzBuffer);
         }
 
 
