@@ -353,7 +353,7 @@ namespace CYVANO.Heartland.DB
             // This initial command is replaced in both branches.
             SqlCommand cmd = new SqlCommand();
             string receiptNumber = "";
-            if (RMSTransType == 3)
+            if (RMSTransType == (int)AccountTransactionType.POSHoldTransaction)
             {
                 cmd = scope.Database.GetSqlStringCommand("SELECT ReceiptNumber FROM [TransactionHold] WHERE (ID = @RMSTranNo) ");
             }
