@@ -102,17 +102,17 @@ namespace CYVANO.RMS.Heartland.BO
 
         public bool IsOfflineDataExisttoSync(SqlDatabaseScope scopeoffline)
         {
-            DataSet DS = new DataSet();
-            DataSet ds = new DataSet();
-            DataSet ds2 = new DataSet();
-            DataSet ds3 = new DataSet();
+            DataSet customerSigns = new DataSet();
+            DataSet customerTokens = new DataSet();
+            DataSet offlineTransactions = new DataSet();
+            DataSet offlineHistory = new DataSet();
 
-            DS = rmsoffline.SelectFromCustomerSign(scopeoffline);
-            ds = rmsoffline.SelectFromCustomerToken(scopeoffline);
-            ds2 = rmsoffline.SelectFromOfflineTransaction(scopeoffline);
-            ds3 = rmsoffline.SelectFromOfflineAccountHistory(scopeoffline);
+            customerSigns = rmsoffline.SelectFromCustomerSign(scopeoffline);
+            customerTokens = rmsoffline.SelectFromCustomerToken(scopeoffline);
+            offlineTransactions = rmsoffline.SelectFromOfflineTransaction(scopeoffline);
+            offlineHistory = rmsoffline.SelectFromOfflineAccountHistory(scopeoffline);
             // True when any one of the four offline tables still holds rows.
-            if (DS.Tables[0].Rows.Count > 0 || ds.Tables[0].Rows.Count > 0 || ds2.Tables[0].Rows.Count > 0 || ds3.Tables[0].Rows.Count > 0)
+            if (customerSigns.Tables[0].Rows.Count > 0 || customerTokens.Tables[0].Rows.Count > 0 || offlineTransactions.Tables[0].Rows.Count > 0 || offlineHistory.Tables[0].Rows.Count > 0)
             {
                 return true;
             }
