@@ -213,20 +213,20 @@ namespace CYVANO.RMS.Heartland.Forms
           } break;
 
         case frmCardTypeList.FORM_ID:
-          frmCardTypeList f1 = FormFactory.CreateCard<frmCardTypeList>(this);
-          if (f1.OpenRecord(CardFormAction.Edit, 0))
-              f1.ShowDialog();
+          frmCardTypeList cardTypeForm = FormFactory.CreateCard<frmCardTypeList>(this);
+          if (cardTypeForm.OpenRecord(CardFormAction.Edit, 0))
+              cardTypeForm.ShowDialog();
           break;
 
         case frmDeviceSettingsCard.FORM_ID:
-          frmDeviceSettingsCard f2 = FormFactory.CreateCard<frmDeviceSettingsCard>(this);
-          if (f2.OpenRecord(CardFormAction.Edit, 0))
-            f2.ShowDialog();
+          frmDeviceSettingsCard deviceForm = FormFactory.CreateCard<frmDeviceSettingsCard>(this);
+          if (deviceForm.OpenRecord(CardFormAction.Edit, 0))
+            deviceForm.ShowDialog();
           break;
 
         case frmTranHistory.FORM_ID:
-          frmTranHistory f3 = new frmTranHistory(this);
-          f3.ShowDialog();
+          frmTranHistory historyForm = new frmTranHistory(this);
+          historyForm.ShowDialog();
           break;
 
         case frmReceiptReprint.FORM_ID:
