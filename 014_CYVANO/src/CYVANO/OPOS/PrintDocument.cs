@@ -340,15 +340,15 @@ namespace CYVANO.OPOS
                     File.Delete(path);
                 }
                 FileInfo myFile = new FileInfo(path);
-                var streamWriter11 = myFile.Create();
-                streamWriter11.Close();
+                var fileStream = myFile.Create();
+                fileStream.Close();
                 File.AppendAllText(path, xmlReport);
 
                 FileReportSlot11.FilePath = path;
-                frmReport frmReport1 = new frmReport(FileReportSlot11);
-                frmReport1.GetViewer().toolbarClick += PrintDocument_toolbarClick;
-                frmReport1.RRRefresh();
-                frmReport1.ShowDialog();
+                frmReport reportForm = new frmReport(FileReportSlot11);
+                reportForm.GetViewer().toolbarClick += PrintDocument_toolbarClick;
+                reportForm.RRRefresh();
+                reportForm.ShowDialog();
             }
         }
 
@@ -510,10 +510,10 @@ namespace CYVANO.OPOS
             {
                 if (_DisplayPreview)
                 {
-                    frmReport frmReport1 = new frmReport(FileReportSlot1);
-                    frmReport1.RRRefresh();
-                    frmReport1.GetViewer().toolbarClick += PrintDocument_toolbarClick;
-                    frmReport1.ShowDialog();
+                    frmReport reportForm = new frmReport(FileReportSlot1);
+                    reportForm.RRRefresh();
+                    reportForm.GetViewer().toolbarClick += PrintDocument_toolbarClick;
+                    reportForm.ShowDialog();
                 }
             }
             else
@@ -536,10 +536,10 @@ namespace CYVANO.OPOS
 
                 if (_DisplayPreview)
                 {
-                    frmReport frmReport1 = new frmReport(FileReportSlot1);
-                    frmReport1.RRRefresh();
-                    frmReport1.GetViewer().toolbarClick += PrintDocument_toolbarClick;
-                    frmReport1.ShowDialog();
+                    frmReport reportForm = new frmReport(FileReportSlot1);
+                    reportForm.RRRefresh();
+                    reportForm.GetViewer().toolbarClick += PrintDocument_toolbarClick;
+                    reportForm.ShowDialog();
                 }
             }
 
@@ -842,10 +842,10 @@ namespace CYVANO.OPOS
             {
                 if (_DisplayPreview)
                 {
-                    frmReport frmReport1 = new frmReport(FileReportSlot1);
-                    frmReport1.RRRefresh();
-                    frmReport1.GetViewer().toolbarClick += PrintDocument_toolbarClick;
-                    frmReport1.ShowDialog();
+                    frmReport reportForm = new frmReport(FileReportSlot1);
+                    reportForm.RRRefresh();
+                    reportForm.GetViewer().toolbarClick += PrintDocument_toolbarClick;
+                    reportForm.ShowDialog();
                 }
             }
             else
@@ -868,10 +868,10 @@ namespace CYVANO.OPOS
 
                 if (_DisplayPreview)
                 {
-                    frmReport frmReport1 = new frmReport(FileReportSlot1);
-                    frmReport1.RRRefresh();
-                    frmReport1.GetViewer().toolbarClick += PrintDocument_toolbarClick;
-                    frmReport1.ShowDialog();
+                    frmReport reportForm = new frmReport(FileReportSlot1);
+                    reportForm.RRRefresh();
+                    reportForm.GetViewer().toolbarClick += PrintDocument_toolbarClick;
+                    reportForm.ShowDialog();
                 }
             }
             GetReportXML();
