@@ -255,7 +255,7 @@ namespace CYVANO.RMS.Heartland.Forms
                         Refresh();
                         Application.DoEvents();
 
-                        //Step 2: Generate Compress String using ASCII
+                        // Generate the compressed string using ASCII
 
                         if (!(string.IsNullOrEmpty(row["ReceiptText"].ToString())))
                         {
