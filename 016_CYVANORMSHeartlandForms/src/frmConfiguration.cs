@@ -322,7 +322,7 @@ namespace CYVANO.RMS.Heartland.Forms
         /// there.
         /// </summary>
         public frmConfiguration(ModuleContext context)
-          : base((IModuleContext)context)
+          : base(context)
         {
             // Same value as FORM_ID.
             this.FormID = 1050110001;
@@ -335,14 +335,14 @@ namespace CYVANO.RMS.Heartland.Forms
             this.BOC = (boCardType)ObjectFactory.GetObject(typeof(boCardType), context.Context);
             this.InitializeComponent();
             this.BE = new BindingSrcExt(this.recSource);
-            this.ugRegister.CreateManager((IModuleContext)this.CTX, new GridLayoutReader(this.GetRegGridLayout));
+            this.ugRegister.CreateManager(this.CTX, new GridLayoutReader(this.GetRegGridLayout));
             this.ugRegister.Config.DefaultSettings.AutoFit = rrGridAutoFit.Auto;
             // The value list is keyed by the same name as the DeviceConnected column in
             // GetRegGridLayout. It lists the enumHeartlandDevice values with their display text.
             this.vlDevice = this.ugRegister.Grid.DisplayLayout.ValueLists.Add("DeviceConnected");
             this.vlDevice.DisplayStyle = ValueListDisplayStyle.DisplayText;
             FormOptionText.StringToValueListCollection(typeof(enumHeartlandDevice), this.vlDevice.ValueListItems, CYVANO.Heartland.Common.rhDeviceSettings.Option.Text.DeviceConnectedEnum(false));
-            this.ugCardType.CreateManager((IModuleContext)this.CTX, new GridLayoutReader(this.GetCardGridLayout));
+            this.ugCardType.CreateManager(this.CTX, new GridLayoutReader(this.GetCardGridLayout));
             this.ugCardType.Config.DefaultSettings.AutoFit = rrGridAutoFit.Auto;
             // Keyed like the CardType column in GetCardGridLayout, and filled from TenderCardType.
             this.VlCardType = this.ugCardType.Grid.DisplayLayout.ValueLists.Add("CardType");
@@ -521,7 +521,7 @@ namespace CYVANO.RMS.Heartland.Forms
         private void frmConfiguration_Load(object sender, EventArgs e)
         {
             this.cmdOK.Enabled = this.BO.CH.AccessOK("70.10.10");
-            this.CTX.Translate.TranslateForm((Form)this);
+            this.CTX.Translate.TranslateForm(this);
             this.CTX.Translate.TranslateInfragisticsHeirarchicalFlexGrid(this.ugRegister.Grid);
             this.CTX.Translate.TranslateInfragisticsHeirarchicalFlexGrid(this.ugCardType.Grid);
         }
