@@ -324,8 +324,7 @@ namespace CYVANO.RMS.Heartland.Forms
         public frmConfiguration(ModuleContext context)
           : base(context)
         {
-            // Same value as FORM_ID.
-            this.FormID = 1050110001;
+            this.FormID = FORM_ID;
             this.CTX = context;
             // The field is static, so each new form replaces the instance shared by all forms of
             // this type.
