@@ -38,9 +38,9 @@ namespace CYVANO.RMS.Heartland.Forms
 
         public void Configuration()
         {
-            // This opens frmConfiguration through FormFactory with the shown card ID and
+            // This opens frmConfiguration through FormFactory with its form ID and these
             // arguments.
-            FormFactory.OpenCard(CTX, typeof(frmConfiguration), 1050110001, 1, false);
+            FormFactory.OpenCard(CTX, typeof(frmConfiguration), frmConfiguration.FORM_ID, 1, false);
         }
 
         #endregion

@@ -245,7 +245,7 @@ namespace CYVANO.RMS.Heartland.Forms
         {
             // Unlike the others, this lookup passes an extra ID to CreateLookup. The form is not
             // closed or disposed after a selection.
-            frmEmployeeList frm = FormFactory.CreateLookup<frmEmployeeList>(CTX, 901003012);
+            frmEmployeeList frm = FormFactory.CreateLookup<frmEmployeeList>(CTX, frmEmployeeList.FORM_ID);
             if (frm == null) return null;
 
 
