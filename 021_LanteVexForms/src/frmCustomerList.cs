@@ -46,8 +46,7 @@ namespace LanteVex.Forms
         protected override void LayoutGrid(UltraGridLayout layout)
         {
             // Credit limit and balance share the amount rounding format.
-            byte amtrnd = BO.CH.Settings.General.Rounding.Amount;
-            string fmt = FormHelper.GetCurrencyFormat((int) amtrnd);
+            string fmt = FormHelper.GetCurrencyFormat(BO.CH.Settings.General.Rounding.Amount);
 
             base.LayoutGrid(layout);
 

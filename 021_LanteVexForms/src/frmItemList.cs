@@ -57,8 +57,8 @@ namespace LanteVex.Forms
         {
             // Price uses the amount rounding setting and Cost uses the cost rounding setting, so
             // the two columns can show different numbers of decimals.
-            string cfmt = FormHelper.GetCurrencyFormat((int)BO.CH.Settings.General.Rounding.Amount);
-            string ifmt = FormHelper.GetCurrencyFormat((int)BO.CH.Settings.General.Rounding.Cost);
+            string cfmt = FormHelper.GetCurrencyFormat(BO.CH.Settings.General.Rounding.Amount);
+            string ifmt = FormHelper.GetCurrencyFormat(BO.CH.Settings.General.Rounding.Cost);
 
             // Both formats are read before the base layout and applied to their columns below.
             base.LayoutGrid(layout);
