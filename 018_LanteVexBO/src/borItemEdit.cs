@@ -89,8 +89,7 @@ namespace LanteVex.BO
         protected override object ObjectExtract(string key)
         {
             //output schema
-            doaItem doaOUT = new doaItem(this.RecordPack());
-            return doaOUT;
+            return new doaItem(this.RecordPack());
         }
 		
 		#endregion
