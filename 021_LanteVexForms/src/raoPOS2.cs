@@ -27,8 +27,7 @@ namespace LanteVex.Forms
         {
             // Command indexes the stored custom button list directly; an index not in that list
             // fails here rather than returning null.
-            string smsg = CTX.Context.Storage.Get<PosCustomButton>()[command].ToString();
-            return smsg;
+            return CTX.Context.Storage.Get<PosCustomButton>()[command].ToString();
         }
 
         public string Execute(int command, string param)
