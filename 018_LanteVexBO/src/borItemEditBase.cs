@@ -53,11 +53,11 @@ namespace LanteVex.BO {
         /// Together with LookupName, this exposes the item's code and description for lookup lists.
         /// </summary>
         public string LookupCode {
-            get { return ((dorItemBase)REC).ItemLookupCode; }
+            get { return REC.ItemLookupCode; }
         }
 
         public string LookupName {
-            get { return ((dorItemBase)REC).Description; }
+            get { return REC.Description; }
         }
 
         #endregion
@@ -74,12 +74,12 @@ namespace LanteVex.BO {
             if (_department != null) {
                 // The zero test is implied by the mismatch test whenever the cached ID is nonzero,
                 // but it also clears a cache that holds an ID of 0.
-                if (((dorItemBase) REC).DepartmentID == 0 || ((dorItemBase) REC).DepartmentID != _department.ID) {
+                if (REC.DepartmentID == 0 || REC.DepartmentID != _department.ID) {
                     _department = null;
                 }
             }
             if (_category != null) {
-                if (((dorItemBase) REC).CategoryID == 0 || ((dorItemBase) REC).CategoryID != _category.ID) {
+                if (REC.CategoryID == 0 || REC.CategoryID != _category.ID) {
                     _category = null;
                 }
             }
@@ -110,21 +110,21 @@ namespace LanteVex.BO {
         #region Properties (DALC)
 
         public override int ID {
-            get { return ((dorBase) REC).ID; }
+            get { return REC.ID; }
         }
 
         public int HQID {
-            get { return ((dorItemBase) REC).HQID; }
+            get { return REC.HQID; }
         }
 
         public DateTime LastUpdated {
-            get { return ((dorItemBase) REC).LastUpdated; }
+            get { return REC.LastUpdated; }
         }
 
         public string ItemLookupCode {
-            get { return ((dorItemBase) REC).ItemLookupCode; }
+            get { return REC.ItemLookupCode; }
             set {
-                ((dorItemBase) REC).ItemLookupCode = value;
+                REC.ItemLookupCode = value;
                 // This registers the lookup code change with a leading argument of 1, unlike the
                 // plain RegisterChange calls used by most setters.
                 RegisterChange(1, "ItemLookupCode");
@@ -132,53 +132,53 @@ namespace LanteVex.BO {
         }
 
         public string Description {
-            get { return ((dorItemBase) REC).Description; }
+            get { return REC.Description; }
             set {
-                ((dorItemBase) REC).Description = value;
+                REC.Description = value;
                 RegisterChange();
             }
         }
 
         public string SubDescription1 {
-            get { return ((dorItemBase) REC).SubDescription1; }
+            get { return REC.SubDescription1; }
             set {
-                ((dorItemBase) REC).SubDescription1 = value;
+                REC.SubDescription1 = value;
                 RegisterChange();
             }
         }
 
         public string SubDescription2 {
-            get { return ((dorItemBase) REC).SubDescription2; }
+            get { return REC.SubDescription2; }
             set {
-                ((dorItemBase) REC).SubDescription2 = value;
+                REC.SubDescription2 = value;
                 RegisterChange();
             }
         }
 
         public string SubDescription3 {
-            get { return ((dorItemBase) REC).SubDescription3; }
+            get { return REC.SubDescription3; }
             set {
-                ((dorItemBase) REC).SubDescription3 = value;
+                REC.SubDescription3 = value;
                 RegisterChange();
             }
         }
 
         public string BinLocation {
-            get { return ((dorItemBase) REC).BinLocation; }
+            get { return REC.BinLocation; }
             set {
-                ((dorItemBase) REC).BinLocation = value;
+                REC.BinLocation = value;
                 RegisterChange();
             }
         }
 
         public ItemType ItemType {
-            get { return ((dorItemBase) REC).ItemType; }
+            get { return REC.ItemType; }
             set {
-                ((dorItemBase) REC).ItemType = value;
+                REC.ItemType = value;
                 // A serialized item needs at least one serial number, and any other type must have
                 // none. This setter forces the count into the range that the SerialNumberCount
                 // setter accepts.
-                if (((dorItemBase) REC).ItemType == ItemType.Serialized) {
+                if (REC.ItemType == ItemType.Serialized) {
                     REC.SerialNumberCount = 1;
                 }
                 else {
@@ -192,9 +192,9 @@ namespace LanteVex.BO {
         }
 
         public bool Inactive {
-            get { return ((dorItemBase) REC).Inactive; }
+            get { return REC.Inactive; }
             set {
-                ((dorItemBase) REC).Inactive = value;
+                REC.Inactive = value;
                 RegisterChange();
             }
         }
@@ -229,7 +229,7 @@ namespace LanteVex.BO {
                 // Serialized items accept 1 to 3 serial numbers, and every other item type accepts
                 // only 0. Changing ItemType first resets the count, so set ItemType before setting
                 // this value.
-                if (((dorItemBase) REC).ItemType == ItemType.Serialized) {
+                if (REC.ItemType == ItemType.Serialized) {
                     if (value < 1 || value > 3) {
                         throw new ValidationException(ResAppText.ValueInvalid());
                     }
@@ -245,7 +245,7 @@ namespace LanteVex.BO {
         }
 
         public int DepartmentID {
-            get { return ((dorItemBase) REC).DepartmentID; }
+            get { return REC.DepartmentID; }
             set {
                 lorDepartment department = null;
                 // Zero means no department and is accepted without a lookup. Any other ID must
@@ -267,7 +267,7 @@ namespace LanteVex.BO {
         public string DepartmentCode {
             // The name and code are read through the cached lookup. A zero ID short-circuits, so
             // no dictionary lookup happens for an unset reference.
-            get { return ((dorItemBase) REC).DepartmentID == 0 ? string.Empty : Department.Code; }
+            get { return REC.DepartmentID == 0 ? string.Empty : Department.Code; }
             set {
                 lorDepartment department = null;
                 // Both null and an empty string mean no department.
@@ -286,7 +286,7 @@ namespace LanteVex.BO {
         }
 
         public string DepartmentName {
-            get { return ((dorItemBase) REC).DepartmentID == 0 ? null : Department.Name; }
+            get { return REC.DepartmentID == 0 ? null : Department.Name; }
         }
 
         /// <summary>
@@ -296,7 +296,7 @@ namespace LanteVex.BO {
         private lorDepartment Department {
             get {
                 if (_department == null) {
-                    _department = CH.Dictionary.Departments[((dorItemBase) REC).DepartmentID];
+                    _department = CH.Dictionary.Departments[REC.DepartmentID];
                 }
                 return _department;
             }
@@ -308,12 +308,12 @@ namespace LanteVex.BO {
         /// </summary>
         private void SetDepartment(lorDepartment department) {
             _department = department;
-            ((dorItemBase) REC).DepartmentID = department == null ? 0 : department.ID;
+            REC.DepartmentID = department == null ? 0 : department.ID;
             NotifyChanges("DepartmentCode", "DepartmentName");
         }
 
         public int CategoryID {
-            get { return ((dorItemBase) REC).CategoryID; }
+            get { return REC.CategoryID; }
             set {
                 lorCategory category = null;
                 if (value != 0) {
@@ -328,7 +328,7 @@ namespace LanteVex.BO {
         }
 
         public string CategoryCode {
-            get { return ((dorItemBase) REC).CategoryID == 0 ? string.Empty : Category.Code; }
+            get { return REC.CategoryID == 0 ? string.Empty : Category.Code; }
             set {
                 lorCategory category = null;
                 if (!string.IsNullOrEmpty(value)) {
@@ -343,13 +343,13 @@ namespace LanteVex.BO {
         }
 
         public string CategoryName {
-            get { return ((dorItemBase) REC).CategoryID == 0 ? null : Category.Name; }
+            get { return REC.CategoryID == 0 ? null : Category.Name; }
         }
 
         private lorCategory Category {
             get {
                 if (_category == null) {
-                    _category = CH.Dictionary.Categories[((dorItemBase) REC).CategoryID];
+                    _category = CH.Dictionary.Categories[REC.CategoryID];
                 }
                 return _category;
             }
@@ -360,7 +360,7 @@ namespace LanteVex.BO {
         /// </summary>
         private void SetCategory(lorCategory category) {
             _category = category;
-            ((dorItemBase) REC).CategoryID = category == null ? 0 : category.ID;
+            REC.CategoryID = category == null ? 0 : category.ID;
             NotifyChanges("CategoryCode", "CategoryName");
         }
 
@@ -583,9 +583,9 @@ namespace LanteVex.BO {
         }
 
         public decimal Price {
-            get { return ((dorItemBase) REC).Price; }
+            get { return REC.Price; }
             set {
-                ((dorItemBase) REC).Price = RoundAmount(value, CH.Settings.General.Rounding.Price);
+                REC.Price = RoundAmount(value, CH.Settings.General.Rounding.Price);
                 // Profit depends on Price, so bound displays of the margin must be told to
                 // refresh.
                 NotifyChanges("Profit");
@@ -744,9 +744,9 @@ namespace LanteVex.BO {
         }
 
         public decimal Cost {
-            get { return ((dorItemBase) REC).Cost; }
+            get { return REC.Cost; }
             set {
-                ((dorItemBase) REC).Cost = RoundAmount(value, CH.Settings.General.Rounding.Cost);
+                REC.Cost = RoundAmount(value, CH.Settings.General.Rounding.Cost);
                 // Profit depends on Cost as well, so a cost change also refreshes the margin.
                 NotifyChanges("Profit");
                 RegisterChange();
@@ -757,16 +757,16 @@ namespace LanteVex.BO {
             get {
                 // A zero price would make the margin a division by zero, so zero is reported
                 // instead.
-                if (((dorItemBase) REC).Price == 0) {
+                if (REC.Price == 0) {
                     return 0;
                 }
                 // Profit is the margin on price, not a markup on cost, rounded to three places.
                 // For example, Price 10.00 and Cost 7.50 give (10.00 - 7.50) / 10.00 * 100 =
                 // 25.000.
-                return (double)Math.Round((((dorItemBase) REC).Price - ((dorItemBase) REC).Cost) / ((dorItemBase) REC).Price * 100, 3);
+                return (double)Math.Round((REC.Price - REC.Cost) / REC.Price * 100, 3);
             }
             set {
-                ((dorItemBase)REC).Price = RoundAmount(((dorItemBase)REC).Cost / (decimal)(1 - value / 100), CH.Settings.General.Rounding.Price);
+                REC.Price = RoundAmount(REC.Cost / (decimal)(1 - value / 100), CH.Settings.General.Rounding.Price);
                 // The price is what this setter changes, so the Price display has to refresh along
                 // with the margin.
                 NotifyChanges("Price");
@@ -788,17 +788,17 @@ namespace LanteVex.BO {
         }
 
         public double Quantity {
-            get { return ((dorItemBase) REC).Quantity; }
+            get { return REC.Quantity; }
         }
 
         public double QuantityCommitted {
-            get { return ((dorItemBase) REC).QuantityCommitted; }
+            get { return REC.QuantityCommitted; }
         }
 
         public double QuantityAvailable {
             // This can be negative when more is committed than on hand. For example, Quantity 3
             // and Committed 5 give -2.
-            get { return ((dorItemBase) REC).Quantity - ((dorItemBase) REC).QuantityCommitted; }
+            get { return REC.Quantity - REC.QuantityCommitted; }
         }
 
         public double ReorderPoint {
@@ -1178,7 +1178,7 @@ namespace LanteVex.BO {
 
         protected override void RecordBeforeUpdate() {
             // validate
-            if (string.IsNullOrEmpty(((dorItemBase)REC).ItemLookupCode)) {
+            if (string.IsNullOrEmpty(REC.ItemLookupCode)) {
                 throw new ValidationException(ResAppText.ValueNotBlank(rhItem.Field.ItemLookupCode));
             }
         }
