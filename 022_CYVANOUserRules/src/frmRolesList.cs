@@ -259,7 +259,7 @@ namespace CYVANO.User.Rules
         #region Strusture
         protected override void ToolbarClicked(ToolClickEventArgs e)
         {
-            switch ((string)e.Tool.Key)
+            switch (e.Tool.Key)
             {
                 case "Add":
                     AddRow();
