@@ -37,7 +37,7 @@ namespace LanteVex.BO
     public void Load() {
       recSysAppData rec = Get(901000001);
       if (rec != null) SMTP.Decode(rec.Data);
-      else SMTP.Decode((string)null);
+      else SMTP.Decode(null);
 
       AcceptChanges();
     }
