@@ -63,7 +63,7 @@ namespace LanteVex.BO
             _dbuttons.AddRange((dorCustomButton[])BaseGet(null, null));
 
             _settings.Clear();
-            recSysAppData syd = new boSysAppData(Context).Get(951000011);
+            recSysAppData syd = new boSysAppData(Context).Get(PosCustomButton.KEY);
             if (syd != null)
                 _settings.Decode(syd.Text);
 
@@ -138,9 +138,9 @@ namespace LanteVex.BO
                 BasePost(cs.ToArray(), null, null);
 
             recSysAppData ss = new recSysAppData(_settings.Encode());
-            new boSysAppData(Context).Update(951000011, ss);
+            new boSysAppData(Context).Update(PosCustomButton.KEY, ss);
             // The cached settings are reset so later reads see the saved data.
-            Context.Storage.Reset(951000011);
+            Context.Storage.Reset(PosCustomButton.KEY);
         }
 
         public bool ButtonManager
