@@ -35,7 +35,7 @@ namespace LanteVex.BO
     /// AcceptChanges then clears the change flags.
     /// </summary>
     public void Load() {
-      recSysAppData rec = Get(901000001);
+      recSysAppData rec = Get(SmtpClientConnection.KEY);
       if (rec != null) SMTP.Decode(rec.Data);
       else SMTP.Decode(null);
 
@@ -51,10 +51,10 @@ namespace LanteVex.BO
 
         // The storage slot is reset after the write so cached readers such as SmtpClientConnection
         // load the new values next time.
-        Update(901000001, rec);
+        Update(SmtpClientConnection.KEY, rec);
 
         // Reset storage
-        Context.Storage.Reset(901000001);
+        Context.Storage.Reset(SmtpClientConnection.KEY);
       }
 
       AcceptChanges();
