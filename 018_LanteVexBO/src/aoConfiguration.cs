@@ -31,10 +31,10 @@ namespace LanteVex.BO
 			int ID = ParamEncoder.DecodeKey(key);
 			switch (ID)
 			{
-				case 951000003:
+				case CompanyInformation.KEY:
 					return doConfiguration.GetCompanyInformation(scope);
 
-				case 951000002:
+				case StoreConfiguration.KEY:
 					return doConfiguration.GetStoreConfiguration(scope);
 					
 				default:
