@@ -30,7 +30,7 @@ namespace LanteVex.BO
 
             // When the record is missing, Decode receives null. AcceptChanges then marks the
             // loaded state as unchanged.
-            rec = Get(901000010);
+            rec = Get(datPOSAddInCredential.KEY);
             if (rec == null)
                 Credential.Decode(null);
             else
@@ -50,7 +50,7 @@ namespace LanteVex.BO
                 rec = new recSysAppData();
                 rec.Data = Credential.Encode();
                 // The whole credential is encoded and posted at once with the "U" operation.
-                Update(901000010, rec);
+                Update(datPOSAddInCredential.KEY, rec);
             }
 
             base.AcceptChanges();
