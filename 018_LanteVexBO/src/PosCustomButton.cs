@@ -80,17 +80,17 @@ namespace LanteVex.BO
             if (String.IsNullOrEmpty(text))
                 return;
 
-            string[] s1 = text.Split(';');
-            string s2;
+            string[] parts = text.Split(';');
+            string part;
 
-            int n1, i1;
-            if (s1 == null)
+            int value, i;
+            if (parts == null)
                 return;
-            for (i1 = 0; i1 < _idxs.Length && i1 < s1.Length; i1++)
+            for (i = 0; i < _idxs.Length && i < parts.Length; i++)
             {
-                s2 = s1[i1];
-                if (!String.IsNullOrEmpty(s2) && int.TryParse(s2, out n1))
-                    _idxs[i1] = n1;
+                part = parts[i];
+                if (!String.IsNullOrEmpty(part) && int.TryParse(part, out value))
+                    _idxs[i] = value;
             }
         }
 
