@@ -79,16 +79,16 @@ namespace LanteVex.BO
                 dorCustomButton btn = Find(i + 1);
                 if (btn != null)
                 {
-                    int num = _settings[i + 1];
+                    int moduleId = _settings[i + 1];
                     // A button record with no saved module number is flagged as an error.
-                    if (num <= 0)
+                    if (moduleId <= 0)
                         _btnError[i] = true;
                     else
                     {
-                        RmsCustomButton mod = FindModule(num);
+                        RmsCustomButton mod = FindModule(moduleId);
                         if (mod != null)
                         {
-                            _btnValue[i] = num;
+                            _btnValue[i] = moduleId;
                             // A slot whose caption differs from the module title, ignoring case,
                             // is flagged as out of date.
                             _btnError[i] = (string.Compare(btn.Caption, mod.Title, true) != 0);
