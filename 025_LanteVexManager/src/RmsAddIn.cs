@@ -257,14 +257,14 @@ namespace LanteVex.Manager
                 // giving null when it is absent.
                 if (number == 0)
                 {
-                    return _manager.QueryInterface<T>() as T;
+                    return _manager.QueryInterface<T>();
                 }
                 else
                 {
                     IModuleContext reference = _manager[number];
                     if (reference != null)
                     {
-                        return reference.QueryInterface<T>() as T;
+                        return reference.QueryInterface<T>();
                     }
                 }
             }
