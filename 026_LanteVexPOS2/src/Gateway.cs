@@ -37,8 +37,8 @@ namespace LanteVex.POS2
 
 			ExceptionHandler.Mode = ExceptionModeEnum.None;
 
-			ExceptionHandler.AppName = "DRADETOHeartlandManager";
-			ExceptionHandler.LogFile = "LanteVexManager";
+			ExceptionHandler.AppName = RmsAddIn.APP_BASE_NAME;
+			ExceptionHandler.LogFile = RmsAddIn.APP_EXE_NAME;
 			ExceptionHandler.LogPath = ApplicationData.LocalDataPath;
 			ObjectEncoder.POSAddIn = true;
 
