@@ -33,12 +33,12 @@ namespace CYVANO.User.Rules
 
         private int ScalarInt(SqlCommand cmd)
         {
-            object obj = cmd.ExecuteScalar();
-            if (obj == null || obj == DBNull.Value)
+            object value = cmd.ExecuteScalar();
+            if (value == null || value == DBNull.Value)
             {
                 return 0;
             }
-            return Convert.ToInt32(obj);
+            return Convert.ToInt32(value);
         }
         #endregion
 
