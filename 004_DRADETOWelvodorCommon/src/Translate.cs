@@ -173,7 +173,7 @@ namespace DRADETO.Welvodor.Common
 		/// </summary>
 		/// <param name="strValue"></param>
 		/// <returns></returns>
-		private static string ToXPathLiteral(string strValue)
+		public static string ToXPathLiteral(string strValue)
 		{
 			// XPath 1.0 has no escape inside a literal, so a value holding both quote kinds is
 			// built with concat. For example, a'b"c becomes concat('a',"'",'b"c').

@@ -160,7 +160,7 @@ namespace CYVANO.User.Rules
 			if(_objFormNode == null)
 				return strText;
 
-			string strUIElementNode = _strElementXPathExpression + XPathLiteral(strText) + "]";
+			string strUIElementNode = _strElementXPathExpression + DRADETO.Welvodor.Common.Translate.ToXPathLiteral(strText) + "]";
 			XmlNode objUIElementNode = _objFormNode.SelectSingleNode(strUIElementNode);
 			if (objUIElementNode != null)
 				return objUIElementNode.InnerText;
@@ -169,21 +169,12 @@ namespace CYVANO.User.Rules
 		}
 
 
-		private static string XPathLiteral(string strValue)
-		{
-			if (strValue == null || strValue.IndexOf('\'') < 0)
-				return "'" + strValue + "'";
-			if (strValue.IndexOf('"') < 0)
-				return "\"" + strValue + "\"";
-			return "concat('" + strValue.Replace("'", "',\"'\",'") + "')";
-		}
-
 		private string NetTranslateMessage(string strText)
 		{
 			if(_objMessageNode == null)
 				return strText;
 
-			string strUIElementNode = _strElementXPathExpression + XPathLiteral(strText) + "]";
+			string strUIElementNode = _strElementXPathExpression + DRADETO.Welvodor.Common.Translate.ToXPathLiteral(strText) + "]";
 			XmlNode objUIElementNode = _objMessageNode.SelectSingleNode(strUIElementNode);
 			if (objUIElementNode != null)
 				return objUIElementNode.InnerText;
