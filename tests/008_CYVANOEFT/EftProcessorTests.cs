@@ -108,6 +108,27 @@ namespace Tests.Eft
             }
         }
 
+        /// <summary>IntegrationType.AX (the default) sends token transactions to the XML gateway, confirming each approval.</summary>
+        [Fact]
+        public void VeriFoneGatewayTokenSaleDeclineRefund()
+        {
+            using (var server = new CommideaServer())
+            using (new MachineState().Variable("Eft.Commidea.Url", server.Url))
+            {
+                var p = EftFactory.Create(new EftService { ServiceType = EftProcessorType.VeriFone, GlobalMerchantId = "1001", GlobalAPISerialNumber = "GUID",
+                    GlobalAPISerialPassword = "PASS", APISerialNumber = "ACC1", APISerialPassword = "APASS", CurrencyCode = "826" }, null);
+                Func<EftOperationType, decimal, string, EftResponce> run = (op, amount, token) => p.Process(new EftRequest { Operation = op, Amount = amount,
+                    TransactionId = "INV7", SecureCardData = token }, false);
+                var sale = run(EftOperationType.Sale, 21.25m, "TOK1");
+                Assert.Equal(EftOperationStatus.Approved, sale.Status);
+                Assert.Equal(6, sale.ApprovalCode.Length);
+                Assert.Equal(21.25m, sale.ApprovedAmount);
+                Assert.Equal(EftOperationStatus.Declined, run(EftOperationType.Sale, 100m, "TOK1").Status);
+                Assert.Equal(EftOperationStatus.Approved, run(EftOperationType.Refund, -8m, "TOK1").Status);
+                Assert.Equal(EftOperationStatus.Declined, run(EftOperationType.Refund, -8m, "TOK2").Status);
+            }
+        }
+
         [Fact]
         public void MexicoSaleDeclineVoid()
         {
