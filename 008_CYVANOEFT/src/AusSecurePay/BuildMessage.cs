@@ -2,7 +2,7 @@ using System;
 
 using CYVANO.Eft.Contracts;
 using CYVANO.Eft.AusSecurePay;
-using System.Diagnostics;
+using System.Globalization;
 
 namespace CYVANO.EFT.AusSecurePay 
 {
@@ -16,11 +16,13 @@ namespace CYVANO.EFT.AusSecurePay
         {
 
             // The message ID is a fresh GUID on every call, so a retried request never reuses an
-            // ID.
+            // ID. The timestamp is the gateway's YYYYDDMMHHNNSSKKK000sOOO: local time, then the
+            // offset from GMT in minutes.
+            var now = DateTimeOffset.Now;
             return new mdbMessageInfo
             {
                 messageID = Guid.NewGuid().ToString(),
-                messageTimestamp = Stopwatch.GetTimestamp().ToString(),
+                messageTimestamp = now.ToString("yyyyddMMHHmmssfff'000'", CultureInfo.InvariantCulture) + now.Offset.TotalMinutes.ToString("+000;-000", CultureInfo.InvariantCulture),
                 timeoutValue = 60,
                 apiVersion = "spxml - 4.2",
                 IsPack=true
