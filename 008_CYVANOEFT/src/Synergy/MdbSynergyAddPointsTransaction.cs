@@ -160,9 +160,9 @@ namespace CYVANO.Eft.Synergy
             }
             else
             {
-                // Root.Descendants excludes the root, so Response must sit below it. The element
-                // and both attributes must be present.
-                eftResponse.Errors.Add(CYVANO.Eft.Contracts.EftErrorSeverity.Error, xdocument.Root.Descendants("Response").Attributes("Error").FirstOrDefault().Value, xdocument.Root.Descendants("Response").Attributes("Status").FirstOrDefault().Value);
+                // xdocument.Descendants includes the root, so Response may be the root itself. The
+                // element and both attributes must be present.
+                eftResponse.Errors.Add(CYVANO.Eft.Contracts.EftErrorSeverity.Error, xdocument.Descendants("Response").Attributes("Error").FirstOrDefault().Value, xdocument.Descendants("Response").Attributes("Status").FirstOrDefault().Value);
             }
             return result;
         }
