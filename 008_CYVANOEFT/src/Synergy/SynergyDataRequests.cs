@@ -267,16 +267,16 @@ namespace CYVANO.Eft.Synergy
                     }
                 }
                 else {
-                    // Root.Descendants does not include the root element, so only Response
-                    // elements nested below the root are checked. When none has an Error
-                    // attribute, the values come from the first Response's attributes.
-                    if (xdocument.Root.Descendants("Response").Attributes("Error").Count() == 0)
+                    // xdocument.Descendants includes the root element, so a root named Response
+                    // is checked too. When none has an Error attribute, the values come from the
+                    // first Response's attributes.
+                    if (xdocument.Descendants("Response").Attributes("Error").Count() == 0)
                     {
-                        result.status = xdocument.Root.Descendants("Response").Attributes("Status").FirstOrDefault().Value;
-                        result.Approved = (string)xdocument.Root.Descendants("Response").Attributes("Approved").FirstOrDefault();
-                        result.Description = xdocument.Root.Descendants("Response").Attributes("Description").FirstOrDefault().Value;
+                        result.status = xdocument.Descendants("Response").Attributes("Status").FirstOrDefault().Value;
+                        result.Approved = (string)xdocument.Descendants("Response").Attributes("Approved").FirstOrDefault();
+                        result.Description = xdocument.Descendants("Response").Attributes("Description").FirstOrDefault().Value;
                     }
-                    else eftResponse.Errors.Add(EftErrorSeverity.Error, xdocument.Root.Descendants("Response").Attributes("Error").FirstOrDefault().Value, xdocument.Root.Descendants("Response").Attributes("Status").FirstOrDefault().Value);
+                    else eftResponse.Errors.Add(EftErrorSeverity.Error, xdocument.Descendants("Response").Attributes("Error").FirstOrDefault().Value, xdocument.Descendants("Response").Attributes("Status").FirstOrDefault().Value);
                 }
                 return result;
 
