@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using CYVANO.Eft;
 using CYVANO.Eft.Contracts;
 using EftStandIns;
@@ -26,6 +27,22 @@ namespace Tests.Eft
                 Assert.Equal(EftOperationStatus.Declined, run(EftOperationType.Sale, 100m, null).Status);
                 Assert.Equal(EftOperationStatus.Approved, run(EftOperationType.Void, 0m, sale.ApprovalCode).Status);
                 Assert.Equal(EftOperationStatus.Declined, run(EftOperationType.Void, 0m, sale.ApprovalCode).Status);
+            }
+        }
+
+        /// <summary>
+        /// A loyalty reply whose root is the Response element, its error in attributes, is read as that error.
+        /// </summary>
+        [Fact]
+        public void LoyaltyErrorOnTheResponseRoot()
+        {
+            var unPack = typeof(EftFactory).Assembly.GetType("CYVANO.Eft.Synergy.EftMessage").GetMethod("UnPack");
+            foreach (var op in new[] { EftOperationType.Void, EftOperationType.Sale, EftOperationType.Activate })
+            {
+                var response = new EftResponce();
+                unPack.Invoke(null, new object[] { "<Response Error=\"Card not found\" Status=\"14\" />", response, op, IntegrationType.AX, EftRequestSource.Loyalty });
+                Assert.Equal("Card not found", response.Errors.Single().Message);
+                Assert.Equal("14", response.Errors.Single().Code);
             }
         }
     }

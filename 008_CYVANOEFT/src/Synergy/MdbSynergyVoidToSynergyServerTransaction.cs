@@ -67,9 +67,9 @@ namespace CYVANO.Eft.Synergy
             }
             else
             {
-                // Response must be a descendant of the root, not the root itself, and must carry
-                // both attributes.
-                eftResponse.Errors.Add(CYVANO.Eft.Contracts.EftErrorSeverity.Error, xdocument.Root.Descendants("Response").Attributes("Error").FirstOrDefault().Value, xdocument.Root.Descendants("Response").Attributes("Status").FirstOrDefault().Value);
+                // xdocument.Descendants includes the root, so Response may be the root itself; it
+                // must carry both attributes.
+                eftResponse.Errors.Add(CYVANO.Eft.Contracts.EftErrorSeverity.Error, xdocument.Descendants("Response").Attributes("Error").FirstOrDefault().Value, xdocument.Descendants("Response").Attributes("Status").FirstOrDefault().Value);
             }
             return result;
         }
