@@ -129,6 +129,15 @@ namespace Tests.Eft
             }
         }
 
+        /// <summary>An AX token request packs its own token block, which makes no message, so no request goes out.</summary>
+        [Fact]
+        public void VeriFoneGatewayTokenRequestPacksTheTokenBlock()
+        {
+            var type = typeof(EftFactory).Assembly.GetType("CYVANO.Eft.VeriFone.EftMessage");
+            var message = Activator.CreateInstance(type, EftOperationType.GetToken, IntegrationType.AX, false);
+            Assert.True(string.IsNullOrEmpty((string)type.GetMethod("Pack").Invoke(message, new object[] { IntegrationType.AX, false })));
+        }
+
         [Fact]
         public void MexicoSaleDeclineVoid()
         {

@@ -98,11 +98,10 @@ namespace CYVANO.Eft.VeriFone
                     case EftOperationType.Sale:
                     case EftOperationType.Refund:
                     case EftOperationType.Void:
-                    // GetToken packs VanguardTransaction although the constructor only creates
-                    // VanguardToken for it, so an AX GetToken built by the constructor reaches
-                    // this line with a null payload.
-                    case EftOperationType.GetToken:
                         return this.VanguardTransaction.Pack();
+                    // GetToken packs the token payload the constructor creates for it.
+                    case EftOperationType.GetToken:
+                        return this.VanguardToken.Pack();
                 }
             }
             else
