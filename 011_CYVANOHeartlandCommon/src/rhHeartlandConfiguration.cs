@@ -34,10 +34,7 @@ namespace CYVANO.Heartland.Common
 
         public const string HeartlandAuthCode = "AuthCode";
 
-        /// <summary>
-        /// Holds the same string as HeartlandAuthCode, so resolving either gives the same field.
-        /// </summary>
-        public const string HeartlandRFCashBack = "AuthCode";
+        public const string HeartlandRFCashBack = "CashBack";
 
         public const string HeartlandRFEMV = "EMV";
 

@@ -14,6 +14,9 @@ namespace Tests.HeartlandCommon
             Assert.Equal("Check", rhCardType.Option.Value.CardTypeEnum(TenderCardType.Check));
             Assert.Equal("Disabled", rhDeviceSettings.Option.Value.DeviceConnectedEnum(enumHeartlandDevice.NotUsed));
             Assert.Equal("Register Settings", rhDeviceSettings.TableName);
+            // the cash-back receipt flag has a configuration field of its own, not the auth code's
+            Assert.NotEqual(ResHeartlandData.Field("HeartlandCONF", rhHeartlandConfiguration.HeartlandAuthCode),
+                ResHeartlandData.Field("HeartlandCONF", rhHeartlandConfiguration.HeartlandRFCashBack));
         }
 
         [Fact]
