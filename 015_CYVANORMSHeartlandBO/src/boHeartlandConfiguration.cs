@@ -246,14 +246,13 @@ namespace CYVANO.RMS.Heartland.BO
                         return _Item.ItemLookupCode;
                     return "";
                 }
-                // The assigned value is used only in the error message. The item is re-resolved
-                // from the current ItemID, so the code itself is not applied.
+                // An empty or null code clears the item.
                 set
                 {
                     borItemBase bor = null;
-                    if (ItemID != 0)
+                    if (!string.IsNullOrEmpty(value))
                     {
-                        bor = borItem.Get(Context, ItemID, borItemViewMode.Minimal);
+                        bor = borItem.Get(Context, value, false, borItemViewMode.Minimal);
                         if (bor == null)
                             throw new ValidationException(ResAppText.ValueInvalid(rhItem.TableName, rhItem.Field.ItemLookupCode, value));
                     }
@@ -282,8 +281,7 @@ namespace CYVANO.RMS.Heartland.BO
                     return _Item.Description;
                 return "";
             }
-            // Like the ItemCode setter, the value only appears in the error text and the item
-            // comes from the current ItemID.
+            // The value only appears in the error text; the item comes from the current ItemID.
             set
             {
                 borItemBase bor = null;
@@ -503,8 +501,7 @@ namespace CYVANO.RMS.Heartland.BO
             set
             {
                 HeartlandConfig.HeartlandGeneral.ReceiptField.RFCashBack = value;
-                // Registers under "AuthCode", the same name RFAuthCode uses.
-                RegisterChange(0, "AuthCode");
+                RegisterChange(0, "CashBack");
             }
         }
 
@@ -672,14 +669,13 @@ namespace CYVANO.RMS.Heartland.BO
                     return _giftItem.ItemLookupCode;
                 return "";
             }
-            // The value is used only in the error message. The gift item is re-resolved from the
-            // current GiftItemID.
+            // An empty or null code clears the gift item.
             set
             {
                 borItemBase bor = null;
-                if (GiftItemID != 0)
+                if (!string.IsNullOrEmpty(value))
                 {
-                    bor = borItem.Get(Context, GiftItemID, borItemViewMode.Minimal);
+                    bor = borItem.Get(Context, value, false, borItemViewMode.Minimal);
                     if (bor == null)
                         throw new ValidationException(ResAppText.ValueInvalid(rhItem.TableName, rhItem.Field.ItemLookupCode, value));
                 }
@@ -708,7 +704,7 @@ namespace CYVANO.RMS.Heartland.BO
                     return _giftItem.Description;
                 return "";
             }
-            // As with the code setter, only the current GiftItemID decides the result.
+            // Only the current GiftItemID decides the result; the value appears in the error text.
             set
             {
                 borItemBase bor = null;

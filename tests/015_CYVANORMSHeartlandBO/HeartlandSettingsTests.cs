@@ -1,6 +1,7 @@
 using System;
 using CYVANO.RMS.Heartland.BO;
 using DRADETO.Welvodor.BO;
+using DRADETO.Welvodor.DB;
 using Tests.BO;
 using Tests.SqlServer;
 using Xunit;
@@ -34,6 +35,30 @@ namespace Tests.HeartlandBO
             Assert.Equal(new DateTime(2030, 1, 31), again.RecordLogUpTo);
             Assert.Equal("1234567", again.FSNNumber);
             Assert.Equal("8080", new ContexHelper(ctx).HeartlandSettings.HeartlandConfiguration.HeartlandGeneral.Port);
+        }
+
+        [Fact]
+        public void ItemAndGiftItemAreChosenByTheirCodes()
+        {
+            BoTestContext ctx = HeartlandBoTests.NewContext(_f, "HbSettingsItem");
+            var db = new SqlDatabase(_f.ConnectionString("HbSettingsItem"));
+            db.DefaultScope.ExecuteNonQuery(db.GetSqlStringCommand(
+                "INSERT INTO Item (ItemLookupCode, Description, ItemType, LastUpdated, DateCreated) VALUES (N'TIP-1', N'Tip', 7, GETDATE(), GETDATE()), (N'GC-1', N'Gift card', 7, GETDATE(), GETDATE())"));
+            var bo = (boHeartlandConfiguration)ObjectFactory.GetObject(typeof(boHeartlandConfiguration), ctx);
+            bo.Load();
+            bo.Port = "8080";
+            bo.ItemCode = "TIP-1";
+            bo.GiftItemCode = "GC-1";
+            Assert.Equal("Tip", bo.ItemName);
+            Assert.Equal("Gift card", bo.GiftItemName);
+            bo.Save();
+
+            var again = (boHeartlandConfiguration)ObjectFactory.GetObject(typeof(boHeartlandConfiguration), ctx);
+            again.Load();
+            Assert.Equal("TIP-1", again.ItemCode);
+            Assert.Equal("GC-1", again.GiftItemCode);
+            again.GiftItemCode = "";
+            Assert.Equal(0, again.GiftItemID);
         }
     }
 }
