@@ -375,7 +375,8 @@ namespace CYVANO.Heartland.DB {
         public static void UpdateIsDefaultToken(SqlDatabaseScope scope, int ID)
         {
             const string sqlCmdUpdateCustomerTokenText = " Update RRHeartland_CustomerToken Set IsDefault =0 , LastUpdated =GetDate() "
-                                                       + " Where ID In (Select ID From RRHeartland_CustomerToken Where IsDefault =1) "
+                                                       + " Where ID In (Select ID From RRHeartland_CustomerToken Where IsDefault =1 "
+                                                       + " And CustomerID = (Select CustomerID From RRHeartland_CustomerToken Where ID =@ID)) "
                                                        + " Update RRHeartland_CustomerToken Set IsDefault = 1 , LastUpdated = GetDate() "
                                                        + " Where ID =@ID";
 

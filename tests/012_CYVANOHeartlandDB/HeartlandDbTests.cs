@@ -116,11 +116,17 @@ namespace Tests.HeartlandDB
             token["TokenNumber"] = "TK2";
             int id2 = doTokenList.InsertCustomerToken(db.DefaultScope, token);
 
+            token["CustomerID"] = 2;
+            int other = doTokenList.InsertCustomerToken(db.DefaultScope, token);
+            doTokenList.UpdateIsDefaultToken(db.DefaultScope, other);
+
+            doTokenList.UpdateIsDefaultToken(db.DefaultScope, id1);
             doTokenList.UpdateIsDefaultToken(db.DefaultScope, id2);
             dorTokenList t = new doTokenList().Get(db.DefaultScope, id2);
             Assert.True(t.IsDefault);
             Assert.Equal("Test", t.FirstName); // the seed's customer 1
             Assert.False(new doTokenList().Get(db.DefaultScope, id1).IsDefault);
+            Assert.True(new doTokenList().Get(db.DefaultScope, other).IsDefault); // another customer's default stays
 
             doTokenList.DeleteToken(db.DefaultScope, id1);
             Assert.Null(new doTokenList().Get(db.DefaultScope, id1));
