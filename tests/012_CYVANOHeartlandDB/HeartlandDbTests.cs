@@ -103,6 +103,12 @@ namespace Tests.HeartlandDB
             side.ServerAddress = "127.0.0.4";
             dao.Update(db.DefaultScope, doa);
             Assert.Equal("127.0.0.4", dao.GetServerAddress(db.DefaultScope, side.RegisterID));
+
+            // a deleted row is removed once, neither saved again nor handed back
+            side.RecState = DataRecState.Deleted;
+            dao.Update(db.DefaultScope, doa);
+            Assert.Empty(doa.DeviceSettings);
+            Assert.Equal("", dao.GetServerAddress(db.DefaultScope, side.RegisterID));
         }
 
         [Fact]
