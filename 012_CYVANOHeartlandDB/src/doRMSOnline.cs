@@ -51,14 +51,18 @@ namespace CYVANO.Heartland.DB
         }
 
         /// <summary>
-        /// Stamps LastSync on every row in the table, not only the rows the select above returned.
-        /// A token edited between that select and this update is marked synced without ever being
-        /// sent.
+        /// Stamps LastSync on the rows the select above returned, each only while its LastUpdated
+        /// is still the one read, so a token edited since that select is sent on the next sync.
         /// </summary>
-        public void UpdateCustomerTokenLastSync(SqlDatabaseScope scope)
+        public void UpdateCustomerTokenLastSync(SqlDatabaseScope scope, DataSet ds)
         {
-            SqlCommand cmd = scope.Database.GetSqlStringCommand(" Update RRHeartland_CustomerToken Set LastSync = GetDate()");
-            scope.ExecuteNonQuery(cmd);
+            foreach (DataRow dr in ds.Tables[0].Rows)
+            {
+                SqlCommand cmd = scope.Database.GetSqlStringCommand(" Update RRHeartland_CustomerToken Set LastSync = GetDate() Where ID = @ID And LastUpdated = @LastUpdated");
+                scope.Database.AddParameter(cmd, "@ID", Convert.ToInt32(dr["ID"]));
+                scope.Database.AddParameter(cmd, "@LastUpdated", Convert.ToDateTime(dr["LastUpdated"]));
+                scope.ExecuteNonQuery(cmd);
+            }
         }
 
         /// <summary>

@@ -84,7 +84,7 @@ namespace CYVANO.RMS.Heartland.BO
                 }
                 // The last-sync mark is set only after every row has been copied, so a failure
                 // part way leaves the mark unchanged.
-                rmsonline.UpdateCustomerTokenLastSync(scope);
+                rmsonline.UpdateCustomerTokenLastSync(scope, dsonlinedata);
                 Application.DoEvents();
             }
             catch (Exception ex)

@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Data;
 using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
@@ -137,6 +138,24 @@ namespace Tests.HeartlandDB
             doTokenList.DeleteToken(db.DefaultScope, id1);
             Assert.Null(new doTokenList().Get(db.DefaultScope, id1));
             Assert.Single(doTokenList.Select(db.DefaultScope, new rrTableQuery(doTokenList.TABLE_NAME, "ID", "ID"), 0, null).List);
+        }
+
+        [Fact]
+        public void TokensSentOfflineAreMarkedSyncedUnlessChangedSince()
+        {
+            SqlDatabase db = Installed(_f, "HlTokenSync");
+            // two tokens taken on an offline register and sent back, not yet copied out again
+            Exec(db, "INSERT INTO RRHeartland_CustomerToken (CustomerID, CardType, CardNumber, TokenNumber, OfflineID, LastUpdated) VALUES (1, N'VISA', N'1111', N'TK1', 5, '2024-01-02 10:00:00.000')");
+            Exec(db, "INSERT INTO RRHeartland_CustomerToken (CustomerID, CardType, CardNumber, TokenNumber, OfflineID, LastUpdated) VALUES (1, N'VISA', N'2222', N'TK2', 6, '2024-01-02 10:00:00.000')");
+            var online = new doRMSOnline();
+            DataSet sent = online.SelectDataFromCustomerToken(db.DefaultScope);
+            Assert.Equal(2, sent.Tables[0].Rows.Count);
+            int edited = Convert.ToInt32(sent.Tables[0].Rows[1]["ID"]);
+            doTokenList.UpdateIsDefaultToken(db.DefaultScope, edited); // made default while the copy runs
+
+            online.UpdateCustomerTokenLastSync(db.DefaultScope, sent);
+            DataRow left = Assert.Single(online.SelectDataFromCustomerToken(db.DefaultScope).Tables[0].Rows.Cast<DataRow>());
+            Assert.Equal(edited, Convert.ToInt32(left["ID"]));
         }
 
         [Fact]
