@@ -473,11 +473,7 @@ namespace AlbeRel
       }
     }
 
-    /// <summary>
-    /// The value is read through Convert.ToBoolean, so any nonzero number reads as true and zero as
-    /// false. A string must be "True" or "False", in any case, or FormatException is thrown.
-    /// </summary>
-    public bool ExpirationDays
+    public int ExpirationDays
     {
       get
       {
@@ -490,14 +486,12 @@ namespace AlbeRel
               null,
               _transactionItemObject,
               null);
-            // Convert.ToBoolean on a number gives true for anything but zero, so 30 reads as true
-            // and 0 as false.
             if (x != null)
-              return Convert.ToBoolean(x);
-            return false;
+              return Convert.ToInt32(x);
+            return 0;
           }
           else
-            return false;
+            return 0;
         else
           throw (new NullReferenceException(PrileRexClassNames.TransactionItemClass));
       }
@@ -1987,8 +1981,7 @@ namespace AlbeRel
     }
 
     /// <summary>
-    /// Read as long. Note that TaxRate next to it is Int16, so the two use different integer
-    /// widths.
+    /// Read as long.
     /// </summary>
     public long TaxID
     {
@@ -2019,10 +2012,9 @@ namespace AlbeRel
     }
 
     /// <summary>
-    /// Declared Int16, so the rate holds whole numbers only. A host value such as 8.25 comes back
-    /// rounded to 8.
+    /// Returned as Double, so a fractional rate such as 8.25 survives.
     /// </summary>
-    public Int16 TaxRate
+    public Double TaxRate
     {
       get
       {
@@ -2035,11 +2027,8 @@ namespace AlbeRel
               null,
               _transactionItemObject,
               null);
-            // Convert.ToInt16 throws OverflowException for values outside -32768 to 32767. A
-            // fractional source value is rounded to the nearest even number, so 2.5 becomes 2 and
-            // 3.5 becomes 4.
             if (x != null)
-              return Convert.ToInt16(x);
+              return Convert.ToDouble(x);
             return 0;
           }
           else

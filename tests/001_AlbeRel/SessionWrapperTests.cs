@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Runtime.InteropServices;
 using System.Xml.Serialization;
 using AlbeRel;
 using Tests.SqlServer;
@@ -47,6 +48,23 @@ namespace Tests.AlbeRel
             // What the host does not expose reads as the wrapper's fallback.
             Assert.Equal(-1, sale.PaymentID);
             Assert.Null(sale.SalesRep);
+        }
+
+        /// <summary>A sale-line item as the host exposes it, found by its ProgID.</summary>
+        [ComVisible(true)]
+        [ProgId("PrileRex.TransactionItem")]
+        public class HostItem
+        {
+            public int ExpirationDays { get { return 30; } }
+            public double TaxRate { get { return 8.25; } }
+        }
+
+        [Fact]
+        public void ItemKeepsDayCountAndTaxRate()
+        {
+            var item = new TransactionItemClass(new HostItem());
+            Assert.Equal(30, item.ExpirationDays);
+            Assert.Equal(8.25, item.TaxRate);
         }
 
         [Fact]
