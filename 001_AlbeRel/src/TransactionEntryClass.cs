@@ -1439,7 +1439,7 @@ namespace AlbeRel
 			set {} // Read Only
 		}
 
-		public int TaxRate
+		public double TaxRate
 		{
 			get 
 			{
@@ -1448,9 +1448,8 @@ namespace AlbeRel
 					if (PrileRexClassNames.MemberExists(_transactionEntryObject, Enums.RulesMembers.TaxRate.ToString()))
 					{
 						Object memberValue = _transactionEntryType.InvokeMember(Enums.RulesMembers.TaxRate.ToString(), BindingFlags.GetProperty, null, _transactionEntryObject, null);
-						// The rate is converted to an int. A fractional rate would be rounded by
-						// Convert.ToInt32, for example 7.5 to 8, since it rounds half to even.
-						return memberValue == null ? 0 : Convert.ToInt32(memberValue);
+						// The rate is a double, so a fractional rate such as 7.5 passes through.
+						return memberValue == null ? 0 : Convert.ToDouble(memberValue);
 					}
 					else
 					{
