@@ -159,7 +159,7 @@ namespace LanteVex.DB
 			dor.ItemLookupCode = dr.GetString("ItemLookupCode");
 			dor.Description = dr.GetString("Description");
 			// Dimensions is set before ClassType is read, so with the setter's rule a value above
-			// 1 is kept only if ClassType was already Matrix. A new record keeps 1.
+			// 1 is kept only if ClassType was already Matrix, as it is (0) on a new record.
 			dor.Dimensions = dr.GetByte("Dimensions");
 			dor.Title1 = dr.GetString("Title1");
 			dor.Title2 = dr.GetString("Title2");
