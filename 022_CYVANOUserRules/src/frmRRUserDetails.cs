@@ -88,11 +88,13 @@ namespace CYVANO.User.Rules
             if (this._listGrid.ActiveRow != null)
             {
                 // The Number column, which is also the sort column, becomes the session's
-                // UserCode. Nothing changes when no row is active, but the form still closes.
+                // UserCode. Nothing changes when no row is active, but the form still closes
+                // (as Cancel).
                 _Session.UserID =
                     System.Convert.ToInt32(this._listGrid.ActiveRow.Cells[cstrPrimaryKeyColName].Value);
                 _Session.UserCode =
                    System.Convert.ToString (this._listGrid.ActiveRow.Cells[cstrSortColName].Value);
+                this.DialogResult = DialogResult.OK;
             }
             this.Close();
         }

@@ -234,6 +234,36 @@ namespace Tests.UserRules
             Assert.NotNull(m.Login("2", "b"));
         }
 
+        [Fact]
+        public void CashierMapping_UserPickedFromTheListIsSavedOnTheCashier()
+        {
+            IRRUserManager m = Bootstrap(NewDatabase("ur_cashier", host: true));
+            Assert.True(Save(new Ui(), "100", "Ann", "a", 1));
+            Assert.NotNull(m.Login("100", "a"));
+            Session.Create().UIResult = 0;   // as after the restart that the first save asks for
+            using (var c = _f.Open("ur_cashier"))   // the cashiers saved once before, with no user
+                new SqlCommand("INSERT INTO RR_LoginAlias (Type, ID, SID, LoginID) SELECT 1, ID, '', 0 FROM Cashier", c).ExecuteNonQuery();
+            var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+            var ui = new Ui()
+                .On<frmRMSCashierMapping>(f =>
+                {
+                    var grid = (UltraGrid)f.Controls.Find("ultraGrid", true)[0];
+                    grid.ActiveRow = grid.Rows[0];
+                    f.GetType().GetMethod("CellButtonClicked", flags).Invoke(f, new object[] { new CellEventArgs(grid.Rows[0].Cells[4]) });
+                    Tool(f, "KeySave").PerformClick();
+                    Tool(f, "Exit").PerformClick();
+                })
+                .On<frmRRUserDetails>(f =>
+                {
+                    var grid = (UltraGrid)f.Controls.Find("ultraGrid", true)[0];
+                    grid.ActiveRow = grid.Rows.Cast<UltraGridRow>().Single(r => (string)r.Cells["Number"].Value == "100");
+                    f.GetType().GetMethod("RowDoubleClicked", flags).Invoke(f, null);   // a double-click on Ann's row
+                });
+            ui.Run(() => m.ShowCashier());
+            Assert.Empty(ui.Messages);
+            Assert.Equal(m.Select().Single().ID, Scalar("ur_cashier", "SELECT LoginID FROM RR_LoginAlias WHERE ID = (SELECT MIN(ID) FROM Cashier)"));
+        }
+
         private static ToolStripItem Tool(Control form, string key) =>
             form.Controls.OfType<ToolStrip>().Concat(Descendants(form).OfType<ToolStrip>())
                 .SelectMany(t => t.Items.Cast<ToolStripItem>()).First(i => i.Name == key);
