@@ -45,9 +45,10 @@ namespace CYVANO.RMS.Heartland.Forms
         private int TotalRecord;
 
         /// <summary>
-        /// The same encoding has to be used when the compressed receipts are read back.
+        /// The same encoding has to be used when the compressed receipts are read back. UTF-8 keeps
+        /// every character and reads receipts stored as ASCII the same.
         /// </summary>
-        private System.Text.Encoding enc = System.Text.Encoding.ASCII;
+        private System.Text.Encoding enc = System.Text.Encoding.UTF8;
 
         private byte[] compress;
 
@@ -132,10 +133,10 @@ namespace CYVANO.RMS.Heartland.Forms
                         if (lblRecordCount.Text == "") { lblRecordCount.Text = "0"; }
                         lblRecordCount.Text = (incrementedrecord + Convert.ToInt32(lblRecordCount.Text)).ToString();
                         Refresh();
-                        System.Text.Encoding ascii = System.Text.Encoding.ASCII;
+                        System.Text.Encoding utf8 = System.Text.Encoding.UTF8;
                         if (!(string.IsNullOrEmpty(row["ReceiptText"].ToString())))
                         {
-                            byte[] encodeCompressString = Compress(ascii.GetBytes(row["ReceiptText"].ToString()));
+                            byte[] encodeCompressString = Compress(utf8.GetBytes(row["ReceiptText"].ToString()));
                             if (encodeCompressString.Length > 0)
                             {
                                 strqry = " Update RRHeartland_AccountHistory  Set ReceiptCompressed =@ReceiptCompressed, Compressed=@Compressed Where ID = @ID ";
@@ -255,13 +256,13 @@ namespace CYVANO.RMS.Heartland.Forms
                         Refresh();
                         Application.DoEvents();
 
-                        // Generate the compressed string using ASCII
+                        // Generate the compressed string using UTF-8
 
                         if (!(string.IsNullOrEmpty(row["ReceiptText"].ToString())))
                         {
-                            // The text is turned into bytes as ASCII before compression, so
+                            // The text is turned into bytes as UTF-8 before compression, so
                             // anything reading ReceiptCompressed has to gunzip and then decode as
-                            // ASCII.
+                            // UTF-8.
                             compress = Compress(enc.GetBytes(row["ReceiptText"].ToString()));
                             if (compress.Length > 0)
                             {

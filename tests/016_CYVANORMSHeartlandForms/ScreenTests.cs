@@ -158,12 +158,15 @@ namespace Tests.HeartlandForms
             PosCommandTests.Pos pos = Open("HsCompress");
             pos.Exec("INSERT INTO RRHeartland_AccountHistory (Amount, ReceiptText, Compressed) VALUES (5, N'CARD SALE 5.00', 0)");
             pos.Exec("INSERT INTO RRHeartland_AccountHistory (Amount, ReceiptText, Compressed) VALUES (6, N'', 0)");
+            pos.Exec("INSERT INTO RRHeartland_AccountHistory (Amount, ReceiptText, Compressed) VALUES (7, N'JOSÉ PEÑA 7.00 €', 0)");
             pos.Ui.Run(() => new fmRunCompressReceipt(pos.Db.DefaultScope).ShowDialog());
             DataTable t = pos.Query("SELECT ReceiptText, Compressed, ReceiptCompressed FROM RRHeartland_AccountHistory ORDER BY Amount");
             Assert.Equal("", t.Rows[0]["ReceiptText"]);
             using (var gz = new GZipStream(new MemoryStream((byte[])t.Rows[0]["ReceiptCompressed"]), CompressionMode.Decompress))
                 Assert.Equal("CARD SALE 5.00", new StreamReader(gz, Encoding.ASCII).ReadToEnd());
             Assert.True(Convert.ToBoolean(t.Rows[1]["Compressed"]));
+            using (var gz = new GZipStream(new MemoryStream((byte[])t.Rows[2]["ReceiptCompressed"]), CompressionMode.Decompress))
+                Assert.Equal("JOSÉ PEÑA 7.00 €", new StreamReader(gz, Encoding.UTF8).ReadToEnd());
         }
     }
 }
