@@ -588,9 +588,8 @@ namespace CYVANO.Heartland.DB
                 foreach (DataRow RecRow in oReceiptData.Tables[0].Rows)
                 {
                     
-                    // ASCII encoding turns every non-ASCII character into '?', so compression is
-                    // lossy for such text.
-                    Encoding enc = Encoding.ASCII;
+                    // UTF-8 keeps every character of the text, and ASCII text gives the same bytes.
+                    Encoding enc = Encoding.UTF8;
                     var compressed = Compress(enc.GetBytes(RecRow["ReceiptText"].ToString()));
                     if (compressed.Length > 0)
                     {

@@ -215,5 +215,19 @@ namespace Tests.HeartlandDB
             Assert.Equal("Credit", row.TransactionType);
             Assert.Equal("Yes", row.SignExist);
         }
+
+        [Fact]
+        public void ReceiptTextIsCompressedWithItsAccents()
+        {
+            SqlDatabase db = Installed(_f, "HlCompress");
+            Exec(db, "INSERT INTO RRHeartland_AccountHistory (Amount, ReceiptText, Compressed) VALUES (1, N'JOSÉ 1.00 €', 0)");
+            Exec(db, "INSERT INTO RRHeartland_AccountHistory (Amount, ReceiptText, Compressed) VALUES (2, N'PEÑA 2.00 €', 0)");
+            Func<string, System.Data.DataRow> row = sql => db.ExecuteDataSet(db.GetSqlStringCommand("SELECT ID, ReceiptCompressed FROM RRHeartland_AccountHistory WHERE " + sql)).Tables[0].Rows[0];
+            new doReceiptReprint().GetReceiptData(db.DefaultScope, (int)row("Amount = 2")["ID"], 0);
+            new doAccountHistory().GetReceiptData(db.DefaultScope);
+            foreach (var expected in new[] { new[] { "1", "JOSÉ 1.00 €" }, new[] { "2", "PEÑA 2.00 €" } })
+                using (var gz = new System.IO.Compression.GZipStream(new MemoryStream((byte[])row("Amount = " + expected[0])["ReceiptCompressed"]), System.IO.Compression.CompressionMode.Decompress))
+                    Assert.Equal(expected[1], new StreamReader(gz, System.Text.Encoding.UTF8).ReadToEnd());
+        }
     }
 }
