@@ -320,8 +320,8 @@ namespace CYVANO.Heartland.DB
                 {
                     dor = new dorReceiptReprint();
                     dor.ID = dr.GetInt32("ID");
-                    // ASCII turns every non-ASCII character into '?' before compression.
-                    System.Text.Encoding enc = System.Text.Encoding.ASCII;
+                    // UTF-8 keeps every character of the text, and ASCII text gives the same bytes.
+                    System.Text.Encoding enc = System.Text.Encoding.UTF8;
                     byte[] compressed = Compress(enc.GetBytes( dr.GetString("ReceiptText")));                   
                     UpdateReceiptData(scope, dr.GetInt32("ID"), product, compressed);
                 }
