@@ -234,7 +234,7 @@ namespace CYVANO.Heartland.DB
                 string sqlString = @"" +
                                    @" Select " + LIST_SELECT +
                                    @" From " + TABLE_NAME + @" A " +
-                                   LIST_JOIN +
+                                   (product > 0 ? LIST_JOIN09 : LIST_JOIN) +
                                    @" Where A.ID=@ID";
                 sqlCmdGet = scope.Database.GetSqlStringCommand(sqlString);
                 sqlCmdGet.Parameters.AddRange(new SqlParameter[]

@@ -214,6 +214,11 @@ namespace Tests.HeartlandDB
             Assert.Equal("Sale", row.TransactionMode);
             Assert.Equal("Credit", row.TransactionType);
             Assert.Equal("Yes", row.SignExist);
+            // With a product set, history rows hold the transaction's ID, and Get joins on it as Select does.
+            Exec(db, "INSERT INTO Customer (AccountNumber, FirstName, LastName) VALUES (N'C1', N'Ann', N'Lee')");
+            Exec(db, "UPDATE [Transaction] SET CustomerID = (SELECT MAX(ID) FROM Customer), TransactionNumber = 1042 WHERE TransactionNumber = 42");
+            Exec(db, "UPDATE RRHeartland_AccountHistory SET TransactionNumber = (SELECT ID FROM [Transaction] WHERE TransactionNumber = 1042)");
+            Assert.Equal("Ann Lee", new doReceiptReprint().Get(db.DefaultScope, row.ID, 1).Customer);
         }
 
         [Fact]
