@@ -699,12 +699,8 @@ namespace CYVANO.Heartland.DB
              {
                  if (oSDR.Read())
                  {
-                     // RecordsAffected is -1 for a SELECT, so this check never passes and the
-                     // method returns false even when the table exists.
-                     if (oSDR.RecordsAffected > 0)
-                     {
-                         CheckReturn = true;
-                     } 
+                     // A row means the table exists; RecordsAffected is -1 for a SELECT.
+                     CheckReturn = true;
                  }
              }
              return CheckReturn;

@@ -201,6 +201,7 @@ namespace Tests.HeartlandDB
             Assert.Equal(6, doSequenceNumber.Get(db.DefaultScope, "0001").MinorNumber);
             Assert.Equal(id.ToString(), new doAccountHistory().SelectAccHistoryData(db.DefaultScope, "42"));
             Assert.Equal(12.5m, new doAccountHistory().GetAmount(db.DefaultScope, id, 0));
+            Assert.True(new doAccountHistory().CheckRMSTable(db.DefaultScope));
         }
 
         [Fact]
