@@ -426,7 +426,7 @@ namespace CYVANO.Heartland.DB
                 + " TransactionHold.DepositPrevious, "
                 + " TransactionHold.TransactionTime AS Time, 0 AS Tax, '' AS TaxDesc, "
                 + " '' AS TenderType, 0 AS TenderAmount, "
-                + " SUM(TransactionHoldEntry.Price) - SUM(TransactionHoldEntry.FullPrice) AS SavedAmount, "
+                + " SUM(TransactionHoldEntry.FullPrice) - SUM(TransactionHoldEntry.Price) AS SavedAmount, "
                 + " TransactionHold.ExpirationOrDueDate, Register.Number as Register, 0 as CashierID ,"
                 + " Item.ItemLookupCode, Item.Description ,"
                 + "(select SUM(Price*QuantityPurchased) from TransactionHoldEntry where "

@@ -177,6 +177,14 @@ namespace Tests.HeartlandDB
             one = new doTipTranList().Get(db.DefaultScope, id, 0);
             Assert.Equal(0, one.IsAuthorized);
             Assert.False(one.IsTipAdded);
+
+            // A held line sold at 8.00 from a full price of 10.00 saves 2.00, as the order branch counts it.
+            Exec(db, "INSERT INTO Batch (RegisterID) VALUES ((SELECT MIN(ID) FROM Register))");
+            Exec(db, "INSERT INTO Item (ItemLookupCode, Description) VALUES (N'H-1', N'Held')");
+            Exec(db, "INSERT INTO TransactionHold (ReceiptNumber, BatchID) VALUES (9, (SELECT MAX(ID) FROM Batch))");
+            Exec(db, "INSERT INTO TransactionHoldEntry (TransactionHoldID, ItemID, Price, QuantityPurchased, FullPrice) VALUES ((SELECT MAX(ID) FROM TransactionHold), (SELECT MAX(ID) FROM Item), 8, 1, 10)");
+            int hold = (int)db.ExecuteDataSet(db.GetSqlStringCommand("SELECT MAX(ID) FROM TransactionHold")).Tables[0].Rows[0][0];
+            Assert.Equal(2m, Convert.ToDecimal(ap.GetWorkOrderPrintDetails(db.DefaultScope, hold, false).Rows[0]["SavedAmount"]));
         }
 
         /// <summary>A card sale's history row as the POS writes it, on transaction 42.</summary>
