@@ -366,6 +366,7 @@ namespace CYVANO.Eft.VeriFone
                             eftResponse.TransStatus = EftTransactionStatus.Failure;
                             break;
                         case "REJECTED":
+                        case "": // an empty result approves nothing
                             eftResponse.TransStatus = EftTransactionStatus.UnProcessed;
                             break;
                         default:
