@@ -67,42 +67,53 @@ namespace CYVANO.RMS.Heartland.Forms
             DesktopContext context = this.CTX.Context as DesktopContext;
             SqlDatabaseScope defaultScope = context.Database.DefaultScope;
             this.processoffline = new ProcessRMSOffline();
-            switch (this.dataSyncType)
+            try
             {
-                // This direction copies only RRHeartland_CustomerToken and truncates nothing.
-                case enumDataSync.OnlineToOffline:
-                    this.lblHead.Text = "Transfer data from online to offline database";
-                    this.lbltablename.Text = "RRHeartland_CustomerToken";
-                    // Each 1000 ms sleep blocks the timer thread between a label change and a
-                    // copy, so offline to online takes at least 4 s plus the copies.
-                    Thread.Sleep(1000);
-                    this.processoffline.UpdateCustomerToken(defaultScope, this.dboffline);
-                    Thread.Sleep(1000);
-                    this.lbltablename.Text = "";
-                    break;
+                switch (this.dataSyncType)
+                {
+                    // This direction copies only RRHeartland_CustomerToken and truncates nothing.
+                    case enumDataSync.OnlineToOffline:
+                        this.lblHead.Text = "Transfer data from online to offline database";
+                        this.lbltablename.Text = "RRHeartland_CustomerToken";
+                        // Each 1000 ms sleep blocks the timer thread between a label change and a
+                        // copy, so offline to online takes at least 4 s plus the copies.
+                        Thread.Sleep(1000);
+                        this.processoffline.UpdateCustomerToken(defaultScope, this.dboffline);
+                        Thread.Sleep(1000);
+                        this.lbltablename.Text = "";
+                        break;
 
-                case enumDataSync.OfflineToOnline:
-                    this.lblHead.Text = "Transfer data from offline to online database";
-                    this.lbltablename.Text = "RRHeartland_CustomerSign";
-                    Thread.Sleep(1000);
-                    this.processoffline.UpdateDataFromOfflineCustomerSign(defaultScope, this.dboffline);
-                    this.lbltablename.Text = "RRHeartland_CustomerToken";
-                    Thread.Sleep(1000);
-                    this.processoffline.UpdateDataFromOfflineCustomerToken(defaultScope, this.dboffline);
-                    this.lbltablename.Text = "RRHeartland_OfflineTransaction";
-                    Thread.Sleep(1000);
-                    this.processoffline.UpdateDataFromOfflineOfflineTransaction(defaultScope, this.dboffline);
-                    this.lbltablename.Text = "RRHeartland_AccountHistory";
-                    Thread.Sleep(1000);
-                    this.processoffline.UpdateDataFromOfflineAccountHistory(defaultScope, this.dboffline);
-                    this.lbltablename.Text = "";
-                    break;
+                    case enumDataSync.OfflineToOnline:
+                        this.lblHead.Text = "Transfer data from offline to online database";
+                        this.lbltablename.Text = "RRHeartland_CustomerSign";
+                        Thread.Sleep(1000);
+                        this.processoffline.UpdateDataFromOfflineCustomerSign(defaultScope, this.dboffline);
+                        this.lbltablename.Text = "RRHeartland_CustomerToken";
+                        Thread.Sleep(1000);
+                        this.processoffline.UpdateDataFromOfflineCustomerToken(defaultScope, this.dboffline);
+                        this.lbltablename.Text = "RRHeartland_OfflineTransaction";
+                        Thread.Sleep(1000);
+                        this.processoffline.UpdateDataFromOfflineOfflineTransaction(defaultScope, this.dboffline);
+                        this.lbltablename.Text = "RRHeartland_AccountHistory";
+                        Thread.Sleep(1000);
+                        this.processoffline.UpdateDataFromOfflineAccountHistory(defaultScope, this.dboffline);
+                        this.lbltablename.Text = "";
+                        break;
+                }
             }
-            // Restarting the timer raises nothing, since its handler was removed above.
-            this.Tia.Enabled = true;
-            this.Tia.Start();
-            this.Close();
-            base.Dispose();
+            catch (Exception ex)
+            {
+                // A failed copy is reported, and the dialog still closes below.
+                MessageBox.Show(ex.Message, "CYVANO RMS Heartland Payment Processing", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            }
+            finally
+            {
+                // Restarting the timer raises nothing, since its handler was removed above.
+                this.Tia.Enabled = true;
+                this.Tia.Start();
+                this.Close();
+                base.Dispose();
+            }
         }
 
         protected override void Dispose(bool disposing)

@@ -76,43 +76,53 @@ namespace CYVANO.RMS.Heartland.Forms
             DesktopContext context = this.CTX.Context as DesktopContext;
             SqlDatabaseScope defaultScope = context.Database.DefaultScope;
             this.processoffline = new ProcessRMSOffline();
-            switch (this.dataSyncType)
+            try
             {
-                case enumDataSync.OnlineToOffline:
-                    // TruncateOfflineTables runs before any Update call in this direction.
-                    this.processoffline.TruncateOfflineTables(this.dboffline);
-                    // Each label names the table the next call copies.
-                    this.lbltablename.Text = "RR_AppData";
+                switch (this.dataSyncType)
+                {
+                    case enumDataSync.OnlineToOffline:
+                        // TruncateOfflineTables runs before any Update call in this direction.
+                        this.processoffline.TruncateOfflineTables(this.dboffline);
+                        // Each label names the table the next call copies.
+                        this.lbltablename.Text = "RR_AppData";
                     
-                    this.processoffline.UpdateDradeToData(defaultScope, this.dboffline);
-                    this.lbltablename.Text = "RRHeartland_CardType";
+                        this.processoffline.UpdateDradeToData(defaultScope, this.dboffline);
+                        this.lbltablename.Text = "RRHeartland_CardType";
                   
-                    this.processoffline.UpdateCardType(defaultScope, this.dboffline);
-                    this.lbltablename.Text = "RRHeartland_RegisterSettings";
+                        this.processoffline.UpdateCardType(defaultScope, this.dboffline);
+                        this.lbltablename.Text = "RRHeartland_RegisterSettings";
                    
-                    this.processoffline.UpdateRegisterSettings(defaultScope, this.dboffline);
-                    this.lbltablename.Text = "RRHeartland_CustomerToken";
+                        this.processoffline.UpdateRegisterSettings(defaultScope, this.dboffline);
+                        this.lbltablename.Text = "RRHeartland_CustomerToken";
 
-                    this.processoffline.UpdateCustomerToken(defaultScope, this.dboffline);
-                    this.lbltablename.Text = "";
-                    break;
+                        this.processoffline.UpdateCustomerToken(defaultScope, this.dboffline);
+                        this.lbltablename.Text = "";
+                        break;
 
-                // There is no catch here: if one copy throws, the later copies and the Close below
-                // do not run.
-                case enumDataSync.OfflineToOnline:
-                    this.lbltablename.Text = "RRHeartland_CustomerSign";
-                    this.processoffline.UpdateDataFromOfflineCustomerSign(defaultScope, this.dboffline);
-                    this.lbltablename.Text = "RRHeartland_CustomerToken";
-                    this.processoffline.UpdateDataFromOfflineCustomerToken(defaultScope, this.dboffline);
-                    this.lbltablename.Text = "RRHeartland_OfflineTransaction";
-                    this.processoffline.UpdateDataFromOfflineOfflineTransaction(defaultScope, this.dboffline);
-                    this.lbltablename.Text = "RRHeartland_AccountHistory";
-                    this.processoffline.UpdateDataFromOfflineAccountHistory(defaultScope, this.dboffline);
-                    this.lbltablename.Text = "";
-                    break;
+                    // If one copy throws, the later copies do not run.
+                    case enumDataSync.OfflineToOnline:
+                        this.lbltablename.Text = "RRHeartland_CustomerSign";
+                        this.processoffline.UpdateDataFromOfflineCustomerSign(defaultScope, this.dboffline);
+                        this.lbltablename.Text = "RRHeartland_CustomerToken";
+                        this.processoffline.UpdateDataFromOfflineCustomerToken(defaultScope, this.dboffline);
+                        this.lbltablename.Text = "RRHeartland_OfflineTransaction";
+                        this.processoffline.UpdateDataFromOfflineOfflineTransaction(defaultScope, this.dboffline);
+                        this.lbltablename.Text = "RRHeartland_AccountHistory";
+                        this.processoffline.UpdateDataFromOfflineAccountHistory(defaultScope, this.dboffline);
+                        this.lbltablename.Text = "";
+                        break;
+                }
             }
-            this.Close();
-            base.Dispose();
+            catch (Exception ex)
+            {
+                // A failed copy is reported, and the dialog still closes below.
+                MessageBox.Show(ex.Message, "CYVANO RMS Heartland Payment Processing", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            }
+            finally
+            {
+                this.Close();
+                base.Dispose();
+            }
 
             // Restarting raises nothing, since the handler was removed above.
             this.Tia.Enabled = true;

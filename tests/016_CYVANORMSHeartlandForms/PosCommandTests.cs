@@ -215,6 +215,11 @@ namespace Tests.HeartlandForms
             pos.Run(Constants.SYNCTABLESFROMOFFLINETOONLINE, "");
             Assert.Equal(1, pos.Query("SELECT * FROM RRHeartland_OfflineTransaction WHERE Amount = 9.5").Rows.Count);
             Assert.Equal(0, offline.ExecuteDataSet(offline.GetSqlStringCommand("SELECT * FROM RRHeartland_OfflineTransaction")).Tables[0].Rows.Count);
+
+            // A copy that fails still closes the progress dialog, and its error is shown.
+            offline.DefaultScope.ExecuteNonQuery(offline.GetSqlStringCommand("DROP TABLE RRHeartland_CustomerSign"));
+            pos.Run(Constants.SYNCTABLESFROMOFFLINETOONLINE, "");
+            Assert.Contains(pos.Ui.Messages, m => m.Contains("RRHeartland_CustomerSign"));
         }
 
         [Fact]
